@@ -1,0 +1,492 @@
+using System;
+using System.Data.OleDb;
+using System.Drawing;
+using System.Drawing.Text;
+using System.Collections;
+using System.Windows.Forms;
+using System.Drawing.Imaging;
+using System.Drawing.Printing;
+using NationalInstruments.DAQmx;
+using DirectX.Capture;
+
+namespace AlvaTor
+{
+	public partial class form_reportgenerator : BaseForm
+	{
+		private void FillComboBoxFonts()
+		{
+			FontFamily[] ff;			
+			InstalledFontCollection fonts = new InstalledFontCollection();
+
+			ArrayList ar = new ArrayList();
+
+			int intCounter;
+
+			ff = fonts.Families;
+
+			cbFonts.Items.Clear();
+
+			for (intCounter = 0; intCounter < ff.Length; intCounter++)
+			{
+				// Display and value are both the family name, so SelectedValue can be passed
+				// straight to the Font constructor.
+				ar.Add(new AddValue(ff[intCounter].Name, ff[intCounter].Name));
+			}
+
+			cbFonts.DataSource = ar;
+			cbFonts.DisplayMember = "Display";
+			cbFonts.ValueMember = "Value";
+		}
+
+		private void cbFonts_SelectedIndexChanged(object sender, EventArgs e)
+		{
+			// blnLockComboBoxEvents suppresses this handler while the combos are filled
+			// programmatically, so selecting a control does not overwrite its font.
+			if ((control1 != null) && (blnLockComboBoxEvents == false))
+			{
+				if (txtEdit.Visible == true)
+				{
+					// While the inline editor is shown the font change goes to it, not to
+					// control1; the size and style still come from control1, and the unit is
+					// pixels so sizes match the layout panel.
+					txtEdit.Font = new Font(cbFonts.SelectedValue.ToString(), control1.Font.Size, control1.Font.Style, GraphicsUnit.Pixel);
+				}
+				else
+				{
+					control1.Font = new Font(cbFonts.SelectedValue.ToString(), control1.Font.Size, control1.Font.Style, GraphicsUnit.Pixel);
+				}
+
+				if (txtEdit.Visible == true)
+				{
+					txtEdit.Focus();
+				}
+			}
+		}
+
+		private void cbFontSize_SelectedIndexChanged(object sender, EventArgs e)
+		{
+			if ((control1 != null) && (blnLockComboBoxEvents == false))
+			{
+				if (txtEdit.Visible == true)
+				{
+					// Convert.ToSingle throws if the size text is not a number.
+					txtEdit.Font = new Font(control1.Font.FontFamily.Name, Convert.ToSingle(cbFontSize.Text), control1.Font.Style, GraphicsUnit.Pixel);
+				}
+				else
+				{
+					control1.Font = new Font(control1.Font.FontFamily.Name, Convert.ToSingle(cbFontSize.Text), control1.Font.Style, GraphicsUnit.Pixel);
+				}
+
+				if (txtEdit.Visible == true)
+				{
+					txtEdit.Focus();
+				}
+			}
+		}
+
+		private void btnSaveSettings_Click(object sender, EventArgs e)
+		{
+			SaveSettings();
+		}
+
+		private void SaveSettings()
+		{
+			// Moving focus away from the edit box and scrolling the panel back before saving lets
+			// any pending inline edit finish before the layout is written.
+			txtFooley.Focus();
+			panelCertificateLayout.ScrollControlIntoView(txtFooley2);
+
+			string MsgBoxText = this.lblInvisible1.Text;
+			string MsgBoxTitle = this.lblInvisible2.Text;
+			MessageBoxButtons MsgBoxButtons = MessageBoxButtons.OKCancel;
+
+			if (MessageBox.Show(MsgBoxText, MsgBoxTitle, MsgBoxButtons) == DialogResult.OK)
+			{
+				// The three updates run in this order and only after OK; Cancel leaves the
+				// database and the screen as they were.
+				DbUpdateLayout();
+				DbUpdateValveAttributes();
+				DbUpdateResultAttributes();
+				MessageBox.Show(this.lblInvisible5.Text);
+				BackToMainMenu();
+			}
+		}
+	
+		private void Back()
+		{
+			// Once a layout is open (the select panel is hidden) leaving asks for confirmation,
+			// because unsaved changes would be lost.
+			if (panelSelectLayout.Visible == false)
+			{
+				string MsgBoxText = this.lblInvisible3.Text;
+				string MsgBoxTitle = this.lblInvisible4.Text;
+				MessageBoxButtons MsgBoxButtons = MessageBoxButtons.OKCancel;
+
+				if (MessageBox.Show(MsgBoxText, MsgBoxTitle, MsgBoxButtons) == DialogResult.OK)
+				{
+					BackToMainMenu();
+				}
+			}
+			else
+			{
+				BackToMainMenu();
+			}
+		}
+
+		private void btnBack_Click(object sender, EventArgs e)
+		{
+			Back();
+		}
+		
+		private void BackToMainMenu()
+		{
+			// The settings menu is opened in the same MDI parent before this form closes, so the
+			// parent is never left without a child.
+			form_settingsmenu RepForm = new form_settingsmenu(false);
+            RepForm.MdiParent = this.MdiParent;
+			RepForm.Show();
+			this.Close();
+		}
+	
+		private void btnRemove_Click(object sender, EventArgs e)
+		{
+			// control1 must be set here; the button is disabled whenever control1 is cleared.
+			// Custom text fields are hidden and blanked to a single space, and image controls are
+			// recognised by a name starting with "i" and have their tag blanked instead.
+			if (control1.Tag.ToString() == "custom1")
+			{
+				control1.Visible = false;
+				control1.Text = " ";
+				btnRemove.Enabled = false;
+				// Clearing the selection makes the font combo handlers skip their work until
+				// another control is picked.
+				control1 = null;
+				txtEdit.Visible = false;
+			}
+			else if (control1.Name.Substring(0, 1) == "i")
+			{
+				control1.Visible = false;
+				control1.Tag = " ";
+				btnRemove.Enabled = false;
+				control1 = null;
+			}
+		}
+
+		private string GetSubObject(string strObjectName)
+		{
+			string strSQL;
+			string strReturn;
+			
+			strSQL = "select o.t_object_id as objname2" +
+				" from t_object o" +
+				" where o.id = ?";
+
+			OleDbConnection appCon = new OleDbConnection(c_general.strNonDSN2);
+			appCon.Open();
+			OleDbCommand selectCommand = new OleDbCommand(strSQL, appCon);
+			selectCommand.Parameters.AddWithValue("?", (object)strObjectName ?? DBNull.Value);
+			OleDbDataReader myReader = selectCommand.ExecuteReader();
+
+			// Read's result is not checked; when no row matches the id, reading the column throws.
+			myReader.Read();
+			strReturn = myReader["objname2"].ToString();
+
+			myReader.Close();
+			appCon.Close();
+
+			return strReturn;
+		}
+
+		private void btnLayout1_Click(object sender, EventArgs e)
+		{
+            strTestTypeResultTypeId = "1";
+			GenerateLayout();
+		}
+
+		/// <summary>
+		/// Layout buttons 5 and 2 both open layout id 2.
+		/// </summary>
+		private void btnLayout5_Click(object sender, EventArgs e)
+		{
+            strTestTypeResultTypeId = "2";
+			GenerateLayout();
+		}
+
+		private void btnLayout2_Click(object sender, EventArgs e)
+		{
+            strTestTypeResultTypeId = "2";
+			GenerateLayout();
+		}
+
+		private void btnLayout3_Click(object sender, EventArgs e)
+		{
+            strTestTypeResultTypeId = "3";
+			GenerateLayout();
+		}
+
+		private void btnLayout4_Click(object sender, EventArgs e)
+		{
+            strTestTypeResultTypeId = "4";
+			GenerateLayout();
+		}
+
+		private void btnLayout7_Click(object sender, EventArgs e)
+		{
+            strTestTypeResultTypeId = "7";
+            GenerateLayout();
+		}
+
+		private void btn_MouseEnter(object sender, EventArgs e)
+		{
+			c_general.btnMouseEnter(sender);
+		}
+
+		private void btn_Enter(object sender, EventArgs e)
+		{
+			c_general.btnEnter(sender, 1);
+		}
+
+		private void btn_Enter2(object sender, EventArgs e)
+		{
+			c_general.btnEnter(sender, 2);
+		}
+		
+		private void btn_Leave(object sender, EventArgs e)
+		{
+			c_general.btnLeave(sender);
+		}
+
+		private void btnAddCustom_Click(object sender, System.EventArgs e)
+		{
+			bool blnTemp = false;
+			int intCounter = 0;
+
+			// Takes the first hidden control of the pool; once all are visible the loop ends
+			// without adding anything. The tag "custom1" is what btnRemove_Click checks to treat
+			// the field as removable text.
+			while ((blnTemp == false) && (intCounter < strArrayCustomObjects.Length))
+			{
+				if (c_general.FindControl(strArrayCustomObjects[intCounter], panelCertificateLayout).Visible == false)
+				{
+					c_general.FindControl(strArrayCustomObjects[intCounter], panelCertificateLayout).Tag = "custom1";
+					c_general.FindControl(strArrayCustomObjects[intCounter], panelCertificateLayout).Text = lblInvisible6.Text;
+
+					c_general.FindControl(strArrayCustomObjects[intCounter], panelCertificateLayout).Location = new Point(10,10);
+					c_general.FindControl(strArrayCustomObjects[intCounter], panelCertificateLayout).Visible = true;
+					blnTemp = true;
+				}
+				else
+				{
+					intCounter = intCounter + 1;
+				}
+			}
+		}
+
+		private void btnAddImage_Click(object sender, System.EventArgs e)
+		{
+			bool blnTemp = false;
+			int intCounter = 0;
+
+			while ((blnTemp == false) && (intCounter < strArrayImageObjects.Length))
+			{
+				if (c_general.FindControl(strArrayImageObjects[intCounter], panelCertificateLayout).Visible == false)
+				{
+					c_general.FindControl(strArrayImageObjects[intCounter], panelCertificateLayout).Location = new Point(10,10);
+					c_general.FindControl(strArrayImageObjects[intCounter], panelCertificateLayout).Visible = true;
+					blnTemp = true;
+				}
+				else
+				{
+					intCounter = intCounter + 1;
+				}
+			}
+		}
+		
+		private void btnAddValveProperty_Click(object sender, System.EventArgs e)
+		{
+			bool blnTemp = false;
+			int intCounter = 0;
+			string strTemp1;
+			string strTemp2;
+			string strTemp3;
+			string strTemp4;
+			string[] strA;
+
+			while ((blnTemp == false) && (intCounter < strArrayValveObjects.Length))
+			{
+				// Parts are read by position: [0] attribute id, [1] display text, [2] label
+				// control name, [3] value control name.
+				strA = strArrayValveObjects[intCounter].Split(new char[1] {';'});
+				
+				strTemp1 = strA[0];
+				strTemp2 = strA[1];
+				strTemp3 = strA[2];
+				strTemp4 = strA[3];
+
+				if (c_general.FindControl(strTemp3, panelCertificateLayout).Visible == false)
+				{
+					// A tag of "@" is kept as an "i" suffix on the new "v" tag, so that property's
+					// marker survives into the saved tag.
+					if (c_general.FindControl(strTemp3, panelCertificateLayout).Tag.ToString() == "@")
+					{
+						c_general.FindControl(strTemp3, panelCertificateLayout).Tag = "v" + strTemp1 + "i";
+					}
+					else
+					{
+						c_general.FindControl(strTemp3, panelCertificateLayout).Tag = "v" + strTemp1;
+					}
+					
+					c_general.FindControl(strTemp3, panelCertificateLayout).Text = strTemp2.ToString();
+
+					c_general.FindControl(strTemp3, panelCertificateLayout).Location = new Point(10,10);
+					c_general.FindControl(strTemp3, panelCertificateLayout).Visible = true;
+
+					// The paired value control is tagged "s" and shows the property name in
+					// brackets as a placeholder for the value printed later.
+					c_general.FindControl(strTemp4, panelCertificateLayout).Tag = "s";
+
+					c_general.FindControl(strTemp4, panelCertificateLayout).Text = "[" + strTemp2.ToString() + "]";
+
+					c_general.FindControl(strTemp4, panelCertificateLayout).Location = new Point(10,10);
+					c_general.FindControl(strTemp4, panelCertificateLayout).Visible = true;
+
+					blnTemp = true;
+				}
+				else
+				{
+					intCounter = intCounter + 1;
+				}
+			}
+		}
+
+		private void CreateArrayCustomObjects()
+		{
+			string strSQL;
+			int intCounter;
+
+			strSQL = "select count(o.id) as aantalCustomObjects" +
+				" from t_object o, t_join_layout_object jlo" +
+				" where o.id = jlo.t_object_id" +
+				" and o.type = 5" +
+				" and jlo.t_layout_id = ?";
+
+            OleDbConnection appCon = new OleDbConnection(c_general.strNonDSN2);
+			appCon.Open();
+			OleDbCommand selectCommand = new OleDbCommand(strSQL, appCon);
+			selectCommand.Parameters.AddWithValue("?", (object)strTestTypeResultTypeId ?? DBNull.Value);
+			OleDbDataReader myReader = selectCommand.ExecuteReader();
+
+			myReader.Read();
+			// The array is sized from the count query and filled by a second query on the same
+			// connection; if rows are added between the two, the fill loop indexes past the end,
+			// and an empty layout gives a zero-length array so the add button does nothing.
+			strArrayCustomObjects = new string[Convert.ToInt32(myReader["aantalCustomObjects"])];
+			myReader.Close();
+
+			OleDbCommand selectCommand2 = new OleDbCommand(
+				"select o.id" +
+				" from t_object o, t_join_layout_object jlo" +
+				" where o.id = jlo.t_object_id" +
+				" and o.type = 5" +
+				" and jlo.t_layout_id = ?", appCon);
+			selectCommand2.Parameters.AddWithValue("?", (object)strTestTypeResultTypeId ?? DBNull.Value);
+			
+			myReader = selectCommand2.ExecuteReader();
+			intCounter = 0;
+            
+			while (myReader.Read())
+			{
+				strArrayCustomObjects[intCounter] = myReader["id"].ToString();
+				intCounter = intCounter + 1;
+			}
+
+			myReader.Close();
+			appCon.Close();
+		}
+
+		private void CreateArrayImageObjects()
+		{
+			string strSQL;
+			int intCounter;
+
+			strSQL = "select count(o.id) as aantalImageObjects" +
+				" from t_object o, t_join_layout_object jlo" +
+				" where o.id = jlo.t_object_id" +
+				" and o.type = 3" +
+				" and jlo.t_layout_id = ?";
+
+			OleDbConnection appCon = new OleDbConnection(c_general.strNonDSN2);
+			appCon.Open();
+			OleDbCommand selectCommand = new OleDbCommand(strSQL, appCon);
+			selectCommand.Parameters.AddWithValue("?", (object)strTestTypeResultTypeId ?? DBNull.Value);
+			OleDbDataReader myReader = selectCommand.ExecuteReader();
+
+			myReader.Read();
+			strArrayImageObjects = new string[Convert.ToInt32(myReader["aantalImageObjects"])];
+			myReader.Close();
+
+			OleDbCommand selectCommand2 = new OleDbCommand(
+				"select o.id" +
+				" from t_object o, t_join_layout_object jlo" +
+				" where o.id = jlo.t_object_id" +
+				" and o.type = 3" +
+				" and jlo.t_layout_id = ?", appCon);
+			selectCommand2.Parameters.AddWithValue("?", (object)strTestTypeResultTypeId ?? DBNull.Value);
+			
+			myReader = selectCommand2.ExecuteReader();
+			intCounter = 0;
+			while (myReader.Read())
+			{
+				strArrayImageObjects[intCounter] = myReader["id"].ToString();
+				intCounter = intCounter + 1;
+			}
+
+			myReader.Close();
+			appCon.Close();
+		}
+
+		private void CreateArrayValveObjects()
+		{
+			string strSQL;
+			int intCounter;
+
+			OleDbConnection appCon = new OleDbConnection(c_general.strNonDSN2);
+			appCon.Open();
+
+			strSQL = 
+				"select count(va.id) as aantalValveObjects" +
+				" from t_valveattribute va" +
+				" where t_object_id <> ''";
+			OleDbCommand selectCommand = new OleDbCommand(strSQL, appCon);
+			OleDbDataReader myReader = selectCommand.ExecuteReader();
+
+			myReader.Read();
+			// The count only filters on t_object_id, while the fill query also joins t_object;
+			// rows without a matching object leave trailing null entries, which the add loop then
+			// fails to split.
+			strArrayValveObjects = new string[Convert.ToInt32(myReader["aantalValveObjects"])];
+
+			myReader.Close();
+
+			OleDbCommand selectCommand2 = new OleDbCommand(
+				"select va.id as vaid, va.name1 as objtext, va.t_object_id as objname1, o.t_object_id as objname2" +
+				" from t_valveattribute va, t_object o" +
+				" where o.id = va.t_object_id" +
+				" and va.t_object_id <> ''", appCon);
+            
+			myReader = selectCommand2.ExecuteReader();
+			intCounter = 0;
+			while (myReader.Read())
+			{
+				// Each entry is "id;name;labelControl;valueControl"; btnAddValveProperty_Click
+				// splits on ';' and reads four parts, so a name containing ';' shifts the control
+				// names and the lookup then fails.
+				strArrayValveObjects[intCounter] = myReader["vaid"].ToString() + ";" + myReader["objtext"].ToString() + ";" + myReader["objname1"].ToString() + ";" + myReader["objname2"].ToString();
+				intCounter = intCounter + 1;
+			}
+
+			myReader.Close();
+			appCon.Close();
+		}
+    }
+}
