@@ -7,10 +7,6 @@ using System.Data.SqlClient;
 using System.Globalization;
 
 using AlvaTor;
-using NationalInstruments.UI.WindowsForms; 
-using NationalInstruments.UI; 
-using NationalInstruments.DAQmx;
-using NationalInstruments.Common;
 #endregion
 
 namespace AlvaTor {

@@ -3,8 +3,6 @@ using System.Drawing;
 using System.ComponentModel;
 using System.Data;
 using System.Windows.Forms;
-using AxCWDAQControlsLib;
-using NationalInstruments.DAQmx;
 using System.IO;
 
 namespace AlvaTor

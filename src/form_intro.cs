@@ -9,8 +9,6 @@ using System.Text.RegularExpressions;
 using System.Threading;
 using System.Windows.Forms;
 using System.Data.OleDb;
-using NationalInstruments.UI.WindowsForms;
-using NationalInstruments.UI;
 
 
 
@@ -865,7 +863,7 @@ namespace AlvaTor
         {
             try
             {
-                TcpClient tcpClient = new TcpClient("www.weltedex.example", 80);
+                TcpClient tcpClient = new TcpClient(c_registry.updateHost, 80);
                 tcpClient.Close();
                 return(true);
             }
@@ -873,6 +871,40 @@ namespace AlvaTor
             {
                 return(false);
             }
+        }
+
+        /// <summary>
+        /// Reads the calibration of the four load cells of this order from the update host: one
+        /// line "serial;yyyy-MM-dd" for each of the 1, 10, 20 and 50 kN load cells. When the host
+        /// gives no valid list, the stored values stay. Then the main menu opens.
+        /// </summary>
+        private void UpdateLoadcellCalibrationData()
+        {
+            try
+            {
+                string strData = new System.Net.WebClient().DownloadString("http://" + c_registry.updateHost + "/loadcells/"
+                    + Uri.EscapeDataString(c_registry.orderNo) + ".txt");
+                string[] arrLines = strData.Split(new char[] {'\r', '\n'}, StringSplitOptions.RemoveEmptyEntries);
+                string[] arrSerial = new string[4];
+                DateTime[] arrDate = new DateTime[4];
+                for (int i = 0; i < 4; i++)
+                {
+                    string[] arrField = arrLines[i].Split(';');
+                    arrSerial[i] = arrField[0].Trim();
+                    arrDate[i] = DateTime.ParseExact(arrField[1].Trim(), "yyyy-MM-dd", System.Globalization.CultureInfo.InvariantCulture);
+                }
+                lc1knSerial = arrSerial[0]; lc10knSerial = arrSerial[1]; lc20knSerial = arrSerial[2]; lc50knSerial = arrSerial[3];
+                lc1knDate = arrDate[0]; lc10knDate = arrDate[1]; lc20knDate = arrDate[2]; lc50knDate = arrDate[3];
+                UpdateRegistyLoadcellValues();
+            }
+            catch
+            {
+            }
+            form_mainmenu FrmMm = new form_mainmenu();
+            FrmMm.MdiParent = this.MdiParent;
+            FrmMm.Show();
+            this.timer1.Enabled = false;
+            this.Close();
         }
 
         /// <summary>

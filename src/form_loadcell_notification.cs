@@ -5,17 +5,7 @@ using System.Drawing.Drawing2D;
 using System.Windows.Forms;
 using System.Data;
 using System.Data.SqlClient;
-using CommonTools;
 using AlvaTor;
-using NationalInstruments.UI.WindowsForms;
-using NationalInstruments.UI;
-using CWDAQ_NET_API;
-using CWDAQ_NET_WinAPI;
-using AxCWDAQ_NET_API;
-using NationalInstruments.DAQmx;
-using QUALARA_ICTP;
-using Customer;
-using DirectX.Capture;
 
 
 namespace AlvaTor

@@ -8,26 +8,7 @@ namespace AlvaTor
     using System.Resources;
     using System.Drawing.Imaging;
 
-    using NationalInstruments;
-    using NationalInstruments.DAQmx;
-    using NationalInstruments.UI;
-    using NationalInstruments.UI.WindowsForms;
-
-    using CWDAQ;
-    using CWDAQControlsLib;
-
-    using DirectX.Capture;
-
-    using DBIO;
-    using QUALARA_EVTpro;
-    using QUALARA_ICTP;
-
-    using Customer;
-
-    using AxSHDocVw;
     using AlvaTor;
-
-
 
     public partial class form_reportgenerator : BaseForm
     {

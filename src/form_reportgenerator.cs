@@ -6,8 +6,6 @@ using System.Collections;
 using System.Windows.Forms;
 using System.Drawing.Imaging;
 using System.Drawing.Printing;
-using NationalInstruments.DAQmx;
-using DirectX.Capture;
 
 namespace AlvaTor
 {

@@ -3,12 +3,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Data.SqlClient;
 
-using DirectX;
-using DirectX.Capture;
-using NationalInstruments;
-using NationalInstruments.DAQmx;
-using NationalInstruments.UI;
-using NationalInstruments.UI.WindowsForms;
 namespace AlvaTor
 {
     public partial class form_reportgenerator : BaseForm

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using System.Data.OleDb;
 using System.ComponentModel;
 using System.Media;
-using QUALARA_ICTP;
 
 namespace AlvaTor
 {

@@ -1,0 +1,19 @@
+using System.Data;
+using System.Data.OleDb;
+
+namespace AlvaTor
+{
+	public class c_helpers
+	{
+		/// <summary>
+		/// Runs a query on database 2; closing the reader closes its connection too.
+		/// </summary>
+		public static OleDbDataReader RetrieveDataReader(string strSQL)
+		{
+			OleDbConnection conn = new OleDbConnection(c_general.strNonDSN2);
+			conn.Open();
+			OleDbCommand cmd = new OleDbCommand(strSQL, conn);
+			return cmd.ExecuteReader(CommandBehavior.CloseConnection);
+		}
+	}
+}
