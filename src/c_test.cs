@@ -1,3 +1,5 @@
+using System;
+
 namespace AlvaTor
 {
 	/// <summary>
@@ -32,6 +34,37 @@ namespace AlvaTor
 			dblTestTimeSeconds = 0;
 			intMetingNrLine1 = 0;
 			strValveId = "";
+		}
+
+		/// <summary>
+		/// The force (N) that lifts a valve off its seat: the pressure difference (bar, 0.1 N/mm²)
+		/// over the functional seat area (mm²).
+		/// </summary>
+		public static float RequiredForce(float setPressureBar, float processPressureBar, float seatAreaMm2)
+		{
+			return (setPressureBar - processPressureBar) * 0.1f * seatAreaMm2;
+		}
+
+		/// <summary>
+		/// The smallest load cell (1-4, rows 0-3 of c_registry.arraySensors) whose range reaches the
+		/// force (N); 0 when none of the load cells can give it.
+		/// </summary>
+		public static int SuitableLoadCell(float forceNewton)
+		{
+			int best = 0;
+			float bestMax = float.MaxValue;
+			for (int i = 0; i < 4; i++)
+			{
+				if (c_registry.arraySensors.GetValue(i, 0).ToString() == "-")
+					continue;
+				float max = c_general.ConvertToNewton(c_registry.arraySensors.GetValue(i, 3).ToString(), Convert.ToSingle(c_registry.arraySensors.GetValue(i, 2)));
+				if (max >= forceNewton && max < bestMax)
+				{
+					best = i + 1;
+					bestMax = max;
+				}
+			}
+			return best;
 		}
 	}
 }
