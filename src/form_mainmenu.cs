@@ -1626,7 +1626,7 @@ namespace AlvaTor
 			{
 				// Connectivity is judged by a TCP connect to port 80 of the vendor site; any
 				// exception, such as a DNS failure or a refusal, counts as offline.
-				System.Net.Sockets.TcpClient client = new System.Net.Sockets.TcpClient("www.weltedex.nl", 80);
+				System.Net.Sockets.TcpClient client = new System.Net.Sockets.TcpClient(c_registry.updateHost, 80);
 				client.Close();
 				return true;
 			}

@@ -1,4 +1,6 @@
 using System;
+using System.IO;
+using System.Net;
 using System.Windows.Forms;
 
 namespace AlvaTor
@@ -10,12 +12,39 @@ namespace AlvaTor
 	{
 		private System.Windows.Forms.Label lblTitle;
 		private System.Windows.Forms.Button btnBack;
+		private System.Windows.Forms.Button btnDownload;
+		private System.Windows.Forms.Label lblMessage;
 
 		public form_manual_download()
 		{
 			InitializeComponent();
 			c_general.AdjustStandardGUI(this);
 			c_language.SetLanguageTexts(this.Name, this);
+		}
+
+		/// <summary>
+		/// Fetches the manual from the vendor's site into the current folder, where the main menu opens it.
+		/// </summary>
+		private void Download()
+		{
+			string strFile = Path.Combine(Directory.GetCurrentDirectory(), "evtpro_manual_rev1.pdf");
+			try
+			{
+				new WebClient().DownloadFile("http://" + c_registry.updateHost + "/evtpro_manual_rev1.pdf", strFile);
+				DialogResult = DialogResult.OK;
+			}
+			catch (Exception ex)
+			{
+				File.Delete(strFile);
+				lblMessage.Text = ex.Message;
+			}
+		}
+
+		private void btnDownload_Click(object sender, EventArgs e)
+		{
+			Cursor = Cursors.WaitCursor;
+			Download();
+			Cursor = Cursors.Default;
 		}
 
 		private void InitializeComponent()
@@ -33,10 +62,24 @@ namespace AlvaTor
 			this.btnBack.Size = new System.Drawing.Size(112, 48);
 			this.btnBack.Text = "Back [Esc]";
 			this.btnBack.Click += new System.EventHandler(this.btnBack_Click);
+			this.btnDownload = new System.Windows.Forms.Button();
+			this.btnDownload.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
+			this.btnDownload.Location = new System.Drawing.Point(56, 160);
+			this.btnDownload.Name = "btnDownload";
+			this.btnDownload.Size = new System.Drawing.Size(112, 48);
+			this.btnDownload.Text = "Download";
+			this.btnDownload.Click += new System.EventHandler(this.btnDownload_Click);
+			this.lblMessage = new System.Windows.Forms.Label();
+			this.lblMessage.Location = new System.Drawing.Point(56, 96);
+			this.lblMessage.Name = "lblMessage";
+			this.lblMessage.Size = new System.Drawing.Size(680, 48);
+			this.lblMessage.Text = "The manual is not on this computer. Download it from the internet?";
 			this.BackColor = System.Drawing.Color.WhiteSmoke;
 			this.ClientSize = new System.Drawing.Size(1020, 764);
 			this.Controls.Add(this.lblTitle);
 			this.Controls.Add(this.btnBack);
+			this.Controls.Add(this.btnDownload);
+			this.Controls.Add(this.lblMessage);
 			this.Font = new System.Drawing.Font("Tahoma", 9.75F);
 			this.Name = "form_manual_download";
 			this.Text = "form_manual_download";
@@ -56,7 +99,6 @@ namespace AlvaTor
 
 		private void Back()
 		{
-			
 			Close();
 		}
 	}

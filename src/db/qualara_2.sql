@@ -14,3 +14,14 @@ CREATE TABLE t_calibration (sensor_id INTEGER);
 -- Attributes the load cell check looks up by name (id 38 is the location in c_valve.SetProperty).
 INSERT INTO t_resultattribute (id, applicationproperty) VALUES (1, 'f_confirmedforce'), (2, 'f_confirmedforceA'), (3, 'f_confirmedforceB'), (4, 'x_loadcellserial');
 INSERT INTO t_valveattribute (id, applicationproperty) VALUES (38, 'n_location');
+-- Certificates: the layout a certificate is printed with, where each object of a layout stands
+-- and how it looks, and the label object of a result attribute (as t_valveattribute.t_object_id).
+ALTER TABLE t_certificate ADD COLUMN t_layout_id INTEGER DEFAULT 1;
+ALTER TABLE t_join_layout_object ADD COLUMN x INTEGER;
+ALTER TABLE t_join_layout_object ADD COLUMN y INTEGER;
+ALTER TABLE t_join_layout_object ADD COLUMN text TEXT;
+ALTER TABLE t_join_layout_object ADD COLUMN fontname TEXT;
+ALTER TABLE t_join_layout_object ADD COLUMN fontsize REAL;
+ALTER TABLE t_join_layout_object ADD COLUMN fontstyle INTEGER;
+ALTER TABLE t_join_layout_object ADD COLUMN visible INTEGER;
+ALTER TABLE t_resultattribute ADD COLUMN t_object_id TEXT;

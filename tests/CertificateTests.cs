@@ -1,0 +1,122 @@
+using System;
+using System.Drawing;
+using System.Drawing.Printing;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading;
+using System.Windows.Forms;
+using AlvaTor;
+using Xunit;
+
+namespace TestBench.Tests
+{
+	public class CertificateTests
+	{
+		[Fact]
+		public void CertificateShowsItsValuesInTheLayoutsPlacesAndPrintsThem()
+		{
+			TestData.NewFolder();
+			c_general.SetdtUnits();
+			string db = "qualara_2.mdb";
+			TestData.Sql(db, "insert into t_valve (id, name) values (7, 'PSV-1')");
+			TestData.Sql(db, "insert into t_certificate (id, testdate) values (3, '2026-01-02')");
+			TestData.Sql(db, "insert into t_test (id, t_valve_id, t_certificate_id) values (5, 7, 3)");
+			TestData.Sql(db, "insert into t_resultattribute (id, applicationproperty, t_object_id) values (9, 'p_setpressure', 'c10')");
+			TestData.Sql(db, "insert into t_join_test_resultattribute values (5, 9, '12.5')");
+			TestData.Sql(db, "insert into t_object (id, t_object_id, type) values ('c10', 'c11', 1), ('c11', '', 2)");
+			TestData.Sql(db, "insert into t_join_layout_object values ('c10', 1, 20, 30, 'Set pressure', 'Arial', 14, 1, 1), ('c11', 1, 200, 300, '[Set pressure]', 'Arial', 14, 0, 1),"
+				+ " ('c12', 1, 5, 5, 'hidden', 'Arial', 14, 0, 0), ('c10', 2, 400, 400, 'other layout', 'Arial', 14, 0, 1)");
+			using (form_certificatemanagement form = new form_certificatemanagement())
+			{
+				form.Show();
+				ListView list = TestData.Field<ListView>(form, "lvCertificates");
+				Assert.Equal(new[] { "3", "2026-01-02", "PSV-1" }, new[] { list.Items[0].SubItems[0].Text, list.Items[0].SubItems[1].Text, list.Items[0].SubItems[2].Text });
+				list.Items[0].Selected = true;
+				Panel panel = TestData.Field<Panel>(form, "panelCertificate");
+				Assert.Equal(2, panel.Controls.Count);
+				Assert.Equal("Set pressure", panel.Controls["c10"].Text);
+				Assert.True(panel.Controls["c10"].Font.Bold);
+				Assert.Equal("12.500 bar", panel.Controls["c11"].Text);
+				Assert.Equal(new Point(200, 300), panel.Controls["c11"].Location);
+				using (Bitmap page = new Bitmap(827, 1169))
+				{
+					using (Graphics g = Graphics.FromImage(page))
+						TestData.Call(form, "printDocument_PrintPage", TestData.Field<PrintDocument>(form, "printDocument"),
+							new PrintPageEventArgs(g, new Rectangle(0, 0, 827, 1169), new Rectangle(0, 0, 827, 1169), null));
+					Assert.True(Ink(page, new Rectangle(200, 300, 60, 16)));
+					Assert.False(Ink(page, new Rectangle(400, 400, 60, 16)));
+				}
+			}
+		}
+
+		static bool Ink(Bitmap page, Rectangle area)
+		{
+			for (int x = area.Left; x < area.Right; x++)
+				for (int y = area.Top; y < area.Bottom; y++)
+					if (page.GetPixel(x, y).A != 0)
+						return true;
+			return false;
+		}
+
+		[Fact]
+		public void HardwareRequirementsGiveTheForceAndTheLoadCell()
+		{
+			TestData.NewFolder();
+			c_registry.unitArea = "cm²";
+			using (form_calculatehardwarerequirements form = new form_calculatehardwarerequirements())
+			{
+				TestData.Field<TextBox>(form, "txtSetPressure").Text = "10";
+				TestData.Field<TextBox>(form, "txtProcessPressure").Text = "2";
+				TestData.Field<TextBox>(form, "txtSeatArea").Text = "100";
+				Assert.Equal("8000.0 N", TestData.Field<Label>(form, "lblForce").Text);
+				Assert.Equal("10 kN", TestData.Field<Label>(form, "lblLoadCellName").Text);
+				TestData.Field<TextBox>(form, "txtSetPressure").Text = "100";
+				Assert.Equal(TestData.Field<Label>(form, "_NoSuitableUnits").Text, TestData.Field<Label>(form, "lblLoadCellName").Text);
+			}
+		}
+
+		[Fact]
+		public void ServiceRequestNamesTheLoadCellsInUse()
+		{
+			TestData.NewFolder();
+			c_registry.lc20kn_serial = "S-20";
+			using (form_contactinformation form = new form_contactinformation())
+			{
+				string details = TestData.Field<TextBox>(form, "txtDetails").Text;
+				Assert.Contains("20 kN  S-20", details);
+				Assert.DoesNotContain("10 kN", details);
+			}
+		}
+
+		[Fact]
+		public void ManualIsDownloadedIntoTheCurrentFolder()
+		{
+			TestData.NewFolder();
+			TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
+			probe.Start();
+			int port = ((IPEndPoint)probe.LocalEndpoint).Port;
+			probe.Stop();
+			using (HttpListener site = new HttpListener())
+			{
+				site.Prefixes.Add("http://127.0.0.1:" + port + "/");
+				site.Start();
+				new Thread(() =>
+				{
+					HttpListenerContext context = site.GetContext();
+					byte[] body = context.Request.Url.AbsolutePath == "/evtpro_manual_rev1.pdf" ? new byte[] { 37, 80, 68, 70 } : new byte[0];
+					context.Response.StatusCode = body.Length > 0 ? 200 : 404;
+					context.Response.OutputStream.Write(body, 0, body.Length);
+					context.Response.Close();
+				}).Start();
+				c_registry.updateHost = "127.0.0.1:" + port;
+				using (form_manual_download form = new form_manual_download())
+				{
+					TestData.Call(form, "Download");
+					Assert.Equal(DialogResult.OK, form.DialogResult);
+				}
+			}
+			Assert.Equal("%PDF", File.ReadAllText(Path.Combine(TestData.Folder, "evtpro_manual_rev1.pdf")));
+		}
+	}
+}
