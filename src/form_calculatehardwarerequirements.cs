@@ -38,6 +38,7 @@ namespace AlvaTor
 			this.btnBack.Name = "btnBack";
 			this.btnBack.Size = new System.Drawing.Size(112, 48);
 			this.btnBack.Text = "Back [Esc]";
+			this.btnBack.TabIndex = 3;
 			this.btnBack.Click += new System.EventHandler(this.btnBack_Click);
 			this.lblSetPressure = NewLabel("lblSetPressure", "Set pressure", 56, 112);
 			this.lblProcessPressure = NewLabel("lblProcessPressure", "Process pressure", 56, 152);

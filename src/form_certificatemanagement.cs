@@ -53,9 +53,9 @@ namespace AlvaTor
 			this.btnPrint.Size = new System.Drawing.Size(112, 48);
 			this.btnPrint.Text = "Print [F2]";
 			this.btnPrint.Click += new System.EventHandler(this.btnPrint_Click);
-			this.lvCertificates.Columns.Add("Certificate", 72);
+			this.lvCertificates.Columns.Add("Certificate", 84);
 			this.lvCertificates.Columns.Add("Date", 80);
-			this.lvCertificates.Columns.Add("Valve", 92);
+			this.lvCertificates.Columns.Add("Valve", 80);
 			this.lvCertificates.FullRowSelect = true;
 			this.lvCertificates.HideSelection = false;
 			this.lvCertificates.Location = new System.Drawing.Point(56, 96);
@@ -152,7 +152,7 @@ namespace AlvaTor
 		private void btnPrint_Click(object sender, EventArgs e)
 		{
 			if (lvCertificates.SelectedItems.Count > 0)
-				new PrintPreviewDialog { Document = printDocument, WindowState = FormWindowState.Maximized }.ShowDialog();
+				new PrintPreviewDialog { Document = printDocument, Size = Size }.ShowDialog();
 		}
 
 		private void form_certificatemanagement_KeyDown(object sender, KeyEventArgs e)
