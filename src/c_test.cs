@@ -19,6 +19,8 @@ namespace AlvaTor
 		public static double dblTestTimeSeconds;
 		public static int intMetingNrLine1;
 		public static string strValveId = "";
+		/// <summary>The load-cell unit (1-4) the test screen has connected.</summary>
+		public static int intUnitNr;
 
 		public static void Reset()
 		{
@@ -65,6 +67,29 @@ namespace AlvaTor
 				}
 			}
 			return best;
+		}
+
+		/// <summary>
+		/// The force limit of the test: the valve's set force at this process pressure plus its overload (%).
+		/// </summary>
+		static float MaxForce(c_valve valve, float processPressureBar, out float noDeviation)
+		{
+			noDeviation = RequiredForce((float)valve.ExpectedSetPressure, processPressureBar, (float)valve.FunctionSeatArea);
+			return noDeviation * (100 + valve.ForceOverload) / 100f;
+		}
+
+		public static void ReloadMaxForceAfterGettingCorrectProcessPressure(string valveId)
+		{
+			floatMaxForce = MaxForce(new c_valve(valveId), p_processpressure1, out floatMaxForceNoDeviation);
+		}
+
+		/// <summary>
+		/// True when the connected unit is still the one the valve needs at this process pressure.
+		/// </summary>
+		public static bool CheckUnitNrTestscreen(float processPressureBar)
+		{
+			float noDeviation;
+			return SuitableLoadCell(MaxForce(new c_valve(strValveId), processPressureBar, out noDeviation)) == intUnitNr;
 		}
 	}
 }

@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.Data.OleDb;
 using System.Windows.Forms;
 
 namespace AlvaTor
@@ -8,14 +10,21 @@ namespace AlvaTor
 	/// </summary>
 	public class form_selectCLV : BaseForm
 	{
-		private System.Windows.Forms.Label lblTitle;
+		protected System.Windows.Forms.Label lblTitle;
 		private System.Windows.Forms.Button btnBack;
+		private System.Windows.Forms.Button btnStartTest;
+		private System.Windows.Forms.ListBox lbClients;
+		private System.Windows.Forms.ListBox lbLocations;
+		private System.Windows.Forms.ListBox lbValves;
+		/// <summary>Handed on to the test screen.</summary>
+		protected int intSection;
 
 		public form_selectCLV()
 		{
 			InitializeComponent();
 			c_general.AdjustStandardGUI(this);
 			c_language.SetLanguageTexts(this.Name, this);
+			Fill(lbClients, "select id, name from t_client order by name", null);
 		}
 
 		private void InitializeComponent()
@@ -33,10 +42,24 @@ namespace AlvaTor
 			this.btnBack.Size = new System.Drawing.Size(112, 48);
 			this.btnBack.Text = "Back [Esc]";
 			this.btnBack.Click += new System.EventHandler(this.btnBack_Click);
+			this.btnStartTest = new System.Windows.Forms.Button();
+			this.btnStartTest.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
+			this.btnStartTest.Location = new System.Drawing.Point(680, 640);
+			this.btnStartTest.Name = "btnStartTest";
+			this.btnStartTest.Size = new System.Drawing.Size(136, 48);
+			this.btnStartTest.Text = "Start test [Enter]";
+			this.btnStartTest.Click += new System.EventHandler(this.btnStartTest_Click);
+			this.lbClients = new System.Windows.Forms.ListBox() { Name = "lbClients", Location = new System.Drawing.Point(56, 96), Size = new System.Drawing.Size(240, 520) };
+			this.lbLocations = new System.Windows.Forms.ListBox() { Name = "lbLocations", Location = new System.Drawing.Point(316, 96), Size = new System.Drawing.Size(240, 520) };
+			this.lbValves = new System.Windows.Forms.ListBox() { Name = "lbValves", Location = new System.Drawing.Point(576, 96), Size = new System.Drawing.Size(240, 520) };
+			this.lbClients.SelectedIndexChanged += (s, e) => Fill(lbLocations, "select id, name from t_location where t_client_id = ? order by name", Id(lbClients));
+			this.lbLocations.SelectedIndexChanged += (s, e) => Fill(lbValves, "select id, name from t_valve where t_location_id = ? order by name", Id(lbLocations));
+			this.lbValves.DoubleClick += new System.EventHandler(this.btnStartTest_Click);
 			this.BackColor = System.Drawing.Color.WhiteSmoke;
 			this.ClientSize = new System.Drawing.Size(1020, 764);
 			this.Controls.Add(this.lblTitle);
 			this.Controls.Add(this.btnBack);
+			this.Controls.AddRange(new System.Windows.Forms.Control[] { this.btnStartTest, this.lbClients, this.lbLocations, this.lbValves });
 			this.Font = new System.Drawing.Font("Tahoma", 9.75F);
 			this.Name = "form_selectCLV";
 			this.Text = "form_selectCLV";
@@ -47,6 +70,53 @@ namespace AlvaTor
 		{
 			if (e.KeyCode == Keys.Escape)
 				Back();
+			if (e.KeyCode == Keys.Enter)
+				StartTest();
+		}
+
+		/// <summary>Lists the rows (id, name) of the query, for one parent id when it is given.</summary>
+		private static void Fill(ListBox list, string sql, object parentId)
+		{
+			list.DisplayMember = "Value";
+			list.Items.Clear();
+			if (parentId == null && sql.Contains("?"))
+				return;
+			OleDbConnection conn = new OleDbConnection(c_general.strNonDSN2);
+			conn.Open();
+			OleDbCommand cmd = new OleDbCommand(sql, conn);
+			if (parentId != null)
+				cmd.Parameters.AddWithValue("?", parentId);
+			OleDbDataReader rdr = cmd.ExecuteReader();
+			while (rdr.Read())
+				list.Items.Add(new KeyValuePair<string, string>(rdr["id"].ToString(), rdr["name"].ToString()));
+			rdr.Close();
+			conn.Close();
+		}
+
+		private static string Id(ListBox list)
+		{
+			return list.SelectedItem == null ? null : ((KeyValuePair<string, string>)list.SelectedItem).Key;
+		}
+
+		private void btnStartTest_Click(object sender, EventArgs e)
+		{
+			StartTest();
+		}
+
+		private void StartTest()
+		{
+			if (Id(lbValves) == null)
+				return;
+			new form_testscreen
+			{
+				MdiParent = MdiParent,
+				strValve = Id(lbValves),
+				strLocation = lbLocations.Text,
+				strClient = lbClients.Text,
+				strClId = Id(lbClients),
+				intSection = intSection
+			}.Show();
+			Close();
 		}
 
 		private void btnBack_Click(object sender, EventArgs e)

@@ -430,10 +430,10 @@ namespace AlvaTor
             bool blnSignal1;
             bool blnSignal2;
             bool blnSignal3;
-            blnSignal1 = false;
-            blnSignal2 = false;
-            blnSignal3 = false;
-            // In demo mode all three signals stay false.
+            blnSignal1 = c_general.blnDemoVersion;
+            blnSignal2 = c_general.blnDemoVersion;
+            blnSignal3 = c_general.blnDemoVersion;
+            // In demo mode the unit counts as connected.
             if (!c_general.blnDemoVersion)
             {
                 if (c_registry.ApiType == 0)
