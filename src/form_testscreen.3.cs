@@ -151,6 +151,9 @@ btnNextTest panelGraphAnalysis 272 0 128 48 Next test
             btnStartOverTest.Click += (s, e) => RestartTest();
             btnZeroForce.Click += (s, e) => floatLoadCellCorrectie += c_test.floatTestValue1;
             button1.Click += (s, e) => AdjustTestParameters();
+            btnGetProcessPressure.Click += (s, e) => SetModifiedProcessPressure();
+            // Zeroing moves the sensor's zero correction (column 5) by the pressure it reads now.
+            btnZeroProcessPressure.Click += (s, e) => c_registry.arraySensors.SetValue((Convert.ToSingle(c_registry.arraySensors.GetValue(c_test.s_processsensor, 5)) + c_test.p_processpressure1).ToString(), c_test.s_processsensor, 5);
             BackColor = Color.WhiteSmoke;
             ClientSize = new Size(1020, 740);
             Font = new Font("Tahoma", 9.75F);
