@@ -87,9 +87,10 @@ namespace AlvaTor
 			string text = value is DateTime ? ((DateTime)value).ToString("o", CultureInfo.InvariantCulture)
 				: value is Color ? ((Color)value).ToArgb().ToString(CultureInfo.InvariantCulture)
 				: Convert.ToString(value, CultureInfo.InvariantCulture);
+			object converted = FromText(text, field.FieldType);
 			using (RegistryKey key = Registry.CurrentUser.CreateSubKey(strKey))
 				key.SetValue(strName, text);
-			field.SetValue(null, FromText(text, field.FieldType));
+			field.SetValue(null, converted);
 		}
 
 		static object FromText(string text, Type type)

@@ -715,8 +715,8 @@ namespace AlvaTor
 		}
 		/// <summary>
 		/// Overwrites the three live database files with those in recoverDir. On any failure it
-		/// deletes all three .BAK files and throws, so the caller reports the error and the
-		/// recovery panel stays open; afterwards Undo finds no .BAK files.
+		/// puts the .BAK copies back over the live files and throws, so the caller reports the
+		/// error and the recovery panel stays open; the .BAK files stay for Undo.
 		/// </summary>
 		private void copyRecoveryDbToQUALARA(string recoverDir)
 		{
@@ -739,9 +739,9 @@ namespace AlvaTor
 			catch (System.Exception ex)
 			{
 				MessageBox.Show("Error copying recovery database files, original database files remain in place\n" + ex.ToString());
-				File.Delete(c_registry.dbPath + "\\qualara_1.BAK");
-				File.Delete(c_registry.dbPath + "\\qualara_2.BAK");
-				File.Delete(c_registry.dbPath + "\\qualara_3.BAK");
+				File.Copy(c_registry.dbPath + "\\qualara_1.BAK", c_registry.dbPath + "\\qualara_1.mdb", true);
+				File.Copy(c_registry.dbPath + "\\qualara_2.BAK", c_registry.dbPath + "\\qualara_2.mdb", true);
+				File.Copy(c_registry.dbPath + "\\qualara_3.BAK", c_registry.dbPath + "\\qualara_3.mdb", true);
 
 				throw new Exception();
 			}

@@ -546,11 +546,11 @@ namespace AlvaTor
 
 					// Convert the values retrieved from database.
 					if (blnForce1)
-						forceNewton1 = c_general.ConvertToNewton(c_registry.unitForce, System.Convert.ToSingle(SqlRec["force1"].ToString()));
+						forceNewton1 = c_general.ConvertFromNewton(c_registry.unitForce, System.Convert.ToSingle(SqlRec["force1"].ToString()));
 					if (blnForce2)
-						forceNewton2 = c_general.ConvertToNewton(c_registry.unitForce, System.Convert.ToSingle(SqlRec["force2"].ToString()));
+						forceNewton2 = c_general.ConvertFromNewton(c_registry.unitForce, System.Convert.ToSingle(SqlRec["force2"].ToString()));
 					if (blnForce3)
-						forceNewton3 = c_general.ConvertToNewton(c_registry.unitForce, System.Convert.ToSingle(SqlRec["force3"].ToString()));
+						forceNewton3 = c_general.ConvertFromNewton(c_registry.unitForce, System.Convert.ToSingle(SqlRec["force3"].ToString()));
 
 					// Verify the values.
 					if (dateAndForcesInRange(datTestDate, blnForce1, forceNewton1, blnForce2, forceNewton2, blnForce3, forceNewton3))
@@ -572,8 +572,7 @@ namespace AlvaTor
 						if (blnForce1)
 						{
 							// The stored text is converted from Newton into the user's unit for
-							// display, while the filter converts the same text the other way,
-							// toward Newton, before comparing it with the user's bounds.
+							// display, as the filter does before comparing it with the user's bounds.
 							ListItem.SubItems.Add(c_general.ConvertFromNewton(c_registry.unitForce, System.Convert.ToSingle(SqlRec["force1"].ToString())).ToString(c_registry.rounding1) + " " + c_registry.unitForce);
 						}
 						else

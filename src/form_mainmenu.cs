@@ -1445,9 +1445,7 @@ namespace AlvaTor
 			DateTime oDate = DateTime.Now;
 			strDateString = oDate.ToString(c_registry.shortDateString);
 
-			// The date string is appended directly with no separator, so dbBackupLocation must end
-			// with a path separator for the folder to be created inside it.
-			string strSubFolderPath = c_registry.dbBackupLocation + strDateString;
+			string strSubFolderPath = c_registry.dbBackupLocation + "\\" + strDateString;
 
 			if (!Directory.Exists(strSubFolderPath))
 			{

@@ -1,10 +1,12 @@
 using System;
+using System.Drawing;
 using System.Windows.Forms;
 
 namespace AlvaTor
 {
 	/// <summary>
-	/// Settings
+	/// Settings menu: a column of buttons, one for each settings screen; the screens come back
+	/// here with false, the main menu opens it with true.
 	/// </summary>
 	public class form_settingsmenu : BaseForm
 	{
@@ -14,39 +16,118 @@ namespace AlvaTor
 		public form_settingsmenu(bool blnFromMainMenu)
 		{
 			InitializeComponent();
-			c_general.AdjustStandardGUI(this);
-			c_language.SetLanguageTexts(this.Name, this);
+			InitSettings();
+			// A settings screen that comes back may have changed the units and roundings.
+			if (!blnFromMainMenu)
+			{
+				c_general.SetdtUnits();
+			}
 		}
 
 		private void InitializeComponent()
 		{
 			this.lblTitle = new System.Windows.Forms.Label();
-			this.btnBack = new System.Windows.Forms.Button();
-			this.lblTitle.Font = new System.Drawing.Font("Tahoma", 15.75F, System.Drawing.FontStyle.Bold);
-			this.lblTitle.Location = new System.Drawing.Point(56, 40);
+			this.lblTitle.BackColor = System.Drawing.Color.FromArgb(60, 116, 186);
+			this.lblTitle.Font = new System.Drawing.Font("Tahoma", 20.25F);
+			this.lblTitle.ForeColor = System.Drawing.Color.White;
+			this.lblTitle.Location = new System.Drawing.Point(768, 48);
 			this.lblTitle.Name = "lblTitle";
-			this.lblTitle.Size = new System.Drawing.Size(680, 32);
+			this.lblTitle.Size = new System.Drawing.Size(152, 32);
 			this.lblTitle.Text = "Settings";
-			this.btnBack.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
-			this.btnBack.Location = new System.Drawing.Point(56, 640);
-			this.btnBack.Name = "btnBack";
+			this.lblTitle.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+			this.Controls.Add(this.lblTitle);
+			// Rows 0 and 1 are kept free for the calibration and certificate layout screens.
+			MenuButton("btnBackupSettings", "Backup settings", 2, btnBackupSettings_Click);
+			MenuButton("btnRoundingSettings", "Units and rounding", 3, btnRoundingSettings_Click);
+			MenuButton("btnCheckTestOnLoadcell", "Tests on a load cell", 4, btnCheckTestOnLoadcell_Click);
+			MenuButton("btnDatabaseAnalysis", "Database analysis", 5, btnDatabaseAnalysis_Click);
+			this.Font = new System.Drawing.Font("Tahoma", 9.75F);
+			this.btnBack = MenuButton("btnBack", "Back [Esc]", 6, btnBack_Click);
+			this.btnBack.Font = this.Font;
+			this.btnBack.Location = new System.Drawing.Point(904, 712);
 			this.btnBack.Size = new System.Drawing.Size(112, 48);
-			this.btnBack.Text = "Back [Esc]";
-			this.btnBack.Click += new System.EventHandler(this.btnBack_Click);
 			this.BackColor = System.Drawing.Color.WhiteSmoke;
 			this.ClientSize = new System.Drawing.Size(1020, 764);
-			this.Controls.Add(this.lblTitle);
-			this.Controls.Add(this.btnBack);
-			this.Font = new System.Drawing.Font("Tahoma", 9.75F);
 			this.Name = "form_settingsmenu";
 			this.Text = "form_settingsmenu";
 			this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.form_settingsmenu_KeyDown);
 		}
 
+		private Button MenuButton(string strName, string strText, int intRow, EventHandler click)
+		{
+			Button button = new Button();
+			button.FlatStyle = FlatStyle.Popup;
+			button.Font = new Font("Tahoma", 12F);
+			button.Location = new Point(384, 128 + 60 * intRow);
+			button.Name = strName;
+			button.Size = new Size(258, 50);
+			button.TabIndex = intRow;
+			button.Text = strText;
+			button.Click += click;
+			button.Enter += btn_Enter;
+			button.Leave += btn_Leave;
+			button.MouseEnter += btn_MouseEnter;
+			Controls.Add(button);
+			return button;
+		}
+
+		private void InitSettings()
+		{
+			c_general.AdjustStandardGUI(this);
+			c_language.SetLanguageTexts(this.Name, this);
+		}
+
 		private void form_settingsmenu_KeyDown(object sender, KeyEventArgs e)
 		{
 			if (e.KeyCode == Keys.Escape)
+			{
 				Back();
+			}
+		}
+
+		private void btn_MouseEnter(object sender, EventArgs e)
+		{
+			c_general.btnMouseEnter(sender);
+		}
+
+		private void btn_Enter(object sender, EventArgs e)
+		{
+			c_general.btnEnter(sender, 1);
+		}
+
+		private void btn_Leave(object sender, EventArgs e)
+		{
+			c_general.btnLeave(sender);
+		}
+
+		/// <summary>
+		/// Opens the next screen in the same MDI parent and closes this menu.
+		/// </summary>
+		private void Open(Form frmNext)
+		{
+			frmNext.MdiParent = MdiParent;
+			frmNext.Show();
+			Close();
+		}
+
+		private void btnBackupSettings_Click(object sender, EventArgs e)
+		{
+			Open(new form_backupsettings());
+		}
+
+		private void btnRoundingSettings_Click(object sender, EventArgs e)
+		{
+			Open(new form_roundingsettings());
+		}
+
+		private void btnCheckTestOnLoadcell_Click(object sender, EventArgs e)
+		{
+			Open(new form_check_test_on_loadcell_data());
+		}
+
+		private void btnDatabaseAnalysis_Click(object sender, EventArgs e)
+		{
+			Open(new form_databasetesting());
 		}
 
 		private void btnBack_Click(object sender, EventArgs e)
@@ -56,8 +137,7 @@ namespace AlvaTor
 
 		private void Back()
 		{
-			new form_mainmenu() { MdiParent = MdiParent }.Show();
-			Close();
+			Open(new form_mainmenu());
 		}
 	}
 }
