@@ -79,7 +79,8 @@ namespace AlvaTor
 		}
 
 		/// <summary>
-		/// Stores the value under the member's own name and updates the member.
+		/// Stores the value under the member's own name and updates the member; a text that is no
+		/// value of the member's type (an empty number) is not stored and the member keeps its value.
 		/// </summary>
 		public static void SaveSetting(string strName, object value)
 		{
@@ -87,7 +88,9 @@ namespace AlvaTor
 			string text = value is DateTime ? ((DateTime)value).ToString("o", CultureInfo.InvariantCulture)
 				: value is Color ? ((Color)value).ToArgb().ToString(CultureInfo.InvariantCulture)
 				: Convert.ToString(value, CultureInfo.InvariantCulture);
-			object converted = FromText(text, field.FieldType);
+			object converted;
+			try { converted = FromText(text, field.FieldType); }
+			catch { return; }
 			using (RegistryKey key = Registry.CurrentUser.CreateSubKey(strKey))
 				key.SetValue(strName, text);
 			field.SetValue(null, converted);

@@ -32,7 +32,7 @@ namespace AlvaTor
 			this.lblTitle.ForeColor = System.Drawing.Color.White;
 			this.lblTitle.Location = new System.Drawing.Point(768, 48);
 			this.lblTitle.Name = "lblTitle";
-			this.lblTitle.Size = new System.Drawing.Size(152, 32);
+			this.lblTitle.Size = new System.Drawing.Size(152, 40);
 			this.lblTitle.Text = "Settings";
 			this.lblTitle.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
 			this.Controls.Add(this.lblTitle);

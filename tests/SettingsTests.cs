@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using AlvaTor;
 using Xunit;
@@ -74,14 +73,11 @@ namespace TestBench.Tests
 				form_backupsettings form = new form_backupsettings();
 				TestData.Field<TextBox>(form, "tbDaysDbBackupThreshold").Text = days;
 				TestData.Field<TextBox>(form, "tbDatabaseBackupLocation").Text = folder;
-				if (days == "7")
-					using (Form parent = Parent())
-					{
-						form.MdiParent = parent;
-						TestData.Call(form, "SaveSettings");
-					}
-				else
-					Assert.IsType<FormatException>(Assert.Throws<TargetInvocationException>(() => TestData.Call(form, "SaveSettings")).InnerException);
+				using (Form parent = Parent())
+				{
+					form.MdiParent = parent;
+					TestData.Call(form, "SaveSettings");
+				}
 				c_registry.InitSettings();
 				Assert.Equal(7, c_registry.daysDbBackupThreshold);
 				Assert.Equal(folder, c_registry.dbBackupLocation);
