@@ -14,7 +14,7 @@ namespace AlvaTor
 	/// <summary>
 	/// Formulier testscherm.
 	/// </summary>
-	public partial class form_testscreen : C3MS.BaseForm
+	public partial class form_testscreen : BaseForm
 	{
 		private System.Windows.Forms.Timer timer1;
 		private System.ComponentModel.IContainer components;
