@@ -952,7 +952,7 @@ namespace AlvaTor
             this.groupBoxToolbox.Controls.Add(this.btnAddValveProperty);
             this.groupBoxToolbox.Location = new System.Drawing.Point(832, 184);
             this.groupBoxToolbox.Name = "groupBoxToolbox";
-            this.groupBoxToolbox.Size = new System.Drawing.Size(128, 304);
+            this.groupBoxToolbox.Size = new System.Drawing.Size(128, 344);
             this.groupBoxToolbox.TabIndex = 88;
             this.groupBoxToolbox.TabStop = false;
             this.groupBoxToolbox.Text = "Toolbox";
@@ -1124,7 +1124,7 @@ namespace AlvaTor
             // 
             this.btnAddValveProperty.BackColor = System.Drawing.SystemColors.Control;
             this.btnAddValveProperty.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
-            this.btnAddValveProperty.Location = new System.Drawing.Point(8, 272);
+            this.btnAddValveProperty.Location = new System.Drawing.Point(8, 304);
             this.btnAddValveProperty.Name = "btnAddValveProperty";
             this.btnAddValveProperty.Size = new System.Drawing.Size(112, 32);
             this.btnAddValveProperty.TabIndex = 2013;

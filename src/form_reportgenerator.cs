@@ -6,6 +6,7 @@ using System.Collections;
 using System.Windows.Forms;
 using System.Drawing.Imaging;
 using System.Drawing.Printing;
+using System.IO;
 
 namespace AlvaTor
 {
@@ -485,6 +486,371 @@ namespace AlvaTor
 
 			myReader.Close();
 			appCon.Close();
+		}
+
+		private Control control1;
+		private bool blnLockComboBoxEvents = false;
+		private bool blnMoving = false;
+		private Point pointMouseDown;
+		private string strTestTypeResultTypeId;
+		private string[] strArrayCustomObjects;
+		private string[] strArrayImageObjects;
+		private string[] strArrayValveObjects;
+
+		public form_reportgenerator()
+		{
+			InitializeComponent();
+
+			if (!c_general.blnRestrictConstruction)
+			{
+				InitSettings();
+			}
+		}
+
+		private void InitSettings()
+		{
+			c_general.AdjustStandardGUI(this);
+
+			c_language.SetLanguageTexts(this.Name, this);
+			c_language.SetLanguageTexts(this.Name + "." + groupBoxToolbox.Name, groupBoxToolbox);
+			c_language.SetLanguageTexts(this.Name + "." + panelSelectLayout.Name, panelSelectLayout);
+			c_language.SetLanguageTexts(this.Name + "." + panelButtonBack.Name, panelButtonBack);
+
+			FillComboBoxFonts();
+		}
+
+		private void form_reportgenerator_KeyDown(object sender, KeyEventArgs e)
+		{
+			if (e.KeyCode == Keys.Escape)
+			{
+				Back();
+			}
+
+			if ((e.KeyCode == Keys.F2) && (panelSelectLayout.Visible == false))
+			{
+				SaveSettings();
+			}
+		}
+
+		/// <summary>
+		/// Shows layout strTestTypeResultTypeId as it was saved. Objects without a row in the layout are
+		/// hidden; an empty column keeps the designer's value.
+		/// </summary>
+		private void GenerateLayout()
+		{
+			CreateArrayCustomObjects();
+			CreateArrayImageObjects();
+			CreateArrayValveObjects();
+
+			OleDbConnection appCon = new OleDbConnection(c_general.strNonDSN2);
+			appCon.Open();
+			OleDbCommand selectCommand = new OleDbCommand(
+				"select o.id, jlo.x, jlo.y, jlo.width, jlo.height, jlo.fontname, jlo.fontsize, jlo.fontstyle, jlo.fontunit, jlo.text, jlo.tag, jlo.visible" +
+				" from t_object o left join t_join_layout_object jlo" +
+				" on (o.id = jlo.t_object_id and jlo.t_layout_id = ?)", appCon);
+			selectCommand.Parameters.AddWithValue("?", (object)strTestTypeResultTypeId ?? DBNull.Value);
+			OleDbDataReader myReader = selectCommand.ExecuteReader();
+
+			while (myReader.Read())
+			{
+				Control control = c_general.FindControl(myReader["id"].ToString(), panelCertificateLayout);
+
+				control.Visible = (myReader["visible"] != DBNull.Value) && Convert.ToBoolean(myReader["visible"]);
+				control.Tag = myReader["tag"].ToString();
+
+				if (myReader["x"] != DBNull.Value)
+				{
+					control.Location = new Point(Convert.ToInt32(myReader["x"]), Convert.ToInt32(myReader["y"]));
+				}
+
+				if (myReader["width"] != DBNull.Value)
+				{
+					if (control is Label)
+					{
+						((Label)control).AutoSize = false;
+					}
+					control.Size = new Size(Convert.ToInt32(myReader["width"]), Convert.ToInt32(myReader["height"]));
+				}
+
+				if (myReader["fontname"] != DBNull.Value)
+				{
+					control.Font = new Font(myReader["fontname"].ToString(), Convert.ToSingle(myReader["fontsize"]), (FontStyle)Convert.ToInt32(myReader["fontstyle"]), (GraphicsUnit)Convert.ToInt32(myReader["fontunit"]));
+				}
+
+				if (myReader["text"] != DBNull.Value)
+				{
+					control.Text = myReader["text"].ToString();
+				}
+
+				// An image's tag is the file of its picture.
+				if ((control is PictureBox) && File.Exists(control.Tag.ToString()))
+				{
+					((PictureBox)control).Image = Image.FromFile(control.Tag.ToString());
+				}
+			}
+
+			myReader.Close();
+			appCon.Close();
+
+			panelSelectLayout.Visible = false;
+			groupBoxToolbox.Visible = true;
+			btnSaveSettings.Visible = true;
+			btnAddValveProperty.Visible = (strArrayValveObjects.Length > 0);
+		}
+
+		/// <summary>
+		/// Writes each object's place, size, font, text, tag and visibility to its row of the layout; a
+		/// shown object without a row (a valve property) gets one.
+		/// </summary>
+		private void DbUpdateLayout()
+		{
+			ArrayList arrayObjects = new ArrayList();
+
+			OleDbConnection appCon = new OleDbConnection(c_general.strNonDSN2);
+			appCon.Open();
+			OleDbDataReader myReader = new OleDbCommand("select id from t_object", appCon).ExecuteReader();
+
+			while (myReader.Read())
+			{
+				arrayObjects.Add(myReader["id"].ToString());
+			}
+
+			myReader.Close();
+
+			OleDbTransaction transaction = appCon.BeginTransaction();
+
+			foreach (string strObject in arrayObjects)
+			{
+				Control control = c_general.FindControl(strObject, panelCertificateLayout);
+				// A label that sizes itself to its text keeps no size.
+				bool blnFixedSize = !(control is Label) || !((Label)control).AutoSize;
+				object[] values = { control.Left, control.Top, blnFixedSize ? (object)control.Width : DBNull.Value, blnFixedSize ? (object)control.Height : DBNull.Value,
+					control.Font.Name, control.Font.Size, (int)control.Font.Style, (int)control.Font.Unit, control.Text, control.Tag.ToString(), control.Visible,
+					strObject, strTestTypeResultTypeId };
+
+				if ((DbExecute(appCon, transaction, "update t_join_layout_object set x = ?, y = ?, width = ?, height = ?, fontname = ?, fontsize = ?," +
+					" fontstyle = ?, fontunit = ?, text = ?, tag = ?, visible = ? where t_object_id = ? and t_layout_id = ?", values) == 0) && control.Visible)
+				{
+					DbExecute(appCon, transaction, "insert into t_join_layout_object (x, y, width, height, fontname, fontsize, fontstyle, fontunit," +
+						" text, tag, visible, t_object_id, t_layout_id) values (?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?)", values);
+				}
+			}
+
+			transaction.Commit();
+			appCon.Close();
+		}
+
+		private int DbExecute(OleDbConnection appCon, OleDbTransaction transaction, string strSQL, object[] values)
+		{
+			OleDbCommand command = new OleDbCommand(strSQL, appCon, transaction);
+
+			foreach (object value in values)
+			{
+				command.Parameters.AddWithValue("?", value);
+			}
+
+			return command.ExecuteNonQuery();
+		}
+
+		private void DbUpdateValveAttributes()
+		{
+			DbUpdateAttributeNames("t_valveattribute");
+		}
+
+		private void DbUpdateResultAttributes()
+		{
+			DbUpdateAttributeNames("t_resultattribute");
+		}
+
+		/// <summary>
+		/// An attribute whose label is shown takes the label's text as its name (name1), the text its
+		/// label gets when it is added to a layout.
+		/// </summary>
+		private void DbUpdateAttributeNames(string strTable)
+		{
+			ArrayList arrayAttributes = new ArrayList();
+
+			OleDbConnection appCon = new OleDbConnection(c_general.strNonDSN2);
+			appCon.Open();
+			OleDbDataReader myReader = new OleDbCommand("select id, t_object_id from " + strTable + " where t_object_id <> ''", appCon).ExecuteReader();
+
+			while (myReader.Read())
+			{
+				Control control = c_general.FindControl(myReader["t_object_id"].ToString(), panelCertificateLayout);
+
+				if ((control != null) && control.Visible)
+				{
+					arrayAttributes.Add(new object[] { control.Text, myReader["id"] });
+				}
+			}
+
+			myReader.Close();
+
+			foreach (object[] values in arrayAttributes)
+			{
+				DbExecute(appCon, null, "update " + strTable + " set name1 = ? where id = ?", values);
+			}
+
+			appCon.Close();
+		}
+
+		/// <summary>
+		/// Selects the field; a double click edits its text, or for an image chooses its picture.
+		/// </summary>
+		private void cLabel_MouseDown(object sender, MouseEventArgs e)
+		{
+			control1 = (Control)sender;
+			pointMouseDown = e.Location;
+			blnMoving = (e.Button == MouseButtons.Left);
+			txtEdit.Visible = false;
+
+			blnLockComboBoxEvents = true;
+			cbFonts.SelectedValue = control1.Font.Name;
+			cbFontSize.SelectedIndex = cbFontSize.Items.IndexOf(control1.Font.Size.ToString());
+			blnLockComboBoxEvents = false;
+
+			txtWidth.Text = control1.Width.ToString();
+			txtHeight.Text = control1.Height.ToString();
+			cbFonts.Enabled = cbFontSize.Enabled = btnBold.Enabled = btnItalic.Enabled = btnUnderline.Enabled = txtWidth.Enabled = txtHeight.Enabled = true;
+			// The fields btnRemove_Click removes: custom text fields and images.
+			btnRemove.Enabled = (control1.Tag.ToString() == "custom1") || (control1.Name.Substring(0, 1) == "i");
+
+			if (e.Clicks == 2)
+			{
+				blnMoving = false;
+				EditControl();
+			}
+		}
+
+		private void cLabel_MouseMove(object sender, MouseEventArgs e)
+		{
+			if (blnMoving && (sender == control1))
+			{
+				control1.Location = new Point(control1.Left + e.X - pointMouseDown.X, control1.Top + e.Y - pointMouseDown.Y);
+			}
+		}
+
+		private void cLabel_MouseUp(object sender, MouseEventArgs e)
+		{
+			blnMoving = false;
+		}
+
+		private void EditControl()
+		{
+			if (control1 is PictureBox)
+			{
+				OpenFileDialog dialog = new OpenFileDialog();
+				dialog.Filter = lblInvisible7.Text;
+
+				if (dialog.ShowDialog() == DialogResult.OK)
+				{
+					control1.Tag = dialog.FileName;
+					((PictureBox)control1).Image = Image.FromFile(dialog.FileName);
+				}
+			}
+			else
+			{
+				txtEdit.Font = control1.Font;
+				txtEdit.Text = control1.Text;
+				txtEdit.Location = control1.Location;
+				txtEdit.Size = new Size(Math.Max(control1.Width, 96), control1.Height);
+				txtEdit.Visible = true;
+				txtEdit.BringToFront();
+				txtEdit.Focus();
+			}
+		}
+
+		private void txtEdit_KeyPress(object sender, KeyPressEventArgs e)
+		{
+			// Enter puts the text on the field, with the font chosen while editing.
+			if (e.KeyChar == (char)13)
+			{
+				e.Handled = true;
+				control1.Text = txtEdit.Text;
+				control1.Font = txtEdit.Font;
+				txtEdit.Visible = false;
+			}
+		}
+
+		private void btnBold_Click(object sender, EventArgs e)
+		{
+			SwitchFontStyle(FontStyle.Bold);
+		}
+
+		private void btnItalic_Click(object sender, EventArgs e)
+		{
+			SwitchFontStyle(FontStyle.Italic);
+		}
+
+		private void btnUnderline_Click(object sender, EventArgs e)
+		{
+			SwitchFontStyle(FontStyle.Underline);
+		}
+
+		/// <summary>
+		/// Switches a style of the field's font on or off; while the field is edited, of the edit box's font,
+		/// as the font combos do.
+		/// </summary>
+		private void SwitchFontStyle(FontStyle style)
+		{
+			if (control1 != null)
+			{
+				Control control = txtEdit.Visible ? (Control)txtEdit : control1;
+				control.Font = new Font(control.Font, control.Font.Style ^ style);
+
+				if (txtEdit.Visible == true)
+				{
+					txtEdit.Focus();
+				}
+			}
+		}
+
+		private void txtSize_KeyPress(object sender, KeyPressEventArgs e)
+		{
+			if (e.KeyChar == (char)13)
+			{
+				e.Handled = true;
+				txtSize_Leave(sender, e);
+			}
+			else if (!char.IsDigit(e.KeyChar) && (e.KeyChar != (char)8))
+			{
+				e.Handled = true;
+			}
+		}
+
+		/// <summary>
+		/// A width and height typed in fix the field's size; a label no longer sizes itself to its text.
+		/// </summary>
+		private void txtSize_Leave(object sender, EventArgs e)
+		{
+			if ((control1 != null) && (txtWidth.Text != "") && (txtHeight.Text != ""))
+			{
+				Size size = new Size(Convert.ToInt32(txtWidth.Text), Convert.ToInt32(txtHeight.Text));
+
+				if (size != control1.Size)
+				{
+					if (control1 is Label)
+					{
+						((Label)control1).AutoSize = false;
+					}
+					control1.Size = size;
+				}
+			}
+		}
+
+		/// <summary>
+		/// An item of a combo box bound by DisplayMember "Display" and ValueMember "Value".
+		/// </summary>
+		public class AddValue
+		{
+			public string Display { get; private set; }
+			public string Value { get; private set; }
+
+			public AddValue(string strDisplay, string strValue)
+			{
+				Display = strDisplay;
+				Value = strValue;
+			}
 		}
     }
 }

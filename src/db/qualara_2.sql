@@ -9,8 +9,27 @@ CREATE TABLE t_join_test_resultattribute (t_test_id INTEGER, t_resultattribute_i
 CREATE TABLE t_valveattribute (id INTEGER PRIMARY KEY, applicationproperty TEXT, name1 TEXT, t_object_id TEXT);
 CREATE TABLE t_join_valve_valveattribute (t_valve_id INTEGER, t_valveattribute_id INTEGER, value TEXT);
 CREATE TABLE t_object (id TEXT PRIMARY KEY, t_object_id TEXT, type INTEGER);
-CREATE TABLE t_join_layout_object (t_object_id TEXT, t_layout_id INTEGER);
+CREATE TABLE t_join_layout_object (t_object_id TEXT, t_layout_id INTEGER, x INTEGER, y INTEGER, width INTEGER, height INTEGER,
+	fontname TEXT, fontsize REAL, fontstyle INTEGER, fontunit INTEGER, text TEXT, tag TEXT, visible INTEGER);
 CREATE TABLE t_calibration (sensor_id INTEGER);
 -- Attributes the load cell check looks up by name (id 38 is the location in c_valve.SetProperty).
 INSERT INTO t_resultattribute (id, applicationproperty) VALUES (1, 'f_confirmedforce'), (2, 'f_confirmedforceA'), (3, 'f_confirmedforceB'), (4, 'x_loadcellserial');
 INSERT INTO t_valveattribute (id, applicationproperty) VALUES (38, 'n_location');
+-- The layout editor's fields, named as their controls: 1 text (t_object_id its value field), 2 value field,
+-- 3 image, 4 graph, 5 custom text, 6 valve property label (t_object_id its value field), 7 valve property value.
+WITH RECURSIVE n(k) AS (SELECT 1 UNION ALL SELECT k + 1 FROM n WHERE k < 404)
+INSERT INTO t_object (id, t_object_id, type)
+	SELECT 'c' || k, 'c' || (k + 1), 1 FROM n WHERE k % 2 = 1 AND k <> 83 AND (k < 149 OR k BETWEEN 301 AND 318 OR k IN (251, 401, 403))
+	UNION ALL SELECT 'c' || k, NULL, 2 FROM n WHERE k % 2 = 0 AND k <> 84 AND (k < 149 OR k BETWEEN 301 AND 318 OR k IN (252, 402, 404))
+	UNION ALL SELECT 'c' || k, NULL, 1 FROM n WHERE k BETWEEN 200 AND 225
+	UNION ALL SELECT 'c' || k, NULL, 5 FROM n WHERE k BETWEEN 226 AND 232
+	UNION ALL SELECT 'g' || k, NULL, 4 FROM n WHERE k <= 9
+	UNION ALL SELECT 'i' || k, NULL, 3 FROM n WHERE k <= 10
+	UNION ALL VALUES ('c83', 'c84', 6), ('c84', NULL, 7);
+-- Layouts 1 and 2 show the texts, values and graphs where the editor places them; the custom texts and the
+-- images are there hidden, to be added.
+INSERT INTO t_join_layout_object (t_object_id, t_layout_id, visible) SELECT o.id, l.id, o.type IN (1, 2, 4)
+	FROM t_object o, (SELECT 1 AS id UNION SELECT 2) l WHERE o.type <= 5;
+ALTER TABLE t_resultattribute ADD COLUMN name1 TEXT;
+ALTER TABLE t_resultattribute ADD COLUMN t_object_id TEXT;
+UPDATE t_valveattribute SET name1 = 'Location', t_object_id = 'c83' WHERE id = 38;
