@@ -17,6 +17,12 @@ namespace TestBench.Tests
 			return form;
 		}
 
+		static form_reportgenerator OpenLayout1()
+		{
+			TestData.NewFolder();
+			return Open("btnLayout1_Click");
+		}
+
 		static Control Get(Form form, string name)
 		{
 			return form.Controls.Find(name, true)[0];
@@ -52,8 +58,7 @@ namespace TestBench.Tests
 		[Fact]
 		public void FieldIsDraggedOnlyWhileTheButtonIsDown()
 		{
-			TestData.NewFolder();
-			using (form_reportgenerator form = Open("btnLayout1_Click"))
+			using (form_reportgenerator form = OpenLayout1())
 			{
 				Control c1 = Get(form, "c1");
 				Point start = c1.Location;
@@ -70,8 +75,7 @@ namespace TestBench.Tests
 		[Fact]
 		public void DoubleClickEditsTheTextUntilEnter()
 		{
-			TestData.NewFolder();
-			using (form_reportgenerator form = Open("btnLayout1_Click"))
+			using (form_reportgenerator form = OpenLayout1())
 			{
 				Press(form, "c3", 2);
 				TextBox txtEdit = (TextBox)Get(form, "txtEdit");
@@ -90,8 +94,7 @@ namespace TestBench.Tests
 		[Fact]
 		public void ToolboxChangesFontStyleAndSize()
 		{
-			TestData.NewFolder();
-			using (form_reportgenerator form = Open("btnLayout1_Click"))
+			using (form_reportgenerator form = OpenLayout1())
 			{
 				Label c5 = (Label)Get(form, "c5");
 				Press(form, "c5");
@@ -116,8 +119,7 @@ namespace TestBench.Tests
 		[Fact]
 		public void AddsCustomTextImageAndValveProperty()
 		{
-			TestData.NewFolder();
-			using (form_reportgenerator form = Open("btnLayout1_Click"))
+			using (form_reportgenerator form = OpenLayout1())
 			{
 				Click(form, "btnAddCustom");
 				Click(form, "btnAddCustom");
@@ -136,8 +138,7 @@ namespace TestBench.Tests
 		[Fact]
 		public void OnlyCustomTextsAndImagesAreRemoved()
 		{
-			TestData.NewFolder();
-			using (form_reportgenerator form = Open("btnLayout1_Click"))
+			using (form_reportgenerator form = OpenLayout1())
 			{
 				Button btnRemove = (Button)Get(form, "btnRemove");
 				Click(form, "btnAddCustom");
