@@ -37,6 +37,7 @@ namespace AlvaTor
 			this.lblTitle.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
 			this.Controls.Add(this.lblTitle);
 			// Rows 0 and 1 are kept free for the calibration and certificate layout screens.
+			MenuButton("btnReportGenerator", "Certificate layout", 1, btnReportGenerator_Click);
 			MenuButton("btnBackupSettings", "Backup settings", 2, btnBackupSettings_Click);
 			MenuButton("btnRoundingSettings", "Units and rounding", 3, btnRoundingSettings_Click);
 			MenuButton("btnCheckTestOnLoadcell", "Tests on a load cell", 4, btnCheckTestOnLoadcell_Click);
@@ -108,6 +109,11 @@ namespace AlvaTor
 			frmNext.MdiParent = MdiParent;
 			frmNext.Show();
 			Close();
+		}
+
+		private void btnReportGenerator_Click(object sender, EventArgs e)
+		{
+			Open(new form_reportgenerator());
 		}
 
 		private void btnBackupSettings_Click(object sender, EventArgs e)
