@@ -301,7 +301,9 @@ btnNextTest panelGraphAnalysis 272 0 128 48 Next test
         private void SetFingerPrintTestProcessPressure()
         {
             form_fingerprintprocess dialog = new form_fingerprintprocess { strProcessPressure = c_general.ConvertFromBar(c_registry.unitPressure, c_test.p_processpressure1).ToString(c_registry.rounding3) };
-            if (dialog.ShowDialog(this) == DialogResult.OK)
+            DialogResult result = dialog.ShowDialog(this);
+            Activate();
+            if (result == DialogResult.OK)
             {
                 c_test.p_processpressure1 = dialog.floatProcessPressure;
                 c_test.ReloadMaxForceAfterGettingCorrectProcessPressure(c_test.strValveId);
@@ -312,7 +314,9 @@ btnNextTest panelGraphAnalysis 272 0 128 48 Next test
         private void SetModifiedProcessPressure()
         {
             form_adjustprocesspressure dialog = new form_adjustprocesspressure { strProcessPressure = c_general.ConvertFromBar(c_registry.unitPressure, c_test.p_processpressure1).ToString(c_registry.rounding3) };
-            if (dialog.ShowDialog(this) != DialogResult.OK)
+            DialogResult result = dialog.ShowDialog(this);
+            Activate();
+            if (result != DialogResult.OK)
             {
                 // The process pressure needs another unit: the valve has to be changed first.
                 Back();
@@ -328,7 +332,9 @@ btnNextTest panelGraphAnalysis 272 0 128 48 Next test
             if (intProcessStep != 2)
                 return;
             form_adjusttestparameters dialog = new form_adjusttestparameters { strMaximumLift = c_test.a_maxlift.ToString(), strForceOverload = valve.ForceOverload.ToString() };
-            if (dialog.ShowDialog(this) != DialogResult.OK)
+            DialogResult result = dialog.ShowDialog(this);
+            Activate();
+            if (result != DialogResult.OK)
                 return;
             c_test.a_maxlift = dialog.floatMaximumLift;
             c_test.floatMaxForce = c_test.floatMaxForceNoDeviation * (100 + dialog.floatForceOverload) / 100f;
