@@ -391,7 +391,7 @@ namespace AlvaTor{
             set {
                // The double is round-tripped through current-culture text, so the value set is the
                // value parsed back from its string form.
-               _FunctionSeatArea = SetValue(value.ToString(), -1);
+               _FunctionSeatArea = SetValue(value.ToString(), -1d);
             }
         } 
 
@@ -400,7 +400,7 @@ namespace AlvaTor{
                return _InnerSeatDiameter;
             }
             set {
-               _InnerSeatDiameter = SetValue(value.ToString(), 0);
+               _InnerSeatDiameter = SetValue(value.ToString(), 0d);
             }
         }
 
@@ -409,7 +409,7 @@ namespace AlvaTor{
                return _OuterSeatDiameter;
             }
             set {
-               _OuterSeatDiameter = SetValue(value.ToString(), 0);
+               _OuterSeatDiameter = SetValue(value.ToString(), 0d);
             }
         }
 
@@ -428,7 +428,7 @@ namespace AlvaTor{
                return _MaxLift;
             }
             set {
-               _MaxLift = SetValue(value.ToString(), 1);
+               _MaxLift = SetValue(value.ToString(), 1d);
             }
         } 
 
@@ -781,7 +781,7 @@ namespace AlvaTor{
         }
 
         /// <summary>
-        /// Empty text gives the default. Otherwise only "1" gives true.
+        /// Empty text gives the default. Otherwise "1" (stored) or "True" (a bool's text) gives true.
         /// </summary>
         bool SetValue(string Value, bool DefaultValue){
             if (Value == "")
@@ -790,7 +790,7 @@ namespace AlvaTor{
             }
             else
             {
-                return (Value == "1") ? true : false;
+                return (Value == "1" || Value == "True") ? true : false;
             }
         }
 

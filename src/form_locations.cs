@@ -4,59 +4,67 @@ using System.Windows.Forms;
 namespace AlvaTor
 {
 	/// <summary>
-	/// Plants
+	/// Plants (t_location) of the chosen customer: pick one to rename it, or New to add one.
 	/// </summary>
 	public class form_locations : BaseForm
 	{
-		private System.Windows.Forms.Label lblTitle;
-		private System.Windows.Forms.Button btnBack;
+		private Label lblTitle;
+		private Label lblClient;
+		private Label lblName;
+		private ComboBox cbClient;
+		private ListBox listLocations;
+		private TextBox txtName;
+		private Button btnNew;
+		private Button btnSave;
+		private Button btnBack;
+		private string strId = "";
 
 		public form_locations()
 		{
 			InitializeComponent();
 			c_general.AdjustStandardGUI(this);
 			c_language.SetLanguageTexts(this.Name, this);
+			form_clients.Fill(cbClient, form_valves.strClientId, "select id, name from t_client order by name");
 		}
 
 		private void InitializeComponent()
 		{
-			this.lblTitle = new System.Windows.Forms.Label();
-			this.btnBack = new System.Windows.Forms.Button();
-			this.lblTitle.Font = new System.Drawing.Font("Tahoma", 15.75F, System.Drawing.FontStyle.Bold);
-			this.lblTitle.Location = new System.Drawing.Point(56, 40);
-			this.lblTitle.Name = "lblTitle";
-			this.lblTitle.Size = new System.Drawing.Size(680, 32);
-			this.lblTitle.Text = "Plants";
-			this.btnBack.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
-			this.btnBack.Location = new System.Drawing.Point(56, 640);
-			this.btnBack.Name = "btnBack";
-			this.btnBack.Size = new System.Drawing.Size(112, 48);
-			this.btnBack.Text = "Back [Esc]";
-			this.btnBack.Click += new System.EventHandler(this.btnBack_Click);
-			this.BackColor = System.Drawing.Color.WhiteSmoke;
-			this.ClientSize = new System.Drawing.Size(1020, 764);
-			this.Controls.Add(this.lblTitle);
-			this.Controls.Add(this.btnBack);
-			this.Font = new System.Drawing.Font("Tahoma", 9.75F);
-			this.Name = "form_locations";
-			this.Text = "form_locations";
-			this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.form_locations_KeyDown);
+			lblTitle = form_clients.Screen(this, "form_locations", "Plants");
+			lblClient = form_clients.Add(this, new Label(), "lblClient", "Customer", 56, 80, 320, 24);
+			cbClient = form_clients.Add(this, new ComboBox(), "cbClient", "", 56, 104, 320, 24);
+			cbClient.DropDownStyle = ComboBoxStyle.DropDownList;
+			listLocations = form_clients.Add(this, new ListBox(), "listLocations", "", 56, 144, 320, 432);
+			lblName = form_clients.Add(this, new Label(), "lblName", "Plant name", 400, 144, 320, 24);
+			txtName = form_clients.Add(this, new TextBox(), "txtName", "", 400, 168, 320, 24);
+			btnSave = form_clients.Add(this, new Button(), "btnSave", "Save", 400, 208, 112, 48);
+			btnNew = form_clients.Add(this, new Button(), "btnNew", "New plant", 528, 208, 112, 48);
+			btnBack = form_clients.Add(this, new Button(), "btnBack", "Back [Esc]", 56, 640, 112, 48);
+			cbClient.SelectedIndexChanged += (s, e) => FillLocations();
+			listLocations.SelectedIndexChanged += (s, e) => strId = form_clients.Select(listLocations, txtName);
+			btnSave.Click += new EventHandler(btnSave_Click);
+			btnNew.Click += (s, e) => strId = form_clients.New(listLocations, txtName);
+			btnBack.Click += (s, e) => Back();
+			KeyDown += (s, e) => { if (e.KeyCode == Keys.Escape) Back(); };
 		}
 
-		private void form_locations_KeyDown(object sender, KeyEventArgs e)
+		private void FillLocations()
 		{
-			if (e.KeyCode == Keys.Escape)
-				Back();
+			form_valves.strClientId = cbClient.SelectedIndex < 0 ? "" : cbClient.SelectedValue.ToString();
+			form_clients.Fill(listLocations, form_valves.strLocationId, "select id, name from t_location where t_client_id = ? order by name", form_valves.strClientId);
 		}
 
-		private void btnBack_Click(object sender, EventArgs e)
+		private void btnSave_Click(object sender, EventArgs e)
 		{
-			Back();
+			if (cbClient.SelectedIndex >= 0 && form_clients.NameGiven(txtName))
+			{
+				form_valves.strLocationId = form_clients.SaveName("t_location", strId, txtName.Text, "t_client_id", form_valves.strClientId);
+				FillLocations();
+			}
 		}
 
 		private void Back()
 		{
-			new form_mainmenu() { MdiParent = MdiParent }.Show();
+			new form_mainmenu(true) { MdiParent = MdiParent }.Show();
 			Close();
 		}
 	}

@@ -1,3 +1,4 @@
+using System;
 using System.Collections;
 using System.ComponentModel;
 using System.Data.OleDb;
@@ -263,5 +264,219 @@ namespace AlvaTor
         private bool blnCheckBoxesReadOnly = true;
         private bool blnCheckBoxesReadOnly2 = true;
 		private bool blnCopyExistingValve;
+
+		static readonly string[] strAttributes = { "h_allowabledeviationbelowsetpressure", "h_allowabledeviationabovesetpressure", "cbUseAutoPopCheck",
+			"p_processpressure1", "t_timetotestpressure", "h_forceoverload", "p_backpressure", "p_expectedsetpressure", "b_readprocesspressure",
+			"o_functionalseatarea", "a_innerseatdiameter", "a_outseatdiameter", "n_notes", "a_maxlift", "b_fsatests", "i_valveimage1",
+			"b_automatictest", "p_manualtestinterval", null, "n_orifice", "rbTestMediumLiquid", "s_processsensor", null, null, "cbToleranceNorm" };
+
+		/// <summary>
+		/// Shows the chosen valve (form_valves) with its attributes; a new valve shows the defaults.
+		/// </summary>
+		private void InitSettings()
+		{
+			c_general.AdjustStandardGUI(this);
+			foreach (Control ctl in new Control[] { this, tabPageValve, tabPagePreVenTest, gpSeatAreaCalculationMethods, gbAutoLiftCheck, pnlAutomaticTest, panel1, panelButtonBack })
+				c_language.SetLanguageTexts(ctl == this ? Name : Name + "." + ctl.Name, ctl);
+			if (c_general.strNorm0 != null)
+			{
+				cbToleranceNorm.Items.Clear();
+				cbToleranceNorm.Items.AddRange(new object[] { c_general.strNorm0, c_general.strNorm1, c_general.strNorm2, c_general.strNorm99 });
+			}
+			lblValveName.Text = form_valves.strValveName;
+			lblPressureUnit1.Text = lblPressureUnit2.Text = lblPressureUnit3.Text = lblPressureUnit4.Text = "[" + c_registry.unitPressure + "]";
+			lblDistanceUnit1.Text = lblDistanceUnit2.Text = lblDistanceUnit3.Text = "[" + c_registry.unitDistance + "]";
+			for (int i = 9; i < 12; i++)
+				s_processsensor.Items.Add(c_registry.arraySensors.GetValue(i, 0));
+			ShowAttribute(28, "0");
+			ShowAttribute(41, "9");
+			ShowAttribute(44, "99");
+			if (form_valves.strValveId != "")
+			{
+				OleDbDataReader rdr = form_clients.Sql("select t_valveattribute_id, value from t_join_valve_valveattribute where t_valve_id = ?", form_valves.strValveId);
+				while (rdr.Read())
+					ShowAttribute(Convert.ToInt32(rdr[0]), rdr[1].ToString());
+				rdr.Close();
+			}
+			UpdateTolerance(null, null);
+
+			string[] letters = "D E F G H J K L M N P Q R T".Split(' ');
+			float[] areas = { 0.110f, 0.196f, 0.307f, 0.503f, 0.785f, 1.287f, 1.838f, 2.853f, 3.6f, 4.34f, 6.38f, 11.05f, 16f, 26f };
+			StandardOrifices = new ArrayList();
+			ContextMenuStrip menu = new ContextMenuStrip();
+			for (int i = 0; i < letters.Length; i++)
+			{
+				StandardOrifice standard = new StandardOrifice(letters[i], areas[i]);
+				StandardOrifices.Add(standard);
+				menu.Items.Add(standard.Name + "   " + standard.Area + " inch²", null, (s, e) => SetOrifice(standard));
+			}
+			btnSeatFromOrifice.Click += (s, e) => menu.Show(btnSeatFromOrifice, 0, btnSeatFromOrifice.Height);
+			btnClearOrifice.Click += (s, e) => SetOrifice(null);
+			btnCalculation1.Click += new EventHandler(btnSeatDimensions_Click);
+			btnSeatDimensions.Click += new EventHandler(btnSeatDimensions_Click);
+			btnBrowseImage.Click += new EventHandler(btnBrowseImage_Click);
+			btnResetImage.Click += (s, e) => i_valveimage1.Text = "";
+			cbToleranceNorm.SelectedIndexChanged += new EventHandler(UpdateTolerance);
+			p_expectedsetpressure.TextChanged += new EventHandler(UpdateTolerance);
+			btnSave.Click += new EventHandler(btnSave_Click);
+			btnBack.Click += (s, e) => Back();
+			KeyDown += (s, e) => { if (e.KeyCode == Keys.Escape) Back(); else if (e.KeyCode == Keys.F12) btnSave_Click(null, null); };
+		}
+
+		/// <summary>The control of attribute id (1-19 the boxes va21-va219); null for the computed ones.</summary>
+		private Control Attribute(int id)
+		{
+			string strName = id < 20 ? "va2" + id : strAttributes[id - 20];
+			return strName == null ? null : c_general.FindControl(strName, this);
+		}
+
+		/// <summary>Pressures (p_) are kept in bar and distances (a_) in mm, and shown in the display units.</summary>
+		private static string ToUnit(string strName, string strValue, bool blnShow)
+		{
+			if (!IsNumber(strName, strValue) || (strName[0] != 'p' && strName[0] != 'a'))
+				return strValue;
+			float value = Number(strValue);
+			string strUnit = strName[0] == 'p' ? c_registry.unitPressure : c_registry.unitDistance;
+			if (strName[0] == 'p')
+				value = blnShow ? c_general.ConvertFromBar(strUnit, value) : c_general.ConvertToBar(strUnit, value);
+			else
+				value = blnShow ? c_general.ConvertFromMm(strUnit, value) : c_general.ConvertToMm(strUnit, value);
+			return value.ToString();
+		}
+
+		/// <summary>Boxes named p_, a_, o_, h_ and t_ hold numbers; a comma counts as the decimal point.</summary>
+		private static bool IsNumber(string strName, string strValue)
+		{
+			return strName[1] != '_' || "paoht".IndexOf(strName[0]) < 0 || c_general.IsNumberValue(strValue.Replace(",", "."));
+		}
+
+		private static float Number(string strValue)
+		{
+			return Convert.ToSingle(strValue.Replace(",", "."));
+		}
+
+		private void ShowAttribute(int id, string strValue)
+		{
+			Control ctl = id < 45 ? Attribute(id) : null;
+			if (ctl is ComboBox)
+				(ctl as ComboBox).SelectedIndex = Array.IndexOf((int[])ctl.Tag, Convert.ToInt32(strValue));
+			else if (ctl is CheckBox)
+				(ctl as CheckBox).Checked = strValue == "1";
+			else if (ctl is RadioButton)
+				(strValue == "2" ? rbTestMediumLiquid : rbTestMediumGas).Checked = true;
+			else if (ctl != null)
+				ctl.Text = ToUnit(ctl.Name, strValue, true);
+		}
+
+		/// <summary>The text of attribute id as c_valve reads it.</summary>
+		private string AttributeValue(int id)
+		{
+			float setPressure = Convert.ToSingle(ToUnit(p_expectedsetpressure.Name, p_expectedsetpressure.Text, false));
+			if (id == 38)
+				return c_registry.strLocation;
+			if (id == 42)
+				return c_valve.CalculateMinSetPressure(setPressure, Number(h_allowabledeviationbelowsetpressure.Text)).ToString();
+			if (id == 43)
+				return c_valve.CalculateMaxSetPressure(setPressure, Number(h_allowabledeviationabovesetpressure.Text)).ToString();
+			Control ctl = Attribute(id);
+			if (ctl is ComboBox)
+				return ((int[])ctl.Tag)[Math.Max(0, (ctl as ComboBox).SelectedIndex)].ToString();
+			if (ctl is CheckBox)
+				return (ctl as CheckBox).Checked ? "1" : "0";
+			if (ctl is RadioButton)
+				return (ctl as RadioButton).Checked ? "2" : "1";
+			if (id == 24 || id == 25)
+				return Convert.ToInt32(Number(ctl.Text)).ToString();
+			return ToUnit(ctl.Name, ctl.Text, false);
+		}
+
+		/// <summary>
+		/// The norms give the allowed deviation from the set pressure in psi (c_valve); a user-defined
+		/// norm (99) takes the deviations typed in.
+		/// </summary>
+		private void UpdateTolerance(object sender, EventArgs e)
+		{
+			int intNorm = ((int[])cbToleranceNorm.Tag)[Math.Max(0, cbToleranceNorm.SelectedIndex)];
+			h_allowabledeviationabovesetpressure.ReadOnly = h_allowabledeviationbelowsetpressure.ReadOnly = intNorm != 99;
+			if (intNorm != 99 && IsNumber(p_expectedsetpressure.Name, p_expectedsetpressure.Text))
+				h_allowabledeviationabovesetpressure.Text = h_allowabledeviationbelowsetpressure.Text = c_valve.CalculateAllowedDeviation(
+					c_general.ConvertFromBar("psi", c_general.ConvertToBar(c_registry.unitPressure, Number(p_expectedsetpressure.Text))), intNorm).ToString("0.###");
+		}
+
+		private void SetOrifice(StandardOrifice standard)
+		{
+			orifice = standard;
+			n_orifice.Text = standard == null ? "" : standard.Name;
+			if (standard != null)
+				o_functionalseatarea.Text = (standard.Area * 645.16f).ToString("0.##");
+		}
+
+		/// <summary>The seat area from the seat diameter (Tag 1) or from the inner and outer seat diameter (Tag 2).</summary>
+		private void btnSeatDimensions_Click(object sender, EventArgs e)
+		{
+			form_seatareacalculator calculator = new form_seatareacalculator();
+			calculator.intCalculationType = (int)((Control)sender).Tag;
+			calculator.strInitInnerDiameter = a_innerseatdiameter.Text;
+			calculator.strInitOuterDiameter = a_outseatdiameter.Text;
+			if (calculator.ShowDialog() != DialogResult.OK)
+				return;
+			SetOrifice(null);
+			o_functionalseatarea.Text = calculator.floatFunctionalSeatArea.ToString("0.##");
+			if (calculator.intCalculationType == 2)
+			{
+				a_innerseatdiameter.Text = calculator.txtInnerDiameter.Text;
+				a_outseatdiameter.Text = calculator.txtOuterDiameter.Text;
+			}
+		}
+
+		private void btnBrowseImage_Click(object sender, EventArgs e)
+		{
+			OpenFileDialog dialog = new OpenFileDialog { Filter = "Images|*.jpg;*.jpeg;*.bmp;*.gif;*.png" };
+			if (dialog.ShowDialog() == DialogResult.OK)
+				i_valveimage1.Text = dialog.FileName;
+		}
+
+		/// <summary>
+		/// Saves the valve under its name in the chosen plant (a copy as a new valve), and its
+		/// attributes 1-44 as rows of t_join_valve_valveattribute.
+		/// </summary>
+		private void btnSave_Click(object sender, EventArgs e)
+		{
+			for (int i = 1; i < 45; i++)
+			{
+				Control ctl = Attribute(i);
+				if (ctl != null && !IsNumber(ctl.Name, ctl.Text))
+				{
+					tabControl1.SelectedTab = tabPagePreVenTest;
+					ctl.Focus();
+					MessageBox.Show(lblInvisible3.Text, (c_general.FindControl("t" + ctl.Name, this) ?? c_general.FindControl("t" + ctl.Name + "Title", this) ?? ctl).Text);
+					return;
+				}
+			}
+			form_valves.strValveId = form_clients.SaveName("t_valve", blnCopyExistingValve ? "" : form_valves.strValveId, form_valves.strValveName, "t_location_id", form_valves.strLocationId);
+			form_clients.Sql("delete from t_join_valve_valveattribute where t_valve_id = ?", form_valves.strValveId).Close();
+			for (int i = 1; i < 45; i++)
+				form_clients.Sql("insert into t_join_valve_valveattribute (t_valve_id, t_valveattribute_id, value) values (?, ?, ?)", form_valves.strValveId, i, AttributeValue(i)).Close();
+			Back();
+		}
+
+		private void Back()
+		{
+			new form_valves { MdiParent = MdiParent }.Show();
+			Close();
+		}
+	}
+
+	/// <summary>A standard orifice letter and its effective area in inch² (API 526).</summary>
+	public class StandardOrifice
+	{
+		public string Name;
+		public float Area;
+
+		public StandardOrifice(string strName, float floatArea)
+		{
+			Name = strName;
+			Area = floatArea;
+		}
 	}
 }

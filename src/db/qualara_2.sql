@@ -1,6 +1,7 @@
 -- Data database 2: the tables and columns the program reads or writes.
-CREATE TABLE t_client (id INTEGER PRIMARY KEY);
-CREATE TABLE t_valve (id INTEGER PRIMARY KEY, name TEXT);
+CREATE TABLE t_client (id INTEGER PRIMARY KEY, name TEXT);
+CREATE TABLE t_location (id INTEGER PRIMARY KEY, t_client_id INTEGER, name TEXT);
+CREATE TABLE t_valve (id INTEGER PRIMARY KEY, t_location_id INTEGER, name TEXT);
 CREATE TABLE t_certificate (id INTEGER PRIMARY KEY, testdate DATETIME);
 CREATE TABLE t_test (id INTEGER PRIMARY KEY, t_valve_id INTEGER, t_certificate_id INTEGER);
 CREATE TABLE t_graph (id INTEGER PRIMARY KEY);
