@@ -88,7 +88,7 @@ namespace AlvaTor
 			lblCalculation1 = A(group, new Label(), "lblCalculation1", "Functional seat diameter", 8, 28, 200);
 			btnCalculation1 = A(group, new Button { Tag = 1 }, "btnCalculation1", "Calculate", 212, 20, 96, 32);
 			lblUserDefinedDatabaseTitle = A(group, new Label(), "lblUserDefinedDatabaseTitle", "Inner and outer seat diameter", 8, 62, 200);
-			btnSeatDimensions = A(group, new Button { Tag = 2 }, "btnSeatDimensions", "Seat dimensions", 212, 54, 96, 32);
+			btnSeatDimensions = A(group, new Button { Tag = 2 }, "btnSeatDimensions", "Calculate", 212, 54, 96, 32);
 			lblStandardOrificeTitle = A(group, new Label(), "lblStandardOrificeTitle", "Standard orifice", 8, 96, 200);
 			btnSeatFromOrifice = A(group, new Button(), "btnSeatFromOrifice", "Select", 212, 88, 96, 32);
 			btnClearOrifice = A(group, new Button(), "btnClearOrifice", "Clear", 316, 88, 96, 32);

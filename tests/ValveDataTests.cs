@@ -105,10 +105,11 @@ namespace TestBench.Tests
 
 			valves = Open<form_valves>();
 			Assert.Equal("PSV-1", TestData.Field<TextBox>(valves, "txtName").Text);
+			c_registry.unitPressure = "psi";
 			Click(TestData.Field<Button>(valves, "btnModify"));
 			editor = Open<form_valvemanagement>();
-			Assert.Equal("12.5", TestData.Field<TextBox>(editor, "p_expectedsetpressure").Text);
-			TestData.Field<TextBox>(editor, "p_expectedsetpressure").Text = "20";
+			Assert.Equal(181.3, double.Parse(TestData.Field<TextBox>(editor, "p_expectedsetpressure").Text), 1);
+			TestData.Field<TextBox>(editor, "p_expectedsetpressure").Text = "290.075";
 			TestData.Call(editor, "btnSave_Click", null, null);
 
 			valves = Open<form_valves>();
@@ -116,9 +117,9 @@ namespace TestBench.Tests
 			Click(TestData.Field<Button>(valves, "btnCopy"));
 			TestData.Call(Open<form_valvemanagement>(), "btnSave_Click", null, null);
 			Assert.NotEqual(strId, form_valves.strValveId);
-			Assert.Equal(20.0, Valve(strId, "ExpectedSetPressure"));
+			Assert.Equal(20.0, (double)Valve(strId, "ExpectedSetPressure"), 3);
 			Assert.Equal("SN 1", Valve(form_valves.strValveId, "SerialNumber"));
-			Assert.Equal(20.0, Valve(form_valves.strValveId, "ExpectedSetPressure"));
+			Assert.Equal(20.0, (double)Valve(form_valves.strValveId, "ExpectedSetPressure"), 3);
 			Assert.Equal("PSV-1,PSV-2", TestData.Sql("qualara_2.mdb", "select group_concat(name) from (select name from t_valve where t_location_id = 5 order by name)"));
 			Open<form_valves>().Close();
 		}
