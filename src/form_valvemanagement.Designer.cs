@@ -30,6 +30,7 @@ namespace AlvaTor
 			tabControl1 = A(this, new TabControl(), "tabControl1", "", 56, 112, 908, 500);
 			tabPageValve = A(tabControl1, new TabPage(), "tabPageValve", "Valve", 0, 0, 900, 470);
 			tabPagePreVenTest = A(tabControl1, new TabPage(), "tabPagePreVenTest", "Test parameters", 0, 0, 900, 470);
+			tabPageValve.BackColor = tabPagePreVenTest.BackColor = System.Drawing.Color.WhiteSmoke;
 			string[] titles = { "Serial number", "Job number", "Manufacturer", "Customer tag", "Unit location", "Type", "Size", "Service" };
 			for (int i = 1; i < 20; i++)
 			{
