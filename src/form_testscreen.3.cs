@@ -8,7 +8,6 @@ using System.Reflection;
 using System.Windows.Forms;
 using NationalInstruments.DAQmx;
 using NationalInstruments.UI;
-using NationalInstruments.UI.WindowsForms;
 
 namespace AlvaTor
 {
