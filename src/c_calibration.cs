@@ -152,7 +152,7 @@ namespace AlvaTor
 								Parameters = {
 					new OleDbParameter("", SensorId),
 					new OleDbParameter("", setting.MeasuredValue.ToString()),
-					new OleDbParameter("", setting.DisplayedValue.ToString())}
+					new OleDbParameter("", c_general.ConvertFromNewton("Kg", Convert.ToSingle(setting.DisplayedValue)).ToString())}
 							}.ExecuteNonQuery();
 						}
 						t.Commit();

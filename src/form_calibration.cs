@@ -1,10 +1,12 @@
 namespace AlvaTor {
+    using NationalInstruments.DAQmx;
     using NationalInstruments.UI;
     using System;
     using System.Collections;
     using System.ComponentModel;
     using System.Data.OleDb;
     using System.Drawing;
+    using System.Linq;
     using System.Resources;
     using System.Windows.Forms;
 
@@ -63,6 +65,10 @@ namespace AlvaTor {
         private const int CalibrationCount = 6;
         private XAxis xAxisCalibrationGraph;
         private YAxis yAxisCalibrationGraph;
+        private NationalInstruments.UI.WindowsForms.ScatterGraph graphCalibration;
+        private ScatterPlot plotCalibrationGraph;
+        private Task AItask;
+        private AnalogMultiChannelReader AIreader;
         private Button btnRemoveAllCalibrationSettings;
         private Label _CalibrationValuesNeedToBeInserted;
         private Label _IncreasePressureToXAndInsertValue;
@@ -103,6 +109,9 @@ namespace AlvaTor {
         protected override void Dispose(bool disposing) {
             if (disposing && (this.components != null)) {
                 this.components.Dispose();
+            }
+            if (disposing && (this.AItask != null)) {
+                this.AItask.Dispose();
             }
             base.Dispose(disposing);
         }
@@ -178,6 +187,10 @@ namespace AlvaTor {
             this.btnToggleCalbrationGraph = new Button();
             this.timerGetMeasuredValue = new Timer(this.components);
             this.btnLoadExternalCalibrationData = new Button();
+            this.graphCalibration = new NationalInstruments.UI.WindowsForms.ScatterGraph();
+            this.plotCalibrationGraph = new ScatterPlot();
+            this.xAxisCalibrationGraph = new XAxis();
+            this.yAxisCalibrationGraph = new YAxis();
             this.panelButtonBack.SuspendLayout();
             this.groupBox1.SuspendLayout();
             this.panel1.SuspendLayout();
@@ -242,9 +255,9 @@ namespace AlvaTor {
             this.lblTekstBalk1.BackColor = Color.Transparent;
             this.lblTekstBalk1.Font = new Font("Tahoma", 12f, FontStyle.Regular, GraphicsUnit.Point, 0xb1);
             this.lblTekstBalk1.ForeColor = Color.Black;
-            this.lblTekstBalk1.Location = new Point(560, 0x10);
+            this.lblTekstBalk1.Location = new Point(80, 0x10);
             this.lblTekstBalk1.Name = "lblTekstBalk1";
-            this.lblTekstBalk1.Size = new Size(320, 0x20);
+            this.lblTekstBalk1.Size = new Size(800, 0x20);
             this.lblTekstBalk1.TabIndex = 0x404;
             this.lblTekstBalk1.TextAlign = ContentAlignment.MiddleRight;
             this.groupBox1.BackColor = Color.Transparent;
@@ -796,6 +809,16 @@ namespace AlvaTor {
             this.btnLoadExternalCalibrationData.TabStop = false;
             this.btnLoadExternalCalibrationData.Text = "Load calibration";
             this.btnLoadExternalCalibrationData.TextAlign = ContentAlignment.BottomCenter;
+            this.timerGetMeasuredValue.Tick += new EventHandler(this.timerGetMeasuredValue_Tick);
+            this.graphCalibration.Location = new Point(0x228, 0x98);
+            this.graphCalibration.Name = "graphCalibration";
+            this.graphCalibration.Size = new Size(0x190, 0x178);
+            this.graphCalibration.Visible = false;
+            this.graphCalibration.Plots.AddRange(new ScatterPlot[] { this.plotCalibrationGraph });
+            this.graphCalibration.XAxes.AddRange(new XAxis[] { this.xAxisCalibrationGraph });
+            this.graphCalibration.YAxes.AddRange(new YAxis[] { this.yAxisCalibrationGraph });
+            this.plotCalibrationGraph.XAxis = this.xAxisCalibrationGraph;
+            this.plotCalibrationGraph.YAxis = this.yAxisCalibrationGraph;
             base.AutoScaleBaseSize = new Size(6, 15);
             this.BackColor = Color.WhiteSmoke;
             base.ClientSize = new Size(0x3fc, 0x2fc);
@@ -812,6 +835,7 @@ namespace AlvaTor {
             base.Controls.Add(this.lblBalk2);
             base.Controls.Add(this.panelInvisibleTexts);
             base.Controls.Add(this.groupBox1);
+            base.Controls.Add(this.graphCalibration);
             this.Font = new Font("Tahoma", 9f, FontStyle.Regular, GraphicsUnit.Point, 0);
             this.Name = "form_calibration";
             this.Text = "QUALARA.net";
@@ -830,6 +854,9 @@ namespace AlvaTor {
         private void form_calibratesensor_KeyDown(object sender, KeyEventArgs e) {
             if (e.KeyCode == Keys.Escape) {
                 this.Back();
+            } else if (e.KeyCode == Keys.Space) {
+                e.SuppressKeyPress = true;
+                this.NextStep();
             }
         }
 
@@ -845,6 +872,9 @@ namespace AlvaTor {
             c_language.SetLanguageTexts(base.Name + "." + this.groupBox1.Name, this.groupBox1);
             c_language.SetLanguageTexts(base.Name + "." + this.panelInvisibleTexts.Name, this.panelInvisibleTexts);
             this.cbxSensors.Enabled = true;
+            this.lblTekstBalk1.Text = this._SelectSensorToCalibrate.Text;
+            this.Step = 0;
+            this.SetEnabledControls();
             this.SetSensors();
             this.Measured1.BackColor = this.Measured2.BackColor = this.Measured3.BackColor = this.Measured4.BackColor = this.Measured5.BackColor = this.Measured6.BackColor = Color.FromArgb(0xff, 0xc0, 0xc0);
             this.Displayed1.BackColor = this.Displayed2.BackColor = this.Displayed3.BackColor = this.Displayed4.BackColor = this.Displayed5.BackColor = this.Displayed6.BackColor = Color.FromArgb(0xff, 0xc0, 0xc0);
@@ -904,7 +934,9 @@ namespace AlvaTor {
             this.resetCalbrationGraph();
             this.SetCurrentSensor();
             this.SetMeasureAndDisplayUnit();
+            this.setCalibrationGraphLabels();
             this.SetCurrentCalibrationData();
+            this.lblTekstBalk1.Text = this._PressSpaceToStart.Text;
         }
 
         private void SetMeasureAndDisplayUnit() {
@@ -926,32 +958,46 @@ namespace AlvaTor {
         /// The first call (Step 0) finds no active row, so it starts the modules. It then falls
         /// through to the else branch, where SetCalibrationSettings finds no "Measured0" control
         /// and adds nothing, and Step becomes 1. Later calls only advance when both boxes of the
-        /// active row hold text.
+        /// active row hold a number. After the last row the pairs are saved and the sensor is shown again.
         /// </summary>
         private void NextStep() {
+            if (this.CurrentSensor == null) {
+                return;
+            }
             TextBox currentMeasureInputBox = this.GetCurrentMeasureInputBox();
             TextBox currentDisplayInputBox = this.GetCurrentDisplayInputBox();
             if (currentMeasureInputBox == null) {
                 this.StartAndInitModules();
             }
-            if (((currentMeasureInputBox != null) && (currentMeasureInputBox.Text == string.Empty)) || ((currentDisplayInputBox != null) && (currentDisplayInputBox.Text == string.Empty))) {
+            if (((currentMeasureInputBox != null) && !c_general.IsNumberValue(currentMeasureInputBox.Text)) || ((currentDisplayInputBox != null) && !c_general.IsNumberValue(currentDisplayInputBox.Text))) {
                 MessageBox.Show(this, this._CalibrationValuesNeedToBeInserted.Text, this.lblTitle.Text, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             } else {
                 this.SetCalibrationSettings();
                 this.Step++;
                 this.SetEnabledControls();
+                if (this.Step <= CalibrationCount) {
+                    this.lblTekstBalk1.Text = string.Format(this.Step == 1 ? this._ReleasePressureAndInsertValues.Text : this._IncreasePressureToXAndInsertValue.Text, (this.Step - 1) * 20);
+                    this.GetCurrentDisplayInputBox().Focus();
+                } else {
+                    this.timerGetMeasuredValue.Stop();
+                    string text = this.CurrentSensor.Calibration.Save() ? this._CalibrationCompleted.Text : string.Empty;
+                    c_sensor sensor = this.CurrentSensor;
+                    this.restartCalibrationProcess();
+                    this.cbxSensors.SelectedIndex = this.cbxSensors.Items.IndexOf(sensor);
+                    this.lblTekstBalk1.Text = text;
+                }
             }
         }
 
         /// <summary>
         /// The measured value is stored as typed. The displayed value is first converted from the
-        /// sensor's display unit to bar. The row then turns green to show it has been captured.
+        /// sensor's display unit to newtons. The row then turns green to show it has been captured.
         /// </summary>
         private void SetCalibrationSettings() {
             object calibrationValue = this.GetCalibrationValue("Measured" + this.Step);
             object obj3 = this.GetCalibrationValue("Displayed" + this.Step);
             if ((calibrationValue != null) && (obj3 != null)) {
-                float displayedValue = c_general.ConvertToBar(this.CurrentSensor.Channel.DisplayUnit, Convert.ToSingle(obj3));
+                float displayedValue = c_general.ConvertToNewton(this.CurrentSensor.Channel.DisplayUnit, Convert.ToSingle(obj3));
                 c_calibration.Setting value = new c_calibration.Setting((decimal) calibrationValue, Convert.ToDecimal(displayedValue));
                 this.CurrentSensor.Calibration.Settings.Add(value);
                 TextBox currentMeasureInputBox = this.GetCurrentMeasureInputBox();
@@ -1055,18 +1101,18 @@ namespace AlvaTor {
             // The second button (No) is the default, so pressing Enter does not delete anything.
             DialogResult result = MessageBox.Show(string.Format(this._ActionCannotBeUndoneContinu.Text), "Warning", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button2);
             if (result == DialogResult.Yes) {
-                OleDbConnection connection = new OleDbConnection(c_general.strNonDSN2);
+                OleDbConnection connection = new OleDbConnection(c_general.strCalibrationDB);
                 connection.Open();
                 Array arraySensors = c_registry.arraySensors;
                 try {
                     // This loop scans every row of the sensor array, not just the first four.
-                    // Column 4 holds the sensor id used as the key in t_calibration, and "-" rows
+                    // Column 4 holds the sensor id used as the key in t_loadcell, and "-" rows
                     // are skipped. A failure stops the loop, so deletes already executed for
                     // earlier sensors stay done.
                     for (int i = 0; i <= arraySensors.GetUpperBound(0); i++) {
                         if (arraySensors.GetValue(i, 0).ToString() != "-") {
                             int num2 = Convert.ToInt32(arraySensors.GetValue(i, 4));
-                            new OleDbCommand("delete from t_calibration where sensor_id = ?", connection) { Parameters = { new OleDbParameter("", num2) } }.ExecuteNonQuery();
+                            new OleDbCommand("delete from t_loadcell where loadcell_id = ?", connection) { Parameters = { new OleDbParameter("", num2) } }.ExecuteNonQuery();
                         }
                     }
                     MessageBox.Show(this._AllCalibrationSettingsRemoved.Text);
@@ -1084,18 +1130,24 @@ namespace AlvaTor {
 
         /// <summary>
         /// Stored pairs fill rows 1..n in stored order. Displayed values are converted back from
-        /// newton into the display unit and shown with two decimals. When nothing is stored, all 11
+        /// newton into the display unit, shown with two decimals and drawn in the graph. When nothing is stored, all 11
         /// rows (Measured1..11 and Displayed1..11) are blanked.
         /// </summary>
         private void SetCurrentCalibrationData() {
             Array arraySensors = c_registry.arraySensors;
             ArrayList settings = c_calibration.GetCalibration(this.CurrentSensor.Calibration.SensorId).Settings;
             if (settings.Count != 0) {
+                double[] x = new double[settings.Count], y = new double[settings.Count];
                 for (int i = 0; i <= (settings.Count - 1); i++) {
                     c_calibration.Setting setting = (c_calibration.Setting) settings[i];
+                    x[i] = Convert.ToDouble(setting.MeasuredValue);
+                    y[i] = c_general.ConvertFromNewton(this.CurrentSensor.Channel.DisplayUnit, Convert.ToSingle(setting.DisplayedValue));
                     c_general.FindControl("Measured" + (i + 1), this.panel1).Text = setting.MeasuredValue.ToString("0.00");
-                    c_general.FindControl("Displayed" + (i + 1), this.panel1).Text = c_general.ConvertFromNewton(this.CurrentSensor.Channel.DisplayUnit, Convert.ToSingle(setting.DisplayedValue)).ToString("0.00");
+                    c_general.FindControl("Displayed" + (i + 1), this.panel1).Text = y[i].ToString("0.00");
                 }
+                this.xAxisCalibrationGraph.Range = new Range(x.Min(), x.Max());
+                this.yAxisCalibrationGraph.Range = new Range(y.Min(), y.Max());
+                this.plotCalibrationGraph.PlotXY(x, y);
             } else {
                 for (int j = 0; j <= 10; j++) {
                     c_general.FindControl("Measured" + (j + 1), this.panel1).Text = "";
@@ -1106,14 +1158,14 @@ namespace AlvaTor {
                     // A sensor row matches when its column 4 equals the channel id and column 0 is
                     // not "-".
                     if ((arraySensors.GetValue(k, 4).ToString() == id.ToString()) && (arraySensors.GetValue(k, 0).ToString() != "-")) {
-                        Convert.ToDouble(arraySensors.GetValue(k, 1));
-                        Convert.ToDouble(arraySensors.GetValue(k, 2));
+                        this.yAxisCalibrationGraph.Range = new Range(Convert.ToDouble(arraySensors.GetValue(k, 1)), Convert.ToDouble(arraySensors.GetValue(k, 2)));
                     }
                 }
             }
         }
 
         private void resetCalbrationGraph() {
+            this.plotCalibrationGraph.ClearData();
         }
 
         private void setCalibrationGraphLabels() {
@@ -1131,6 +1183,17 @@ namespace AlvaTor {
         }
 
         private void btnToggleCalbrationGraph_Click(object sender, EventArgs e) {
+            this.graphCalibration.Visible = !this.graphCalibration.Visible;
+        }
+
+        /// <summary>
+        /// The active row's measured value is read from the load cell input (the first analog input).
+        /// </summary>
+        private void timerGetMeasuredValue_Tick(object sender, EventArgs e) {
+            TextBox currentMeasureInputBox = this.GetCurrentMeasureInputBox();
+            if (currentMeasureInputBox != null) {
+                currentMeasureInputBox.Text = this.AIreader.ReadMultiSample(1)[0, 0].ToString("0.00");
+            }
         }
 
         /// <summary>
@@ -1170,6 +1233,15 @@ namespace AlvaTor {
             } else {
                 string text5 = "$105" + str3.ToString();
             }
+            if (this.AItask != null) {
+                this.AItask.Dispose();
+            }
+            this.AItask = new Task("aiTask");
+            this.AItask.AIChannels.CreateVoltageChannel(DaqSystem.Local.GetPhysicalChannels(PhysicalChannelTypes.AI, PhysicalChannelAccess.External)[0], "", -10.0, 10.0, AIVoltageUnits.Volts);
+            this.AItask.Timing.ConfigureSampleClock("", 1000.0 / this.timerGetMeasuredValue.Interval, SampleClockActiveEdge.Rising, SampleQuantityMode.ContinuousSamples, 1000);
+            this.AIreader = new AnalogMultiChannelReader(this.AItask.Stream);
+            this.cbxSensors.Enabled = false;
+            this.timerGetMeasuredValue.Start();
         }
     }
 }
