@@ -36,7 +36,7 @@ namespace AlvaTor
 			this.lblTitle.Text = "Settings";
 			this.lblTitle.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
 			this.Controls.Add(this.lblTitle);
-			// Rows 0 and 1 are kept free for the calibration and certificate layout screens.
+			MenuButton("btnCalibration", "Calibrate sensor", 0, btnCalibration_Click);
 			MenuButton("btnReportGenerator", "Certificate layout", 1, btnReportGenerator_Click);
 			MenuButton("btnBackupSettings", "Backup settings", 2, btnBackupSettings_Click);
 			MenuButton("btnRoundingSettings", "Units and rounding", 3, btnRoundingSettings_Click);
@@ -109,6 +109,11 @@ namespace AlvaTor
 			frmNext.MdiParent = MdiParent;
 			frmNext.Show();
 			Close();
+		}
+
+		private void btnCalibration_Click(object sender, EventArgs e)
+		{
+			Open(new form_calibration());
 		}
 
 		private void btnReportGenerator_Click(object sender, EventArgs e)
