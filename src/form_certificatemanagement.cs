@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Data.OleDb;
 using System.Drawing;
 using System.Drawing.Printing;
+using System.IO;
 using System.Windows.Forms;
 
 namespace AlvaTor
@@ -95,8 +96,10 @@ namespace AlvaTor
 		}
 
 		/// <summary>
-		/// Places the visible fields (c labels) of the certificate's layout as the layout editor stored
-		/// them; the value field of a valve or result attribute shows the certificate's value in display units.
+		/// Places the shown fields of the certificate's layout as the layout editor shows them (an empty
+		/// column keeps the editor's designed value). The value field of a valve or result attribute shows
+		/// the certificate's value in display units; a text left empty or at its designed name (c1 ..)
+		/// shows the attribute's name when it labels one, else nothing. Graphs are not stored.
 		/// </summary>
 		private void ShowCertificate(string strCertificateId)
 		{
@@ -105,30 +108,45 @@ namespace AlvaTor
 			Dictionary<string, string> values = new Dictionary<string, string>();
 			OleDbConnection conn = new OleDbConnection(c_general.strNonDSN2);
 			conn.Open();
-			OleDbCommand cmd = new OleDbCommand("select o.t_object_id as field, a.applicationproperty as prop, j.value from t_valveattribute a"
+			Dictionary<string, string> names = new Dictionary<string, string>();
+			OleDbCommand cmd = new OleDbCommand("select o.t_object_id as field, a.applicationproperty as prop, j.value, a.t_object_id as label, a.name1 from t_valveattribute a"
 				+ " inner join t_object o on o.id = a.t_object_id left join t_join_valve_valveattribute j on j.t_valveattribute_id = a.id"
 				+ " and j.t_valve_id in (select t_valve_id from t_test where t_certificate_id = ?)"
-				+ " union all select o.t_object_id, a.applicationproperty, j.value from t_resultattribute a"
+				+ " union all select o.t_object_id, a.applicationproperty, j.value, a.t_object_id, a.name1 from t_resultattribute a"
 				+ " inner join t_object o on o.id = a.t_object_id left join t_join_test_resultattribute j on j.t_resultattribute_id = a.id"
 				+ " and j.t_test_id in (select id from t_test where t_certificate_id = ?)", conn);
 			cmd.Parameters.AddWithValue("?", strCertificateId);
 			cmd.Parameters.AddWithValue("?", strCertificateId);
 			OleDbDataReader reader = cmd.ExecuteReader();
 			while (reader.Read())
+			{
 				values[reader["field"].ToString()] = c_general.GetDisplayValue(reader["prop"].ToString().PadRight(2).Substring(0, 2), reader["value"].ToString());
+				names[reader["label"].ToString()] = reader["name1"].ToString();
+			}
 			reader.Close();
-			cmd = new OleDbCommand("select j.t_object_id as field, j.x, j.y, j.text, j.fontname, j.fontsize, j.fontstyle from t_join_layout_object j, t_certificate c"
-				+ " where j.t_layout_id = c.t_layout_id and c.id = ? and j.visible <> 0 and j.t_object_id like 'c%'", conn);
+			cmd = new OleDbCommand("select j.t_object_id as field, j.x, j.y, j.width, j.height, j.fontname, j.fontsize, j.fontstyle, j.fontunit, j.text, j.tag"
+				+ " from t_join_layout_object j, t_certificate c where j.t_layout_id = c.t_layout_id and c.id = ? and j.visible <> 0 and j.t_object_id not like 'g%'", conn);
 			cmd.Parameters.AddWithValue("?", strCertificateId);
 			reader = cmd.ExecuteReader();
-			while (reader.Read())
-			{
-				string strField = reader["field"].ToString();
-				panelCertificate.Controls.Add(new Label { Name = strField, AutoSize = true, UseMnemonic = false,
-					Location = new Point(Convert.ToInt32(reader["x"]), Convert.ToInt32(reader["y"])),
-					Font = new Font(reader["fontname"].ToString(), Convert.ToSingle(reader["fontsize"]), (FontStyle)Convert.ToInt32(reader["fontstyle"]), GraphicsUnit.Pixel),
-					Text = values.ContainsKey(strField) ? values[strField] : reader["text"].ToString() });
-			}
+			using (form_reportgenerator layout = new form_reportgenerator())
+				while (reader.Read())
+				{
+					string strField = reader["field"].ToString();
+					string strText = values.ContainsKey(strField) ? values[strField] : reader["text"].ToString();
+					if (strText == "" || strText == strField)
+						strText = names.ContainsKey(strField) ? names[strField] : "";
+					Control designed = c_general.FindControl(strField, layout);
+					Control field = designed is PictureBox ? (Control)new PictureBox { SizeMode = ((PictureBox)designed).SizeMode, Image = File.Exists(reader["tag"].ToString()) ? Image.FromFile(reader["tag"].ToString()) : null }
+						: new Label { AutoSize = ((Label)designed).AutoSize && reader["width"] == DBNull.Value, UseMnemonic = false, Text = strText };
+					field.Name = strField;
+					field.Font = reader["fontname"] == DBNull.Value ? designed.Font : new Font(reader["fontname"].ToString(), Convert.ToSingle(reader["fontsize"]), (FontStyle)Convert.ToInt32(reader["fontstyle"]), (GraphicsUnit)Convert.ToInt32(reader["fontunit"]));
+					field.Bounds = designed.Bounds;
+					if (reader["x"] != DBNull.Value)
+						field.Location = new Point(Convert.ToInt32(reader["x"]), Convert.ToInt32(reader["y"]));
+					if (reader["width"] != DBNull.Value)
+						field.Size = new Size(Convert.ToInt32(reader["width"]), Convert.ToInt32(reader["height"]));
+					panelCertificate.Controls.Add(field);
+				}
 			reader.Close();
 			conn.Close();
 		}
@@ -139,8 +157,17 @@ namespace AlvaTor
 		private void printDocument_PrintPage(object sender, PrintPageEventArgs e)
 		{
 			foreach (Control field in panelCertificate.Controls)
-				using (Font font = new Font(field.Font.FontFamily, field.Font.SizeInPoints, field.Font.Style, GraphicsUnit.Point))
-					e.Graphics.DrawString(field.Text, font, Brushes.Black, field.Left - panelCertificate.AutoScrollPosition.X, field.Top - panelCertificate.AutoScrollPosition.Y);
+			{
+				Rectangle bounds = new Rectangle(field.Left - panelCertificate.AutoScrollPosition.X, field.Top - panelCertificate.AutoScrollPosition.Y, field.Width, field.Height);
+				if (field is PictureBox)
+				{
+					if (((PictureBox)field).Image != null)
+						e.Graphics.DrawImage(((PictureBox)field).Image, bounds);
+				}
+				else
+					using (Font font = new Font(field.Font.FontFamily, field.Font.SizeInPoints, field.Font.Style, GraphicsUnit.Point))
+						e.Graphics.DrawString(field.Text, font, Brushes.Black, bounds.Location);
+			}
 		}
 
 		private void lvCertificates_SelectedIndexChanged(object sender, EventArgs e)

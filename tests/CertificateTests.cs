@@ -22,11 +22,10 @@ namespace TestBench.Tests
 			TestData.Sql(db, "insert into t_valve (id, name) values (7, 'PSV-1')");
 			TestData.Sql(db, "insert into t_certificate (id, testdate) values (3, '2026-01-02')");
 			TestData.Sql(db, "insert into t_test (id, t_valve_id, t_certificate_id) values (5, 7, 3)");
-			TestData.Sql(db, "insert into t_resultattribute (id, applicationproperty, t_object_id) values (9, 'p_setpressure', 'c10')");
-			TestData.Sql(db, "insert into t_join_test_resultattribute values (5, 9, '12.5')");
-			TestData.Sql(db, "insert into t_object (id, t_object_id, type) values ('c10', 'c11', 1), ('c11', '', 2)");
-			TestData.Sql(db, "insert into t_join_layout_object values ('c10', 1, 20, 30, 'Set pressure', 'Arial', 14, 1, 1), ('c11', 1, 200, 300, '[Set pressure]', 'Arial', 14, 0, 1),"
-				+ " ('c12', 1, 5, 5, 'hidden', 'Arial', 14, 0, 0), ('c10', 2, 400, 400, 'other layout', 'Arial', 14, 0, 1)");
+			TestData.Sql(db, "insert into t_join_test_resultattribute values (5, 5, '12.5')");
+			TestData.Sql(db, "update t_join_layout_object set x = 200, y = 300, fontname = 'Arial', fontsize = 14, fontstyle = 1, fontunit = 2 where t_object_id = 'c9' and t_layout_id = 1");
+			TestData.Sql(db, "update t_join_layout_object set text = 'other layout' where t_object_id = 'c9' and t_layout_id = 2");
+			using (form_reportgenerator editor = new form_reportgenerator())
 			using (form_certificatemanagement form = new form_certificatemanagement())
 			{
 				form.Show();
@@ -34,18 +33,20 @@ namespace TestBench.Tests
 				Assert.Equal(new[] { "3", "2026-01-02", "PSV-1" }, new[] { list.Items[0].SubItems[0].Text, list.Items[0].SubItems[1].Text, list.Items[0].SubItems[2].Text });
 				list.Items[0].Selected = true;
 				Panel panel = TestData.Field<Panel>(form, "panelCertificate");
-				Assert.Equal(2, panel.Controls.Count);
-				Assert.Equal("Set pressure", panel.Controls["c10"].Text);
-				Assert.True(panel.Controls["c10"].Font.Bold);
-				Assert.Equal("12.500 bar", panel.Controls["c11"].Text);
-				Assert.Equal(new Point(200, 300), panel.Controls["c11"].Location);
+				Assert.Equal("Set pressure", panel.Controls["c9"].Text);
+				Assert.Equal(new Point(200, 300), panel.Controls["c9"].Location);
+				Assert.True(panel.Controls["c9"].Font.Bold);
+				Point value = c_general.FindControl("c10", editor).Location, empty = c_general.FindControl("c12", editor).Location;
+				Assert.Equal("12.500 bar", panel.Controls["c10"].Text);
+				Assert.Equal(value, panel.Controls["c10"].Location);
+				Assert.Null(panel.Controls["c226"]);
 				using (Bitmap page = new Bitmap(827, 1169))
 				{
 					using (Graphics g = Graphics.FromImage(page))
 						TestData.Call(form, "printDocument_PrintPage", TestData.Field<PrintDocument>(form, "printDocument"),
 							new PrintPageEventArgs(g, new Rectangle(0, 0, 827, 1169), new Rectangle(0, 0, 827, 1169), null));
-					Assert.True(Ink(page, new Rectangle(200, 300, 60, 16)));
-					Assert.False(Ink(page, new Rectangle(400, 400, 60, 16)));
+					Assert.True(Ink(page, new Rectangle(value, new Size(60, 12))));
+					Assert.False(Ink(page, new Rectangle(empty, new Size(60, 12))));
 				}
 			}
 		}
