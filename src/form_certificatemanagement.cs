@@ -134,7 +134,7 @@ namespace AlvaTor
 					string strField = reader["field"].ToString();
 					string strText = values.ContainsKey(strField) ? values[strField] : reader["text"].ToString();
 					if (strText == "" || strText == strField)
-						strText = names.ContainsKey(strField) ? names[strField] : "";
+						strText = names.ContainsKey(strField) && names[strField] != strField ? names[strField] : "";
 					Control designed = c_general.FindControl(strField, layout);
 					Control field = designed is PictureBox ? (Control)new PictureBox { SizeMode = ((PictureBox)designed).SizeMode, Image = File.Exists(reader["tag"].ToString()) ? Image.FromFile(reader["tag"].ToString()) : null }
 						: new Label { AutoSize = ((Label)designed).AutoSize && reader["width"] == DBNull.Value, UseMnemonic = false, Text = strText };
