@@ -105,10 +105,9 @@ namespace AlvaTor
 		{
 			panelCertificate.Controls.Clear();
 			panelCertificate.AutoScrollPosition = new Point(0, 0);
-			Dictionary<string, string> values = new Dictionary<string, string>();
+			Dictionary<string, string> values = new Dictionary<string, string>(), names = new Dictionary<string, string>();
 			OleDbConnection conn = new OleDbConnection(c_general.strNonDSN2);
 			conn.Open();
-			Dictionary<string, string> names = new Dictionary<string, string>();
 			OleDbCommand cmd = new OleDbCommand("select o.t_object_id as field, a.applicationproperty as prop, j.value, a.t_object_id as label, a.name1 from t_valveattribute a"
 				+ " inner join t_object o on o.id = a.t_object_id left join t_join_valve_valveattribute j on j.t_valveattribute_id = a.id"
 				+ " and j.t_valve_id in (select t_valve_id from t_test where t_certificate_id = ?)"
