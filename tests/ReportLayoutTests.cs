@@ -80,10 +80,10 @@ namespace TestBench.Tests
 				Press(form, "c3", 2);
 				TextBox txtEdit = (TextBox)Get(form, "txtEdit");
 				Assert.True(txtEdit.Visible);
-				Assert.Equal("c3", txtEdit.Text);
+				Assert.Equal("Confirmed force A", txtEdit.Text);
 				txtEdit.Text = "Customer";
 				TestData.Call(form, "btnBold_Click", form, EventArgs.Empty);
-				Assert.Equal("c3", Get(form, "c3").Text);
+				Assert.Equal("Confirmed force A", Get(form, "c3").Text);
 				TestData.Call(form, "txtEdit_KeyPress", txtEdit, new KeyPressEventArgs('\r'));
 				Assert.False(txtEdit.Visible);
 				Assert.Equal("Customer", Get(form, "c3").Text);

@@ -73,7 +73,7 @@ namespace TestBench.Tests
 		public void TestRunsFromTheValveChoiceToASavedResultThatTheVerificationFinds()
 		{
 			// The valve opens at 2440 N: 8 bar + 2440 N / 200 mm² per 0.1 bar = 20.2 bar.
-			Prepare("0 0 0 0.8 0 0 5 " + Unit2 + "\n0.5 0 0 0.8 0 0 5 " + Unit2 + "\n2.5 2.44 0 0.8 0 0 5 " + Unit2 + "\n4 2.44 0 0.8 0 0 5 " + Unit2 + "\n5 0 0 0.8 0 0 5 " + Unit2);
+			Prepare("0 0 0 0.8 0 0 5 " + Unit2 + "\n3.5 0 0 0.8 0 0 5 " + Unit2 + "\n5.5 2.44 0 0.8 0 0 5 " + Unit2 + "\n7 2.44 0 0.8 0 0 5 " + Unit2 + "\n8 0 0 0.8 0 0 5 " + Unit2);
 			c_registry.lc10kn_serial = "LC-10";
 			form_selectCLV select = new form_selectCLV();
 			TestData.Field<ListBox>(select, "lbClients").SelectedIndex = 0;
@@ -82,7 +82,7 @@ namespace TestBench.Tests
 			TestData.Call(select, "StartTest");
 			form_testscreen screen = Application.OpenForms.OfType<form_testscreen>().Single();
 			StandInDevice.Writes.Clear();
-			for (DateTime end = DateTime.Now.AddSeconds(12); screen.intProcessStep < 4 && DateTime.Now < end; Thread.Sleep(10))
+			for (DateTime end = DateTime.Now.AddSeconds(15); screen.intProcessStep < 4 && DateTime.Now < end; Thread.Sleep(10))
 			{
 				Application.DoEvents();
 				if (screen.intProcessStep == 2)

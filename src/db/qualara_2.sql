@@ -42,3 +42,7 @@ ALTER TABLE t_certificate ADD COLUMN t_layout_id INTEGER DEFAULT 1;
 UPDATE t_resultattribute SET t_object_id = 'c' || (2 * id - 1), name1 = CASE id WHEN 1 THEN 'Confirmed force' WHEN 2 THEN 'Confirmed force A'
 	WHEN 3 THEN 'Confirmed force B' WHEN 4 THEN 'Load cell serial' WHEN 5 THEN 'Set pressure' WHEN 6 THEN 'Reseat pressure'
 	WHEN 7 THEN 'Process pressure' WHEN 8 THEN 'Expected set pressure' WHEN 9 THEN 'Functional seat area' ELSE 'Acoustics' END;
+-- A label of an attribute shows the attribute's name, so that a save keeps that name.
+UPDATE t_join_layout_object SET text = (SELECT name1 FROM t_resultattribute r WHERE r.t_object_id = t_join_layout_object.t_object_id
+	UNION ALL SELECT name1 FROM t_valveattribute v WHERE v.t_object_id = t_join_layout_object.t_object_id)
+	WHERE t_object_id IN (SELECT t_object_id FROM t_resultattribute UNION SELECT t_object_id FROM t_valveattribute);
