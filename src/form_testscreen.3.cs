@@ -228,6 +228,12 @@ btnNextTest panelGraphAnalysis 272 0 128 48 Next test
             c_test.a_maxlift = (float)valve.MaxLift;
             c_test.ReloadMaxForceAfterGettingCorrectProcessPressure(strValve);
             intLoadCellNr = c_test.intUnitNr = c_test.SuitableLoadCell(c_test.floatMaxForce);
+            if (intLoadCellNr == 0)
+            {
+                MessageBox.Show("There are no suitable units to test this valve. Please check the Valve manager.");
+                BeginInvoke((MethodInvoker)Back);
+                return;
+            }
             blnManualTest = !valve.AutomaticTest;
             blnAllowAutoPopCheck = valve.UseAutoPopCheck;
             floatRcVoltPerMs = 10f / (1000f * valve.TimeToTestPressure);
