@@ -9,12 +9,12 @@ using Microsoft.Win32;
 namespace AlvaTor
 {
 	/// <summary>
-	/// Settings kept in the registry under HKEY_CURRENT_USER\Software\AlvaTor. Each value is
+	/// Settings kept in the registry under HKEY_CURRENT_USER\Software\TestBench. Each value is
 	/// stored under the name of its member; a value that is absent gets the default below.
 	/// </summary>
 	public class c_registry
 	{
-		const string strKey = "Software\\AlvaTor";
+		const string strKey = "Software\\TestBench";
 
 		public static string dbPath, dbBackupLocation, shortDateString, language, licencedTo, orderNo, versionNoDisplay, strLocation, updateHost;
 		public static string unitForce, unitDistance, unitPressure, unitArea, unitAcoustics;

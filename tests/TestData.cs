@@ -29,7 +29,7 @@ namespace TestBench.Tests
 				sqlite.WaitForExit();
 			}
 			Directory.SetCurrentDirectory(Folder);
-			Microsoft.Win32.Registry.CurrentUser.DeleteSubKeyTree("Software\\AlvaTor", false);
+			Microsoft.Win32.Registry.CurrentUser.DeleteSubKeyTree("Software\\TestBench", false);
 			c_registry.InitSettings();
 			c_registry.dbPath = Folder;
 			c_registry.dbBackupLocation = Path.Combine(Folder, "autoDbBackup");
