@@ -92,24 +92,13 @@ namespace AlvaTor
 			return control;
 		}
 
-		/// <summary>Runs SQL with ? parameters on database 2; the reader closes its connection.</summary>
-		internal static OleDbDataReader Sql(string strSQL, params object[] values)
-		{
-			OleDbConnection conn = new OleDbConnection(c_general.strNonDSN2);
-			conn.Open();
-			OleDbCommand cmd = new OleDbCommand(strSQL, conn);
-			foreach (object value in values)
-				cmd.Parameters.AddWithValue("?", value);
-			return cmd.ExecuteReader(CommandBehavior.CloseConnection);
-		}
-
 		/// <summary>Lists the rows (id, name) of a query and selects the one with the given id.</summary>
 		internal static void Fill(ListControl list, string strSelectedId, string strSQL, params object[] values)
 		{
 			DataTable table = new DataTable();
 			table.Columns.Add("id");
 			table.Columns.Add("name");
-			OleDbDataReader rdr = Sql(strSQL, values);
+			OleDbDataReader rdr = c_helpers.RetrieveDataReader(strSQL, values);
 			while (rdr.Read())
 				table.Rows.Add(rdr["id"].ToString(), rdr["name"].ToString());
 			rdr.Close();
@@ -150,14 +139,14 @@ namespace AlvaTor
 		{
 			if (strId != "")
 			{
-				Sql("update " + strTable + " set name = ? where id = ?", strName.Trim(), strId).Close();
+				c_helpers.RetrieveDataReader("update " + strTable + " set name = ? where id = ?", strName.Trim(), strId).Close();
 				return strId;
 			}
 			if (strParentColumn == null)
-				Sql("insert into " + strTable + " (name) values (?)", strName.Trim()).Close();
+				c_helpers.RetrieveDataReader("insert into " + strTable + " (name) values (?)", strName.Trim()).Close();
 			else
-				Sql("insert into " + strTable + " (" + strParentColumn + ", name) values (?, ?)", strParentId, strName.Trim()).Close();
-			OleDbDataReader rdr = Sql("select max(id) from " + strTable);
+				c_helpers.RetrieveDataReader("insert into " + strTable + " (" + strParentColumn + ", name) values (?, ?)", strParentId, strName.Trim()).Close();
+			OleDbDataReader rdr = c_helpers.RetrieveDataReader("select max(id) from " + strTable);
 			rdr.Read();
 			strId = rdr[0].ToString();
 			rdr.Close();

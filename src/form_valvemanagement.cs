@@ -293,7 +293,7 @@ namespace AlvaTor
 			ShowAttribute(44, "99");
 			if (form_valves.strValveId != "")
 			{
-				OleDbDataReader rdr = form_clients.Sql("select t_valveattribute_id, value from t_join_valve_valveattribute where t_valve_id = ?", form_valves.strValveId);
+				OleDbDataReader rdr = c_helpers.RetrieveDataReader("select t_valveattribute_id, value from t_join_valve_valveattribute where t_valve_id = ?", form_valves.strValveId);
 				while (rdr.Read())
 					ShowAttribute(Convert.ToInt32(rdr[0]), rdr[1].ToString());
 				rdr.Close();
@@ -454,9 +454,9 @@ namespace AlvaTor
 				}
 			}
 			form_valves.strValveId = form_clients.SaveName("t_valve", blnCopyExistingValve ? "" : form_valves.strValveId, form_valves.strValveName, "t_location_id", form_valves.strLocationId);
-			form_clients.Sql("delete from t_join_valve_valveattribute where t_valve_id = ?", form_valves.strValveId).Close();
+			c_helpers.RetrieveDataReader("delete from t_join_valve_valveattribute where t_valve_id = ?", form_valves.strValveId).Close();
 			for (int i = 1; i < 45; i++)
-				form_clients.Sql("insert into t_join_valve_valveattribute (t_valve_id, t_valveattribute_id, value) values (?, ?, ?)", form_valves.strValveId, i, AttributeValue(i)).Close();
+				c_helpers.RetrieveDataReader("insert into t_join_valve_valveattribute (t_valve_id, t_valveattribute_id, value) values (?, ?, ?)", form_valves.strValveId, i, AttributeValue(i)).Close();
 			Back();
 		}
 
