@@ -1,6 +1,4 @@
 using System;
-using System.Collections.Generic;
-using System.Data.OleDb;
 using System.Windows.Forms;
 
 namespace AlvaTor
@@ -24,7 +22,7 @@ namespace AlvaTor
 			InitializeComponent();
 			c_general.AdjustStandardGUI(this);
 			c_language.SetLanguageTexts(this.Name, this);
-			Fill(lbClients, "select id, name from t_client order by name", null);
+			form_clients.Fill(lbClients, null, "select id, name from t_client order by name");
 		}
 
 		private void InitializeComponent()
@@ -52,8 +50,8 @@ namespace AlvaTor
 			this.lbClients = new System.Windows.Forms.ListBox() { Name = "lbClients", Location = new System.Drawing.Point(56, 96), Size = new System.Drawing.Size(240, 520) };
 			this.lbLocations = new System.Windows.Forms.ListBox() { Name = "lbLocations", Location = new System.Drawing.Point(316, 96), Size = new System.Drawing.Size(240, 520) };
 			this.lbValves = new System.Windows.Forms.ListBox() { Name = "lbValves", Location = new System.Drawing.Point(576, 96), Size = new System.Drawing.Size(240, 520) };
-			this.lbClients.SelectedIndexChanged += (s, e) => Fill(lbLocations, "select id, name from t_location where t_client_id = ? order by name", Id(lbClients));
-			this.lbLocations.SelectedIndexChanged += (s, e) => Fill(lbValves, "select id, name from t_valve where t_location_id = ? order by name", Id(lbLocations));
+			this.lbClients.SelectedIndexChanged += (s, e) => form_clients.Fill(lbLocations, null, "select id, name from t_location where t_client_id = ? order by name", Id(lbClients) ?? "");
+			this.lbLocations.SelectedIndexChanged += (s, e) => form_clients.Fill(lbValves, null, "select id, name from t_valve where t_location_id = ? order by name", Id(lbLocations) ?? "");
 			this.lbValves.DoubleClick += new System.EventHandler(this.btnStartTest_Click);
 			this.BackColor = System.Drawing.Color.WhiteSmoke;
 			this.ClientSize = new System.Drawing.Size(1020, 764);
@@ -74,28 +72,9 @@ namespace AlvaTor
 				StartTest();
 		}
 
-		/// <summary>Lists the rows (id, name) of the query, for one parent id when it is given.</summary>
-		private static void Fill(ListBox list, string sql, object parentId)
-		{
-			list.DisplayMember = "Value";
-			list.Items.Clear();
-			if (parentId == null && sql.Contains("?"))
-				return;
-			OleDbConnection conn = new OleDbConnection(c_general.strNonDSN2);
-			conn.Open();
-			OleDbCommand cmd = new OleDbCommand(sql, conn);
-			if (parentId != null)
-				cmd.Parameters.AddWithValue("?", parentId);
-			OleDbDataReader rdr = cmd.ExecuteReader();
-			while (rdr.Read())
-				list.Items.Add(new KeyValuePair<string, string>(rdr["id"].ToString(), rdr["name"].ToString()));
-			rdr.Close();
-			conn.Close();
-		}
-
 		private static string Id(ListBox list)
 		{
-			return list.SelectedItem == null ? null : ((KeyValuePair<string, string>)list.SelectedItem).Key;
+			return list.SelectedIndex < 0 ? null : list.SelectedValue.ToString();
 		}
 
 		private void btnStartTest_Click(object sender, EventArgs e)
