@@ -136,14 +136,11 @@ namespace AlvaTor
 						strText = names.ContainsKey(strField) && names[strField] != strField ? names[strField] : "";
 					Control designed = c_general.FindControl(strField, layout);
 					Control field = designed is PictureBox ? (Control)new PictureBox { SizeMode = ((PictureBox)designed).SizeMode, Image = File.Exists(reader["tag"].ToString()) ? Image.FromFile(reader["tag"].ToString()) : null }
-						: new Label { AutoSize = ((Label)designed).AutoSize && reader["width"] == DBNull.Value, UseMnemonic = false, Text = strText };
+						: new Label { AutoSize = ((Label)designed).AutoSize, UseMnemonic = false, Text = strText };
 					field.Name = strField;
-					field.Font = reader["fontname"] == DBNull.Value ? designed.Font : new Font(reader["fontname"].ToString(), Convert.ToSingle(reader["fontsize"]), (FontStyle)Convert.ToInt32(reader["fontstyle"]), (GraphicsUnit)Convert.ToInt32(reader["fontunit"]));
+					field.Font = designed.Font;
 					field.Bounds = designed.Bounds;
-					if (reader["x"] != DBNull.Value)
-						field.Location = new Point(Convert.ToInt32(reader["x"]), Convert.ToInt32(reader["y"]));
-					if (reader["width"] != DBNull.Value)
-						field.Size = new Size(Convert.ToInt32(reader["width"]), Convert.ToInt32(reader["height"]));
+					form_reportgenerator.ApplyPlaceAndFont(field, reader);
 					panelCertificate.Controls.Add(field);
 				}
 			reader.Close();

@@ -558,24 +558,7 @@ namespace AlvaTor
 				control.Visible = (myReader["visible"] != DBNull.Value) && Convert.ToBoolean(myReader["visible"]);
 				control.Tag = myReader["tag"].ToString();
 
-				if (myReader["x"] != DBNull.Value)
-				{
-					control.Location = new Point(Convert.ToInt32(myReader["x"]), Convert.ToInt32(myReader["y"]));
-				}
-
-				if (myReader["width"] != DBNull.Value)
-				{
-					if (control is Label)
-					{
-						((Label)control).AutoSize = false;
-					}
-					control.Size = new Size(Convert.ToInt32(myReader["width"]), Convert.ToInt32(myReader["height"]));
-				}
-
-				if (myReader["fontname"] != DBNull.Value)
-				{
-					control.Font = new Font(myReader["fontname"].ToString(), Convert.ToSingle(myReader["fontsize"]), (FontStyle)Convert.ToInt32(myReader["fontstyle"]), (GraphicsUnit)Convert.ToInt32(myReader["fontunit"]));
-				}
+				ApplyPlaceAndFont(control, myReader);
 
 				if (myReader["text"] != DBNull.Value)
 				{
@@ -596,6 +579,31 @@ namespace AlvaTor
 			groupBoxToolbox.Visible = true;
 			btnSaveSettings.Visible = true;
 			btnAddValveProperty.Visible = (strArrayValveObjects.Length > 0);
+		}
+
+		/// <summary>
+		/// Puts a layout row's place, size and font on a field; an empty column keeps the field's own.
+		/// </summary>
+		internal static void ApplyPlaceAndFont(Control control, OleDbDataReader row)
+		{
+			if (row["x"] != DBNull.Value)
+			{
+				control.Location = new Point(Convert.ToInt32(row["x"]), Convert.ToInt32(row["y"]));
+			}
+
+			if (row["width"] != DBNull.Value)
+			{
+				if (control is Label)
+				{
+					((Label)control).AutoSize = false;
+				}
+				control.Size = new Size(Convert.ToInt32(row["width"]), Convert.ToInt32(row["height"]));
+			}
+
+			if (row["fontname"] != DBNull.Value)
+			{
+				control.Font = new Font(row["fontname"].ToString(), Convert.ToSingle(row["fontsize"]), (FontStyle)Convert.ToInt32(row["fontstyle"]), (GraphicsUnit)Convert.ToInt32(row["fontunit"]));
+			}
 		}
 
 		/// <summary>
