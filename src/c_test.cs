@@ -21,6 +21,8 @@ namespace AlvaTor
 		public static string strValveId = "";
 		/// <summary>The load-cell unit (1-4) the test screen has connected.</summary>
 		public static int intUnitNr;
+		/// <summary>The overload (%) chosen in the test-parameters dialog; below 0 the valve's own holds.</summary>
+		public static float floatForceOverload = -1f;
 
 		public static void Reset()
 		{
@@ -36,6 +38,7 @@ namespace AlvaTor
 			dblTestTimeSeconds = 0;
 			intMetingNrLine1 = 0;
 			strValveId = "";
+			floatForceOverload = -1f;
 		}
 
 		/// <summary>
@@ -75,7 +78,7 @@ namespace AlvaTor
 		static float MaxForce(c_valve valve, float processPressureBar, out float noDeviation)
 		{
 			noDeviation = RequiredForce((float)valve.ExpectedSetPressure, processPressureBar, (float)valve.FunctionSeatArea);
-			return noDeviation * (100 + valve.ForceOverload) / 100f;
+			return noDeviation * (100 + (floatForceOverload >= 0f ? floatForceOverload : valve.ForceOverload)) / 100f;
 		}
 
 		public static void ReloadMaxForceAfterGettingCorrectProcessPressure(string valveId)

@@ -642,9 +642,11 @@ namespace AlvaTor
 
         private void RegelingHydrauliek()
         {
-            if (!blnManualTest)
             {
-                if (blnHydraulicForceUp)
+                if (blnManualTest)
+                    // A manual test follows the scroll bar; from the neutral position, or once a limit is reached, it drives nothing.
+                    floatHydraulicOutput = blnManualNeutralPosition || !blnHydraulicForceUp ? 0f : hScrollBarHydraulicPressureSet.Value / (10f * c_registry.ratioReducer);
+                else if (blnHydraulicForceUp)
                 {
                     // The first 2 seconds hold the output at zero. After that the output rises
                     // linearly, for example 5000 ms × 0.001 V/ms = 5 V.

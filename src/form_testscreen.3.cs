@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Data.OleDb;
 using System.Drawing;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using NationalInstruments.DAQmx;
 using NationalInstruments.UI;
@@ -16,152 +15,9 @@ namespace AlvaTor
         private c_valve valve;
         /// <summary>One row per reading of the test: seconds, force (N), pressure from the force (bar), lift (mm), acoustics.</summary>
         private readonly List<float[]> measurements = new List<float[]>();
-
-        // "name parent x y w h text"; a leading '-' starts the control hidden, parent '.' is the form.
-        const string strLayout = @"lblTitle . 24 12 900 32 Valve test
-lblDemonstrationTestMode . 720 48 290 22
-lblUnitDescription . 24 48 680 22
-tabControl1 . 24 76 680 460
-tabPageGraph1 tabControl1 0 0 672 430 Graph
-tabPageDetails tabControl1 0 0 672 430 Details
-graph1 tabPageGraph1 0 0 664 424
-label1 tabPageDetails 8 16 200 22 Set pressure min.
-lblSetPressureMin1 tabPageDetails 216 16 140 22 -
-label6 tabPageDetails 8 42 200 22 Set pressure max.
-lblSetPressureMax1 tabPageDetails 216 42 140 22 -
-lblComment . 24 100 680 436 Preparing the test
--lblWarning . 24 100 680 60
--lblATEXwarning . 24 164 680 24 Hazardous-area supply is off
--lblSetpointDebug . 480 104 220 48
--lblDebug . 24 190 420 340
-lblComment2 . 24 540 680 46
--lblComment3 . 24 586 680 0
-groupBoxReadings . 720 76 290 212 Readings
-lblLoadTitle groupBoxReadings 8 24 150 22 Force
-lblLoad groupBoxReadings 160 24 120 22 -
-lblProcessPressureTitle groupBoxReadings 8 50 150 22 Process pressure
-lblProcessPressure groupBoxReadings 160 50 120 22 -
-lblLiftTitle groupBoxReadings 8 76 150 22 Lift
-lblLift groupBoxReadings 160 76 120 22 -
-lblHydraulicPressureTitle groupBoxReadings 8 102 150 22 Hydraulic pressure
-lblHydraulicPressure groupBoxReadings 160 102 120 22 -
-lblAcousticsTitle groupBoxReadings 8 128 150 22 Acoustics
-lblAcoustics groupBoxReadings 160 128 120 22 -
-lblProcessSensorConnectedTitle groupBoxReadings 8 154 150 22 Process sensor
-lblProcessSensorConnected groupBoxReadings 160 154 120 22 -
-label4 groupBoxReadings 8 180 150 22 Hydraulic output
-lblHydraulicPressureSet groupBoxReadings 160 180 120 22 -
-groupBoxTestData . 720 294 290 160 Test data
-p_expectedsetpressureTitle groupBoxTestData 8 24 150 22 Expected set pressure
-p_expectedsetpressure groupBoxTestData 160 24 120 22 -
-o_functionalseatareaTitle groupBoxTestData 8 50 150 22 Seat area
-o_functionalseatarea groupBoxTestData 160 50 120 22 -
-lblMaxForceTitle groupBoxTestData 8 76 150 22 Max. force
-lblMaxForce groupBoxTestData 160 76 120 22 -
-lblMaxLiftTitle groupBoxTestData 8 102 150 22 Max. lift
-lblMaxLift groupBoxTestData 160 102 120 22 -
-lblMaxHydraulicTitle groupBoxTestData 8 128 150 22 Max. hydraulics
-lblMaxHydraulic groupBoxTestData 160 128 120 22 10 V
--groupBoxTestResults . 720 460 290 186 Test results
-p_confirmedsetpressureTitle groupBoxTestResults 8 24 150 22 Set pressure
-p_confirmedsetpressure groupBoxTestResults 160 24 120 22 -
-p_confirmedreseatpressureTitle groupBoxTestResults 8 50 150 22 Reseat pressure
-p_confirmedreseatpressure groupBoxTestResults 160 50 120 22 -
-p_processpressure2Title groupBoxTestResults 8 76 150 22 Process pressure
-p_confirmedprocesspressure groupBoxTestResults 160 76 120 22 -
-lblSetPressureDeviationTitle groupBoxTestResults 8 102 150 22 Deviation
-lblSetPressureDeviation groupBoxTestResults 160 102 120 22 -
-lblSetPressureResultTitle groupBoxTestResults 8 128 150 22 Result
-lblSetPressureResult groupBoxTestResults 160 128 120 22 -
-lblGraph5Title groupBoxTestResults 8 154 150 22 Acoustics
-s_confirmedacoustics groupBoxTestResults 160 154 120 22 -
-groupBoxOperation . 24 590 680 76 Operation
--btnZeroForce groupBoxOperation 8 22 128 44 Zero force
--btnZeroProcessPressure groupBoxOperation 144 22 128 44 Zero process pressure
-button1 groupBoxOperation 280 22 128 44 Parameters [F7]
-btnStartOverTest groupBoxOperation 416 22 128 44 Start over
--btnGetProcessPressure groupBoxOperation 552 22 120 44 Get process pressure
-panelButtonBack . 24 680 120 52
-btnBack panelButtonBack 0 0 112 48 Back [Esc]
--panelGraphAnalysis . 160 680 544 52
-btnShowAll panelGraphAnalysis 0 0 128 48 Show all
-btnSave panelGraphAnalysis 136 0 128 48 Save
-btnNextTest panelGraphAnalysis 272 0 128 48 Next test
--lblInvisible3 . 0 0 0 0 Connect the load cell unit
--lblInvisible5 . 0 0 0 0 Increasing the force.
--lblInvisible6 . 0 0 0 0 Press the space bar when the valve opens.
--lblInvisible7 . 0 0 0 0 Press the space bar to start the test.
--lblInvisible8 . 0 0 0 0 Decreasing the force.
--lblInvisible9 . 0 0 0 0 Temperature alert.
--lblInvisible10 . 0 0 0 0 Wait until the unit has cooled down.
--lblInvisible11 . 0 0 0 0 Emergency stop active.
--lblInvisible12 . 0 0 0 0 Press the space bar to stop.
--lblInvisible14 . 0 0 0 0 Demonstration: next step in
--lblInvisible15 . 0 0 0 0 Demonstration
--lblInvisible18 . 0 0 0 0 Manual test.
--_UsePumpToStart . 0 0 0 0 Use the pump to start the test.
--_MeasuringPressSpaceToStop . 0 0 0 0 Measuring, press the space bar to stop.";
-
-        private void InitializeComponent()
-        {
-            components = new Container();
-            BindingFlags all = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
-            foreach (FieldInfo f in typeof(form_testscreen).GetFields(all))
-                if (typeof(Control).IsAssignableFrom(f.FieldType))
-                {
-                    Control c = (Control)Activator.CreateInstance(f.FieldType);
-                    c.Name = f.Name;
-                    if (c is Button)
-                        ((Button)c).FlatStyle = FlatStyle.Popup;
-                    f.SetValue(this, c);
-                }
-            SuspendLayout();
-            foreach (string line in strLayout.Split('\n'))
-            {
-                string[] p = line.Trim().Split(new[] { ' ' }, 7);
-                Control c = (Control)GetType().GetField(p[0].TrimStart('-'), all).GetValue(this);
-                c.SetBounds(int.Parse(p[2]), int.Parse(p[3]), int.Parse(p[4]), int.Parse(p[5]));
-                c.Text = p.Length > 6 ? p[6] : "";
-                c.Visible = p[0][0] != '-';
-                (p[1] == "." ? this : (Control)GetType().GetField(p[1], all).GetValue(this)).Controls.Add(c);
-            }
-            lblTitle.Font = new Font("Tahoma", 15.75F, FontStyle.Bold);
-            lblComment.Font = lblComment2.Font = lblWarning.Font = new Font("Tahoma", 12F, FontStyle.Bold);
-            lblComment.BackColor = Color.White;
-            lblWarning.BackColor = lblATEXwarning.BackColor = Color.Red;
-            xAxis1 = new XAxis { Caption = "s", Range = new NationalInstruments.UI.Range(0, 30) };
-            yAxis1 = new YAxis { Caption = c_registry.unitPressure };
-            scatterPlot1 = new ScatterPlot { XAxis = xAxis1, YAxis = yAxis1, LineColor = c_registry.color1 };
-            setPressurePlot = new ScatterPlot { XAxis = xAxis1, YAxis = yAxis1, LineColor = Color.Gray };
-            setPressureCursor = new XYCursor { Plot = scatterPlot1, Color = c_registry.color4 };
-            reseatPressureCursor = new XYCursor { Plot = scatterPlot1, Color = c_registry.color5 };
-            graph1.XAxes.Add(xAxis1);
-            graph1.YAxes.Add(yAxis1);
-            graph1.Plots.AddRange(new[] { setPressurePlot, scatterPlot1 });
-            graph1.Cursors.Add(setPressureCursor);
-            timer1 = new System.Windows.Forms.Timer(components) { Interval = 100 };
-            timerWatchDog = new System.Windows.Forms.Timer(components);
-            timerBatteryAlarm = new System.Windows.Forms.Timer(components);
-            timer1.Tick += timer1_Tick;
-            btnShowAll.Click += btnShowAll_Click;
-            btnSave.Click += btnSave_Click;
-            btnBack.Click += (s, e) => Back();
-            btnNextTest.Click += (s, e) => RestartTest();
-            btnStartOverTest.Click += (s, e) => RestartTest();
-            btnZeroForce.Click += (s, e) => floatLoadCellCorrectie += c_test.floatTestValue1;
-            button1.Click += (s, e) => AdjustTestParameters();
-            btnGetProcessPressure.Click += (s, e) => SetModifiedProcessPressure();
-            // Zeroing moves the sensor's zero correction (column 5) by the pressure it reads now.
-            btnZeroProcessPressure.Click += (s, e) => c_registry.arraySensors.SetValue((Convert.ToSingle(c_registry.arraySensors.GetValue(c_test.s_processsensor, 5)) + c_test.p_processpressure1).ToString(), c_test.s_processsensor, 5);
-            BackColor = Color.WhiteSmoke;
-            ClientSize = new Size(1020, 740);
-            Font = new Font("Tahoma", 9.75F);
-            Name = "form_testscreen";
-            Text = "form_testscreen";
-            KeyDown += form_testscreen_KeyDown;
-            Load += (s, e) => InitTest();
-            ResumeLayout(false);
-        }
+        /// <summary>The previous FSA test's force (N) and process pressure (bar), for the seat area the next one gives.</summary>
+        private float floatFsaForceA, floatFsaProcessPressureA;
+        private int intManualLastValue;
 
         private void InitSettings()
         {
@@ -234,7 +90,15 @@ btnNextTest panelGraphAnalysis 272 0 128 48 Next test
                 BeginInvoke((MethodInvoker)Back);
                 return;
             }
-            blnManualTest = !valve.AutomaticTest;
+            blnManualTest = hScrollBarHydraulicPressureSet.Visible = lblManualControlDirection.Visible = !valve.AutomaticTest;
+            hScrollBarHydraulicPressureSet.Maximum = (int)(100 * c_registry.ratioReducer);
+            btnNextFsaTest.Visible = btnSaveFsa.Visible = c_test.b_fsatests;
+            blnCalibrationSettingsLoaded = c_general.blnLoadAllCalibration;
+            if (blnCalibrationSettingsLoaded)
+                calibration = c_calibration.GetCalibration(Convert.ToInt32(c_registry.arraySensors.GetValue(intLoadCellNr - 1, 4)));
+            blnCalibrationSettingsMotherboardLoaded = c_general.blnUseMotherboardCalibration;
+            if (blnCalibrationSettingsMotherboardLoaded)
+                calibrationMotherboard = c_calibration.GetCalibrationMotherboard();
             blnAllowAutoPopCheck = valve.UseAutoPopCheck;
             floatRcVoltPerMs = 10f / (1000f * valve.TimeToTestPressure);
             lblTitle.Text = strClient + " - " + strLocation;
@@ -286,6 +150,7 @@ btnNextTest panelGraphAnalysis 272 0 128 48 Next test
             forceRicoBelowThresholdTimeTotal = floatForceMinus1 = floatTimeMinus1 = 0f;
             groupBoxTestResults.Visible = panelGraphAnalysis.Visible = false;
             lblComment2.Visible = btnSave.Enabled = true;
+            btnSaveFsa.Enabled = intFsaTestNo > 1;
         }
 
         private void RestartTest()
@@ -295,6 +160,8 @@ btnNextTest panelGraphAnalysis 272 0 128 48 Next test
             btnGetProcessPressure.Visible = false;
             ResetAsFoundResults();
             intProcessStep = 2;
+            // The clicked button gives up the focus, so that releasing the space bar does not click it again.
+            ActiveControl = null;
         }
 
         private void CheckATEXready()
@@ -306,43 +173,42 @@ btnNextTest panelGraphAnalysis 272 0 128 48 Next test
         private void SetFingerPrintTestProcessPressure()
         {
             form_fingerprintprocess dialog = new form_fingerprintprocess { strProcessPressure = c_general.ConvertFromBar(c_registry.unitPressure, c_test.p_processpressure1).ToString(c_registry.rounding3) };
-            DialogResult result = dialog.ShowDialog(this);
-            Activate();
-            if (result == DialogResult.OK)
-            {
-                c_test.p_processpressure1 = dialog.floatProcessPressure;
-                c_test.ReloadMaxForceAfterGettingCorrectProcessPressure(c_test.strValveId);
-                ShowTestData();
-            }
+            SetProcessPressure(dialog, () => dialog.floatProcessPressure);
         }
 
         private void SetModifiedProcessPressure()
         {
             form_adjustprocesspressure dialog = new form_adjustprocesspressure { strProcessPressure = c_general.ConvertFromBar(c_registry.unitPressure, c_test.p_processpressure1).ToString(c_registry.rounding3) };
+            if (!SetProcessPressure(dialog, () => dialog.floatProcessPressure))
+                // The process pressure needs another unit: the valve has to be changed first.
+                Back();
+        }
+
+        /// <summary>Takes the process pressure that a dialog gives, and the max. force at it; false when the dialog is cancelled.</summary>
+        private bool SetProcessPressure(Form dialog, Func<float> processPressure)
+        {
             DialogResult result = dialog.ShowDialog(this);
             Activate();
             if (result != DialogResult.OK)
-            {
-                // The process pressure needs another unit: the valve has to be changed first.
-                Back();
-                return;
-            }
-            c_test.p_processpressure1 = dialog.floatProcessPressure;
+                return false;
+            c_test.p_processpressure1 = processPressure();
             c_test.ReloadMaxForceAfterGettingCorrectProcessPressure(c_test.strValveId);
             ShowTestData();
+            return true;
         }
 
         private void AdjustTestParameters()
         {
             if (intProcessStep != 2)
                 return;
-            form_adjusttestparameters dialog = new form_adjusttestparameters { strMaximumLift = c_test.a_maxlift.ToString(), strForceOverload = valve.ForceOverload.ToString() };
+            form_adjusttestparameters dialog = new form_adjusttestparameters { strMaximumLift = c_test.a_maxlift.ToString(), strForceOverload = (c_test.floatForceOverload >= 0f ? c_test.floatForceOverload : valve.ForceOverload).ToString() };
             DialogResult result = dialog.ShowDialog(this);
             Activate();
             if (result != DialogResult.OK)
                 return;
             c_test.a_maxlift = dialog.floatMaximumLift;
-            c_test.floatMaxForce = c_test.floatMaxForceNoDeviation * (100 + dialog.floatForceOverload) / 100f;
+            c_test.floatForceOverload = dialog.floatForceOverload;
+            c_test.ReloadMaxForceAfterGettingCorrectProcessPressure(c_test.strValveId);
             ShowTestData();
             if (!blnParametersChanged)
                 lblTitle.Text += "'";
@@ -419,6 +285,22 @@ btnNextTest panelGraphAnalysis 272 0 128 48 Next test
             return forceRicoBelowThresholdTimeTotal >= 0.5f;
         }
 
+        /// <summary>
+        /// What a calibration's pairs give for a measured value: linear between the two pairs around it, along the
+        /// outer two beyond them; NaN when there are fewer than two pairs.
+        /// </summary>
+        private static float Calibrated(c_calibration cal, float measured)
+        {
+            if (cal == null || cal.Settings.Count < 2)
+                return float.NaN;
+            List<c_calibration.Setting> pairs = cal.Settings.Cast<c_calibration.Setting>().OrderBy(p => p.MeasuredValue).ToList();
+            int i = 1;
+            while (i < pairs.Count - 1 && (float)pairs[i].MeasuredValue < measured)
+                i++;
+            float x0 = (float)pairs[i - 1].MeasuredValue, x1 = (float)pairs[i].MeasuredValue, y0 = (float)pairs[i - 1].DisplayedValue, y1 = (float)pairs[i].DisplayedValue;
+            return x1 == x0 ? y0 : y0 + (measured - x0) * (y1 - y0) / (x1 - x0);
+        }
+
         /// <summary>Volts (0-10 V) to the range of sensor row, in its own unit.</summary>
         private static float Scale(int row, double volts)
         {
@@ -455,7 +337,12 @@ btnNextTest panelGraphAnalysis 272 0 128 48 Next test
                 arrayMiddeling.SetValue(volts, intMiddelingTeller++ % intMiddeling);
                 int n = Math.Min(intMiddelingTeller, intMiddeling);
                 double[] mean = Enumerable.Range(0, 8).Select(c => Enumerable.Range(0, n).Average(i => ((double[])arrayMiddeling.GetValue(i))[c])).ToArray();
-                floatTestValue1NC = c_general.ConvertToNewton(unit, Scale(row, mean[0]));
+                // The unit's own pairs (volts of ai0 as the calibration screen measures them, newtons) give the force;
+                // without them the linear range does, on the volts that the board's pairs (volts, % of 10 V) correct.
+                floatTestValue1NC = Calibrated(calibration, (float)mean[0]);
+                float boardVolts = Calibrated(calibrationMotherboard, (float)mean[0]) / 10f;
+                if (float.IsNaN(floatTestValue1NC))
+                    floatTestValue1NC = c_general.ConvertToNewton(unit, Scale(row, float.IsNaN(boardVolts) ? mean[0] : boardVolts));
                 c_test.floatTestValue2 = c_registry.useLiftSensor ? (float)mean[1] : 0f;
                 c_test.floatTestValue5 = c_registry.useAcousticsSensor ? 10f * (float)mean[3] : 0f;
                 floatHydraulicPressure = c_test.floatTestValue6 = 10f * (float)mean[4];
@@ -509,6 +396,27 @@ btnNextTest panelGraphAnalysis 272 0 128 48 Next test
             lblSetPressureResult.Text = pop[2] >= Convert.ToSingle(lblSetPressureMin1.Tag) && pop[2] <= Convert.ToSingle(lblSetPressureMax1.Tag) ? c_general.strPassed : c_general.strFailed;
             setPressureCursor.XPosition = pop[0];
             setPressureCursor.YPosition = c_general.ConvertFromBar(c_registry.unitPressure, pop[2]);
+            // The reseat point mirrors the pop: on the ramp-down the valve has closed again where the force starts to
+            // follow the falling output, that is the last reading before the force falls, for half a second, faster
+            // than a tenth of the ramp's mean slope.
+            float slope = 0.1f * c_test.floatMaxForceNoDeviation / valve.TimeToTestPressure;
+            int start = -1;
+            for (int i = Math.Max(c_test.intMetingNrLine1, measurements.FindIndex(m => m[0] * 1000f >= floatBeginDecreasePressureMs)); i >= 0 && i + 1 < measurements.Count; i++)
+            {
+                if ((measurements[i][1] - measurements[i + 1][1]) / (measurements[i + 1][0] - measurements[i][0]) <= slope)
+                    start = -1;
+                else if (start < 0)
+                    start = i;
+                if (start >= 0 && measurements[i + 1][0] - measurements[start][0] >= 0.5f)
+                {
+                    float[] reseat = measurements[start];
+                    ShowValue(p_confirmedreseatpressure, "p_", reseat[2]);
+                    lblReseatDiff.Text = ((reseat[2] - pop[2]) / pop[2] * 100f).ToString("0.00") + " %";
+                    reseatPressureCursor.XPosition = reseat[0];
+                    reseatPressureCursor.YPosition = c_general.ConvertFromBar(c_registry.unitPressure, reseat[2]);
+                    break;
+                }
+            }
         }
 
         private void DrawSetPressureLineAutoPopCheck()
@@ -531,13 +439,44 @@ btnNextTest panelGraphAnalysis 272 0 128 48 Next test
         /// </summary>
         private void btnSave_Click(object sender, EventArgs e)
         {
+            Save("-", "-");
+        }
+
+        /// <summary>
+        /// The next FSA test of the valve, at another process pressure: this test's force and process pressure are kept.
+        /// </summary>
+        private void btnNextFsaTest_Click(object sender, EventArgs e)
+        {
+            floatFsaForceA = measurements[c_test.intMetingNrLine1][1];
+            floatFsaProcessPressureA = c_test.floatTestValue3;
+            intFsaTestNo++;
+            blnSetFingerPrintTestProcessPressure = false;
+            RestartTest();
+        }
+
+        /// <summary>
+        /// Two tests of one valve at one set pressure: F = (p_set - p) * 0.1 * A, so the functional seat area (mm²) is
+        /// A = (F_A - F_B) / (0.1 * (p_B - p_A)), and the set pressure p_A + F_A / (0.1 * A).
+        /// </summary>
+        private void btnSaveFsa_Click(object sender, EventArgs e)
+        {
+            float floatFsaForceB = measurements[c_test.intMetingNrLine1][1];
+            float area = (floatFsaForceA - floatFsaForceB) / (0.1f * (c_test.floatTestValue3 - floatFsaProcessPressureA));
+            ShowValue(o_functionalseatarea, "o_", area);
+            ShowValue(p_confirmedsetpressure, "p_", floatFsaProcessPressureA + floatFsaForceA / (0.1f * area));
+            Save(floatFsaForceA.ToString(), floatFsaForceB.ToString());
+            btnSaveFsa.Enabled = false;
+        }
+
+        private void Save(string forceA, string forceB)
+        {
             OleDbConnection conn = new OleDbConnection(c_general.strNonDSN2);
             conn.Open();
             new OleDbCommand("insert into t_certificate (testdate) values (?)", conn) { Parameters = { new OleDbParameter("", DateTime.Now) } }.ExecuteNonQuery();
             new OleDbCommand("insert into t_test (t_valve_id, t_certificate_id) select ?, max(id) from t_certificate", conn) { Parameters = { new OleDbParameter("", strValve) } }.ExecuteNonQuery();
             OleDbDataReader rdr = new OleDbCommand("select id, applicationproperty from t_resultattribute", conn).ExecuteReader();
             var values = new Dictionary<string, string> {
-                { "f_confirmedforce", measurements[c_test.intMetingNrLine1][1].ToString() }, { "f_confirmedforceA", "-" }, { "f_confirmedforceB", "-" },
+                { "f_confirmedforce", measurements[c_test.intMetingNrLine1][1].ToString() }, { "f_confirmedforceA", forceA }, { "f_confirmedforceB", forceB },
                 { "x_loadcellserial", new[] { c_registry.lc1kn_serial, c_registry.lc10kn_serial, c_registry.lc20kn_serial, c_registry.lc50kn_serial }[intLoadCellNr - 1] } };
             var rows = new List<object[]>();
             while (rdr.Read())
@@ -566,6 +505,13 @@ btnNextTest panelGraphAnalysis 272 0 128 48 Next test
                 e.SuppressKeyPress = true;
                 if (intProcessStep == 2 && !c_general.blnLightVersion)
                     intProcessStep++;
+                else if (intProcessStep == 3 && blnManualTest)
+                {
+                    // The operator ends a manual test: the output goes back to neutral and the results follow.
+                    blnManualNeutralPosition = true;
+                    blnStartTest = false;
+                    StopHydraulicControl();
+                }
                 else if (intProcessStep == 3 && blnHydraulicForceUp)
                 {
                     // The operator heard the valve open.
@@ -580,14 +526,60 @@ btnNextTest panelGraphAnalysis 272 0 128 48 Next test
 
         private void Back()
         {
-            timer1.Enabled = false;
-            taskRunning = false;
             StopHydraulicControl();
-            blnDisposeTasks = true;
-            foreach (IDisposable task in new IDisposable[] { AItask, AOtask, DOtask, DItask })
-                task?.Dispose();
             new form_mainmenu { MdiParent = MdiParent }.Show();
             Close();
+        }
+
+        private void form_testscreen_Load(object sender, EventArgs e)
+        {
+            InitTest();
+        }
+
+        private void btnBack_Click(object sender, EventArgs e)
+        {
+            Back();
+        }
+
+        private void btnNextTest_Click(object sender, EventArgs e)
+        {
+            RestartTest();
+        }
+
+        private void btnZeroForce_Click(object sender, EventArgs e)
+        {
+            floatLoadCellCorrectie += c_test.floatTestValue1;
+        }
+
+        private void button1_Click(object sender, EventArgs e)
+        {
+            AdjustTestParameters();
+        }
+
+        private void btnGetProcessPressure_Click(object sender, EventArgs e)
+        {
+            SetModifiedProcessPressure();
+        }
+
+        /// <summary>Zeroing moves the sensor's zero correction (column 5) by the pressure it reads now.</summary>
+        private void btnZeroProcessPressure_Click(object sender, EventArgs e)
+        {
+            c_registry.arraySensors.SetValue((Convert.ToSingle(c_registry.arraySensors.GetValue(c_test.s_processsensor, 5)) + c_test.p_processpressure1).ToString(), c_test.s_processsensor, 5);
+        }
+
+        /// <summary>A warning that is shown comes in front of the graph and the comments.</summary>
+        private void lblWarning_VisibleChanged(object sender, EventArgs e)
+        {
+            if (((Control)sender).Visible)
+                ((Control)sender).BringToFront();
+        }
+
+        /// <summary>The first move leaves the neutral position; the label tells which way the output goes.</summary>
+        private void hScrollBarHydraulicPressureSet_ValueChanged(object sender, EventArgs e)
+        {
+            blnManualNeutralPosition = false;
+            lblManualControlDirection.Text = hScrollBarHydraulicPressureSet.Value > intManualLastValue ? "Up" : "Down";
+            intManualLastValue = hScrollBarHydraulicPressureSet.Value;
         }
     }
 }

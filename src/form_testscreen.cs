@@ -384,6 +384,10 @@ namespace AlvaTor
 				{
 					components.Dispose();
 				}
+				// The device's tasks are released with the screen, so the next test screen finds them free.
+				foreach (IDisposable task in new IDisposable[] { AItask, AOtask, DOtask, DItask })
+					if (task != null)
+						task.Dispose();
 			}
 			// The base form must still release its own resources whether or not disposing is true.
 			base.Dispose( disposing );
