@@ -161,7 +161,7 @@ namespace AlvaTor
             ResetAsFoundResults();
             intProcessStep = 2;
             // The clicked button gives up the focus, so that releasing the space bar does not click it again.
-            ActiveControl = null;
+            txtArrowEventCatch.Focus();
         }
 
         private void CheckATEXready()
@@ -567,11 +567,14 @@ namespace AlvaTor
             c_registry.arraySensors.SetValue((Convert.ToSingle(c_registry.arraySensors.GetValue(c_test.s_processsensor, 5)) + c_test.p_processpressure1).ToString(), c_test.s_processsensor, 5);
         }
 
-        /// <summary>A warning that is shown comes in front of the graph and the comments.</summary>
+        /// <summary>
+        /// A warning that is shown comes in front of the graph and the comments, once the tick that shows it (which may
+        /// still bring the comment to the front) is over.
+        /// </summary>
         private void lblWarning_VisibleChanged(object sender, EventArgs e)
         {
             if (((Control)sender).Visible)
-                ((Control)sender).BringToFront();
+                BeginInvoke((MethodInvoker)((Control)sender).BringToFront);
         }
 
         /// <summary>The first move leaves the neutral position; the label tells which way the output goes.</summary>

@@ -1056,7 +1056,11 @@ namespace AlvaTor
 			// 
 			// txtArrowEventCatch
 			// 
+			this.txtArrowEventCatch.BackColor = System.Drawing.Color.WhiteSmoke;
+			this.txtArrowEventCatch.BorderStyle = System.Windows.Forms.BorderStyle.None;
+			this.txtArrowEventCatch.Location = new System.Drawing.Point(0, 0);
 			this.txtArrowEventCatch.Name = "txtArrowEventCatch";
+			this.txtArrowEventCatch.Size = new System.Drawing.Size(1, 1);
 			// 
 			// lblTabControlCover
 			// 
@@ -1327,6 +1331,7 @@ namespace AlvaTor
 			this.Controls.Add(this.axCWAIPoint1);
 			this.Controls.Add(this.axCWAOPoint1);
 			this.Controls.Add(this.axCWDIO1);
+			this.Controls.Add(this.txtArrowEventCatch);
 			this.Font = new System.Drawing.Font("Tahoma", 9.75F);
 			this.Name = "form_testscreen";
 			this.Text = "form_testscreen";

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -30,9 +31,12 @@ namespace TestBench.Tests
 		}
 
 		/// <summary>The screen for valve 1, read but not shown: the test calls its steps.</summary>
-		static form_testscreen Open(string input, bool demo = false)
+		static form_testscreen Open(string input, bool demo = false, Action before = null)
 		{
 			Prepare(input);
+			if (before != null)
+				before();
+			c_test.Reset();
 			c_general.blnDemoVersion = demo;
 			form_testscreen screen = new form_testscreen { strValve = "1" };
 			TestData.Call(screen, "InitTest");
@@ -59,6 +63,26 @@ namespace TestBench.Tests
 			TestData.Call(screen, "timer1_Tick", screen, EventArgs.Empty);
 		}
 
+		/// <summary>Runs the action while a timer answers each dialog of type T that it opens.</summary>
+		static void Answering<T>(Action action, Action<T> answer) where T : Form
+		{
+			using (System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 })
+			{
+				timer.Tick += (s, e) =>
+				{
+					foreach (T dialog in Application.OpenForms.OfType<T>().Where(f => f.Visible).ToArray())
+						answer(dialog);
+				};
+				timer.Start();
+				action();
+			}
+		}
+
+		static string Line(double seconds, double force, double process = 0.8)
+		{
+			return string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0} {1} 0 {2} 0 0 5 {3}\n", seconds, force, process, Unit2);
+		}
+
 		/// <summary>Waits until the first analog read of the file has arrived.</summary>
 		static void WaitForReading(form_testscreen screen)
 		{
@@ -72,8 +96,9 @@ namespace TestBench.Tests
 		[Fact]
 		public void TestRunsFromTheValveChoiceToASavedResultThatTheVerificationFinds()
 		{
-			// The valve opens at 2440 N: 8 bar + 2440 N / 200 mm² per 0.1 bar = 20.2 bar.
-			Prepare("0 0 0 0.8 0 0 5 " + Unit2 + "\n3.5 0 0 0.8 0 0 5 " + Unit2 + "\n5.5 2.44 0 0.8 0 0 5 " + Unit2 + "\n7 2.44 0 0.8 0 0 5 " + Unit2 + "\n8 0 0 0.8 0 0 5 " + Unit2);
+			// The valve opens at 2440 N: 8 bar + 2440 N / 200 mm² per 0.1 bar = 20.2 bar. It closes again at 2410 N,
+			// where the force stops sinking slowly (10 N/s) and falls: 8 bar + 2410 N / 200 = 20.05 bar, -0.74 %.
+			Prepare(Line(0, 0) + Line(3.5, 0) + Line(5.5, 2.44) + Line(7, 2.44) + Line(10, 2.41) + Line(11, 0));
 			c_registry.lc10kn_serial = "LC-10";
 			form_selectCLV select = new form_selectCLV();
 			TestData.Field<ListBox>(select, "lbClients").SelectedIndex = 0;
@@ -82,7 +107,7 @@ namespace TestBench.Tests
 			TestData.Call(select, "StartTest");
 			form_testscreen screen = Application.OpenForms.OfType<form_testscreen>().Single();
 			StandInDevice.Writes.Clear();
-			for (DateTime end = DateTime.Now.AddSeconds(15); screen.intProcessStep < 4 && DateTime.Now < end; Thread.Sleep(10))
+			for (DateTime end = DateTime.Now.AddSeconds(20); screen.intProcessStep < 4 && DateTime.Now < end; Thread.Sleep(10))
 			{
 				Application.DoEvents();
 				if (screen.intProcessStep == 2)
@@ -92,7 +117,11 @@ namespace TestBench.Tests
 			Assert.Equal("20.200 bar", TestData.Field<Label>(screen, "p_confirmedsetpressure").Text);
 			Assert.Contains(StandInDevice.Writes, w => w.Channel == "Dev1/ao0" && w.Value > 0);
 			Assert.Equal(0, StandInDevice.LastWritten["Dev1/ao0"]);
+			Assert.InRange(Convert.ToSingle(TestData.Field<Label>(screen, "p_confirmedreseatpressure").Tag), 20.02f, 20.08f);
+			Assert.StartsWith("-0.7", TestData.Field<Label>(screen, "lblReseatDiff").Text);
+			Assert.InRange(TestData.Field<NationalInstruments.UI.XYCursor>(screen, "reseatPressureCursor").XPosition, 9.5, 10.5);
 			TestData.Call(screen, "btnSave_Click", null, EventArgs.Empty);
+			Assert.InRange(Convert.ToSingle(TestData.Sql("qualara_2.mdb", "select value from t_join_test_resultattribute where t_resultattribute_id = 6")), 20.02f, 20.08f);
 			Close(screen);
 			select.Dispose();
 
@@ -210,26 +239,151 @@ namespace TestBench.Tests
 		}
 
 		[Fact]
-		public void ThePopIsFoundWhenTheForceStopsRisingAboveHalfTheSetForce()
+		public void TwoFsaTestsGiveTheForcesAndTheSeatAreaThatAreSaved()
 		{
-			// Set force 2400 N over 15 s: the slope must stay under 16 N/s for half a second.
-			form_testscreen screen = Open("");
-			Func<float, float, bool> reading = (seconds, force) =>
+			// Test A at 8 bar opens at 2400 N, test B at 12 bar at 1600 N: A = 800 N / (0.1 * 4 bar) = 2000 mm², and the
+			// set pressure 8 bar + 2400 N / 200 = 20 bar.
+			form_testscreen screen = Open(Line(0, 0), before: () => TestData.Sql("qualara_2.mdb", "insert into t_join_valve_valveattribute values (1, 34, '1')"));
+			screen.Show();
+			float[] forces = { 2.4f, 1.6f };
+			Queue<string> pressures = new Queue<string>(new[] { "8", "12" });
+			Answering<form_fingerprintprocess>(() =>
 			{
-				Set(screen, "tSpan", TimeSpan.FromSeconds(seconds));
-				c_test.floatTestValue1 = force;
-				return (bool)TestData.Call(screen, "CalculateBoolFirstForceNotice");
-			};
-			Assert.False(reading(1f, 1000f));
-			Assert.False(reading(1.3f, 1001f));
-			Assert.False(reading(1.6f, 1002f));
-			Assert.False(reading(1.9f, 1003f));
-			Assert.False(reading(2.2f, 2000f));
-			Assert.False(reading(2.5f, 2100f));
-			Assert.False(reading(2.8f, 2102f));
-			Assert.True(reading(3.1f, 2103f));
-			Set(screen, "blnAllowAutoPopCheck", false);
-			Assert.False(reading(3.4f, 2103f));
+				for (int i = 0; i < 2; i++)
+				{
+					for (DateTime end = DateTime.Now.AddSeconds(10); screen.intProcessStep < 3 && DateTime.Now < end; Thread.Sleep(10))
+					{
+						Application.DoEvents();
+						if (screen.intProcessStep == 2 && pressures.Count == 1 - i)
+							TestData.Call(screen, "form_testscreen_KeyDown", screen, new KeyEventArgs(Keys.Space));
+					}
+					double t = StandInDevice.Seconds;
+					File.WriteAllText(Environment.GetEnvironmentVariable("DAQ_INPUT_FILE"), Line(0, 0) + Line(t + 0.5, 0) + Line(t + 1.5, forces[i]) + Line(t + 2.5, forces[i]) + Line(t + 3, 0));
+					for (DateTime end = DateTime.Now.AddSeconds(10); screen.intProcessStep < 4 && DateTime.Now < end; Thread.Sleep(10))
+						Application.DoEvents();
+					Assert.Equal(4, screen.intProcessStep);
+					if (i == 0)
+						TestData.Call(screen, "btnNextFsaTest_Click", null, EventArgs.Empty);
+				}
+			}, dialog =>
+			{
+				TestData.Field<TextBox>(dialog, "txtProcessPressure").Text = pressures.Dequeue();
+				TestData.Call(dialog, "btnSelectValve_Click", null, EventArgs.Empty);
+			});
+			TestData.Call(screen, "btnSaveFsa_Click", null, EventArgs.Empty);
+			Func<int, float> stored = id => Convert.ToSingle(TestData.Sql("qualara_2.mdb", "select value from t_join_test_resultattribute where t_resultattribute_id = ?", id));
+			Assert.Equal(2400, stored(2), 0);
+			Assert.Equal(1600, stored(3), 0);
+			Assert.Equal(2000, stored(9), 0);
+			Assert.Equal(20, stored(5), 2);
+			Close(screen);
+		}
+
+		/// <summary>A screen that has taken one reading of 2 V on the load cell, with the calibration pairs that sql stores.</summary>
+		static form_testscreen Reading(string sql)
+		{
+			form_testscreen screen = Open(Line(0, 2), before: () => TestData.Sql("qualara_calibration.mdb", sql));
+			WaitForReading(screen);
+			screen.intProcessStep = 2;
+			Tick(screen);
+			return screen;
+		}
+
+		[Fact]
+		public void ForceComesFromTheUnitsCalibrationOrTheBoardCorrectedLinearRange()
+		{
+			// The 10 kN unit (sensor id 2) calibrated with 0 V = 0 kg and 2 V = 250 kg: 2 V is 2451.7 N, not the linear
+			// 2000 N, and its pressure 8 bar + 2451.7 N / 200 = 20.258 bar.
+			form_testscreen screen = Reading("insert into t_loadcell values (2, 0, 0), (2, 2, 250)");
+			Assert.Equal(2451.7f, c_test.floatTestValue1, 1);
+			Assert.Equal(20.258f, c_test.floatTestValue4, 3);
+			Close(screen);
+			// Without the unit's pairs the board's pairs (0 V = 0 %, 9 V = 100 %) correct the volts: 2 V is 2.222 V, 2222 N.
+			screen = Reading("insert into t_motherboard values (0, 0), (9, 100)");
+			Assert.Equal(2222.2f, c_test.floatTestValue1, 1);
+			Close(screen);
+		}
+
+		[Fact]
+		public void AManualTestFollowsTheScrollBarAndEndsWithTheSpaceBar()
+		{
+			form_testscreen screen = Open(Line(0, 0) + Line(1, 2.44), before: () => TestData.Sql("qualara_2.mdb", "update t_join_valve_valveattribute set value = '0' where t_valveattribute_id = 36"));
+			WaitForReading(screen);
+			screen.intProcessStep = 3;
+			Tick(screen);
+			Assert.Equal(0, StandInDevice.LastWritten["Dev1/ao0"]);
+			TestData.Field<HScrollBar>(screen, "hScrollBarHydraulicPressureSet").Value = 40;
+			Tick(screen);
+			Assert.Equal(4.0, StandInDevice.LastWritten["Dev1/ao0"], 3);
+			TestData.Call(screen, "form_testscreen_KeyDown", screen, new KeyEventArgs(Keys.Space));
+			Tick(screen);
+			Assert.Equal(4, screen.intProcessStep);
+			Assert.Equal(0, StandInDevice.LastWritten["Dev1/ao0"]);
+			Assert.NotEqual("-", TestData.Field<Label>(screen, "p_confirmedsetpressure").Text);
+			TestData.Call(screen, "btnSave_Click", null, EventArgs.Empty);
+			Assert.Equal(1L, TestData.Sql("qualara_2.mdb", "select count(*) from t_test"));
+			Close(screen);
+		}
+
+		[Fact]
+		public void TheOverloadChosenWithF7HoldsWhenTheProcessPressureIsRead()
+		{
+			// 0 % overload at 8 bar: 2400 N, not the valve's 2640 N.
+			form_testscreen screen = Open(Line(0, 0));
+			WaitForReading(screen);
+			screen.intProcessStep = 2;
+			Answering<form_adjusttestparameters>(() => TestData.Call(screen, "form_testscreen_KeyDown", screen, new KeyEventArgs(Keys.F7)), dialog =>
+			{
+				TestData.Field<TextBox>(dialog, "txtForceOverload").Text = "0";
+				TestData.Call(dialog, "btnConfirmParameters_Click", null, EventArgs.Empty);
+			});
+			Tick(screen);
+			Assert.Equal(2400, c_test.floatMaxForce, 0);
+			Close(screen);
+		}
+
+		[Fact]
+		public void TheEmergencyStopIsShownInFrontAndStopsTheOutput()
+		{
+			form_testscreen screen = Open("0 0 0 0.8 0 0 5 | 1 1 0 1");
+			screen.Show();
+			TestData.Field<System.Windows.Forms.Timer>(screen, "timer1").Stop();
+			screen.intProcessStep = 1;
+			Tick(screen);
+			Application.DoEvents();
+			Label warning = TestData.Field<Label>(screen, "lblWarning");
+			Assert.True(warning.Visible);
+			Assert.Equal("Emergency stop active.", warning.Text);
+			Assert.True(screen.Controls.GetChildIndex(warning) < screen.Controls.GetChildIndex(TestData.Field<Label>(screen, "lblComment")));
+			Assert.Equal(0, StandInDevice.LastWritten["Dev1/ao0"]);
+			Close(screen);
+		}
+
+		[Fact]
+		public void NextTestLeavesTheSpaceBarToTheScreen()
+		{
+			form_testscreen screen = Open(Line(0, 0));
+			screen.Show();
+			TestData.Field<System.Windows.Forms.Timer>(screen, "timer1").Stop();
+			screen.intProcessStep = 4;
+			Tick(screen);
+			Button next = TestData.Field<Button>(screen, "btnNextTest");
+			next.Focus();
+			Assert.True(next.Focused);
+			next.PerformClick();
+			Assert.False(next.Focused);
+			Assert.Equal(2, screen.intProcessStep);
+			Close(screen);
+		}
+
+		[Fact]
+		public void EachTestScreenStartsTheInputFileAfresh()
+		{
+			form_testscreen screen = Open(Line(0, 0));
+			Thread.Sleep(1500);
+			Close(screen);
+			screen = Open(Line(0, 0));
+			Assert.InRange(StandInDevice.Seconds, 0, 1);
 			Close(screen);
 		}
 	}
