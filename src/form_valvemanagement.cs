@@ -465,6 +465,31 @@ namespace AlvaTor
 			new form_valves { MdiParent = MdiParent }.Show();
 			Close();
 		}
+
+		private void btn_Enter2(object sender, EventArgs e)
+		{
+			c_general.btnEnter(sender, 2);
+		}
+
+		private void btn_Leave(object sender, EventArgs e)
+		{
+			c_general.btnLeave(sender);
+		}
+
+		private void btn_MouseEnter(object sender, EventArgs e)
+		{
+			c_general.btnMouseEnter(sender);
+		}
+
+		private void txt_Enter(object sender, EventArgs e)
+		{
+			((TextBox)sender).BackColor = System.Drawing.Color.PaleTurquoise;
+		}
+
+		private void txt_Leave(object sender, EventArgs e)
+		{
+			((TextBox)sender).BackColor = System.Drawing.Color.White;
+		}
 	}
 
 	/// <summary>A standard orifice letter and its effective area in inch² (API 526).</summary>
