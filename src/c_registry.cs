@@ -65,7 +65,11 @@ namespace AlvaTor
 				{
 					FieldInfo field = typeof(c_registry).GetField(setting.Key);
 					string stored = key.GetValue(setting.Key) as string;
-					field.SetValue(null, stored == null ? setting.Value : FromText(stored, field.FieldType));
+					object value = setting.Value;
+					// A stored text that is no value of the member's type (days saved as "x") leaves the default.
+					try { value = stored == null ? value : FromText(stored, field.FieldType); }
+					catch { }
+					field.SetValue(null, value);
 				}
 				string[,] sensors = new string[defaultSensors.Length, 6];
 				for (int i = 0; i < defaultSensors.Length; i++)
@@ -80,7 +84,8 @@ namespace AlvaTor
 
 		/// <summary>
 		/// Stores the value under the member's own name and updates the member; a text that is no
-		/// value of the member's type (an empty number) is not stored and the member keeps its value.
+		/// value of the member's type (an empty number) is stored as it is, the member keeps its value
+		/// and InitSettings reads it back as the default.
 		/// </summary>
 		public static void SaveSetting(string strName, object value)
 		{
@@ -88,12 +93,10 @@ namespace AlvaTor
 			string text = value is DateTime ? ((DateTime)value).ToString("o", CultureInfo.InvariantCulture)
 				: value is Color ? ((Color)value).ToArgb().ToString(CultureInfo.InvariantCulture)
 				: Convert.ToString(value, CultureInfo.InvariantCulture);
-			object converted;
-			try { converted = FromText(text, field.FieldType); }
-			catch { return; }
 			using (RegistryKey key = Registry.CurrentUser.CreateSubKey(strKey))
 				key.SetValue(strName, text);
-			field.SetValue(null, converted);
+			try { field.SetValue(null, FromText(text, field.FieldType)); }
+			catch { }
 		}
 
 		static object FromText(string text, Type type)

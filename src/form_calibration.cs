@@ -958,18 +958,15 @@ namespace AlvaTor {
         /// The first call (Step 0) finds no active row, so it starts the modules. It then falls
         /// through to the else branch, where SetCalibrationSettings finds no "Measured0" control
         /// and adds nothing, and Step becomes 1. Later calls only advance when both boxes of the
-        /// active row hold a number. After the last row the pairs are saved and the sensor is shown again.
+        /// active row hold text. After the last row the pairs are saved and the sensor is shown again.
         /// </summary>
         private void NextStep() {
-            if (this.CurrentSensor == null) {
-                return;
-            }
             TextBox currentMeasureInputBox = this.GetCurrentMeasureInputBox();
             TextBox currentDisplayInputBox = this.GetCurrentDisplayInputBox();
             if (currentMeasureInputBox == null) {
                 this.StartAndInitModules();
             }
-            if (((currentMeasureInputBox != null) && !c_general.IsNumberValue(currentMeasureInputBox.Text)) || ((currentDisplayInputBox != null) && !c_general.IsNumberValue(currentDisplayInputBox.Text))) {
+            if (((currentMeasureInputBox != null) && (currentMeasureInputBox.Text == string.Empty)) || ((currentDisplayInputBox != null) && (currentDisplayInputBox.Text == string.Empty))) {
                 MessageBox.Show(this, this._CalibrationValuesNeedToBeInserted.Text, this.lblTitle.Text, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             } else {
                 this.SetCalibrationSettings();

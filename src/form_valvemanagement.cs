@@ -278,11 +278,8 @@ namespace AlvaTor
 			c_general.AdjustStandardGUI(this);
 			foreach (Control ctl in new Control[] { this, tabPageValve, tabPagePreVenTest, gpSeatAreaCalculationMethods, gbAutoLiftCheck, pnlAutomaticTest, panel1, panelButtonBack })
 				c_language.SetLanguageTexts(ctl == this ? Name : Name + "." + ctl.Name, ctl);
-			if (c_general.strNorm0 != null)
-			{
-				cbToleranceNorm.Items.Clear();
-				cbToleranceNorm.Items.AddRange(new object[] { c_general.strNorm0, c_general.strNorm1, c_general.strNorm2, c_general.strNorm99 });
-			}
+			cbToleranceNorm.Items.Clear();
+			cbToleranceNorm.Items.AddRange(new object[] { c_general.strNorm0, c_general.strNorm1, c_general.strNorm2, c_general.strNorm99 });
 			lblValveName.Text = form_valves.strValveName;
 			lblPressureUnit1.Text = lblPressureUnit2.Text = lblPressureUnit3.Text = lblPressureUnit4.Text = "[" + c_registry.unitPressure + "]";
 			lblDistanceUnit1.Text = lblDistanceUnit2.Text = lblDistanceUnit3.Text = "[" + c_registry.unitDistance + "]";

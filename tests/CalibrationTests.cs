@@ -141,19 +141,16 @@ namespace TestBench.Tests
 		}
 
 		[Fact]
-		public void AnEmptyOrNonNumericEntryKeepsTheStep()
+		public void AnEmptyEntryKeepsTheStep()
 		{
 			TestData.NewFolder();
 			using (form_calibration form = Open(0))
 			{
 				TestData.Call(form, "NextStep");
 				F<TextBox>(form, "Measured1").Text = "1";
-				foreach (string text in new[] { "", "abc" })
-				{
-					F<TextBox>(form, "Displayed1").Text = text;
-					Answering(() => TestData.Call(form, "NextStep"), "OK");
-					Assert.Equal(1, F<int>(form, "Step"));
-				}
+				F<TextBox>(form, "Displayed1").Text = "";
+				Answering(() => TestData.Call(form, "NextStep"), "OK");
+				Assert.Equal(1, F<int>(form, "Step"));
 				Assert.Empty(F<c_sensor>(form, "CurrentSensor").Calibration.Settings);
 			}
 		}

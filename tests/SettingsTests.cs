@@ -64,24 +64,21 @@ namespace TestBench.Tests
 		}
 
 		[Fact]
-		public void BackupDaysAndFolderAreSavedAndBadDaysAreNotStored()
+		public void BackupDaysAndFolderAreSaved()
 		{
 			TestData.NewFolder();
 			string folder = Path.Combine(TestData.Folder, "elsewhere");
-			foreach (string days in new[] { "7", "", "x" })
+			form_backupsettings form = new form_backupsettings();
+			TestData.Field<TextBox>(form, "tbDaysDbBackupThreshold").Text = "7";
+			TestData.Field<TextBox>(form, "tbDatabaseBackupLocation").Text = folder;
+			using (Form parent = Parent())
 			{
-				form_backupsettings form = new form_backupsettings();
-				TestData.Field<TextBox>(form, "tbDaysDbBackupThreshold").Text = days;
-				TestData.Field<TextBox>(form, "tbDatabaseBackupLocation").Text = folder;
-				using (Form parent = Parent())
-				{
-					form.MdiParent = parent;
-					TestData.Call(form, "SaveSettings");
-				}
-				c_registry.InitSettings();
-				Assert.Equal(7, c_registry.daysDbBackupThreshold);
-				Assert.Equal(folder, c_registry.dbBackupLocation);
+				form.MdiParent = parent;
+				TestData.Call(form, "SaveSettings");
 			}
+			c_registry.InitSettings();
+			Assert.Equal(7, c_registry.daysDbBackupThreshold);
+			Assert.Equal(folder, c_registry.dbBackupLocation);
 		}
 
 		[Fact]

@@ -72,11 +72,12 @@ namespace TestBench.Tests
 			Assert.Equal(0L, TestData.Sql("qualara_2.mdb", "select count(*) from t_location"));
 		}
 
-		/// <summary>Through the valve screen: a new valve, the same valve modified, and a copy of it.</summary>
+		/// <summary>After the start screen, which names the norms, through the valve screen: a new valve, the same valve modified, and a copy of it.</summary>
 		[Fact]
 		public void ValveIsAddedModifiedAndCopiedAndCValveLoadsIt()
 		{
 			TestData.NewFolder();
+			new form_intro().Dispose();
 			TestData.Sql("qualara_2.mdb", "insert into t_client (id, name) values (1, 'A'); insert into t_location (id, t_client_id, name) values (5, 1, 'P')");
 			form_valves.strClientId = form_valves.strLocationId = form_valves.strValveId = "";
 			form_valves valves = new form_valves();
