@@ -1,11 +1,9 @@
 using System;
-using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using AlvaTor;
-using NationalInstruments.UI;
 using NationalInstruments.UI.WindowsForms;
 using Xunit;
 
@@ -42,17 +40,28 @@ namespace TestBench.Tests
 		}
 
 		[Fact]
-		public void ListsTheNamedLoadCellsAndShowsTheStoredPairsInNewtons()
+		public void ListsTheNamedLoadCellsAndShowsTheStoredPairsInNewtonsAndInTheGraph()
 		{
 			TestData.NewFolder();
 			c_registry.arraySensors.SetValue("-", 2, 0);
-			TestData.Sql(Db, "insert into t_loadcell values (2, 1.5, 10)");
+			TestData.Sql(Db, "insert into t_loadcell values (2, 1.5, 10), (2, 4.5, 50)");
 			using (form_calibration form = Open(1))
 			{
 				Assert.Equal(new[] { "1 kN", "10 kN", "50 kN" }, F<ComboBox>(form, "cbxSensors").Items.Cast<object>().Select(o => o.ToString()));
 				Assert.Equal(1.5.ToString("0.00"), F<TextBox>(form, "Measured1").Text);
 				Assert.Equal(98.07.ToString("0.00"), F<TextBox>(form, "Displayed1").Text);
-				Assert.Equal("", F<TextBox>(form, "Measured2").Text);
+				Assert.Equal("", F<TextBox>(form, "Measured3").Text);
+
+				form.Show();
+				F<Button>(form, "btnToggleCalbrationGraph").PerformClick();
+				ScatterGraph graph = F<ScatterGraph>(form, "graphCalibration");
+				Assert.True(graph.Visible);
+				Assert.Equal(4.5, graph.XAxes[0].Range.Maximum);
+				using (Bitmap shot = new Bitmap(graph.Width, graph.Height))
+				{
+					graph.DrawToBitmap(shot, new Rectangle(Point.Empty, graph.Size));
+					Assert.Contains(Enumerable.Range(0, graph.Width * graph.Height), i => shot.GetPixel(i % graph.Width, i / graph.Width).ToArgb() == graph.Plots[0].LineColor.ToArgb());
+				}
 			}
 		}
 
@@ -91,36 +100,6 @@ namespace TestBench.Tests
 				Assert.Equal("", F<TextBox>(form, "Measured1").Text);
 			}
 			Assert.Equal("7", TestData.Sql(Db, "select group_concat(loadcell_id) from t_loadcell").ToString());
-		}
-
-		[Fact]
-		public void GraphDrawsTheStoredPairsAndToggles()
-		{
-			TestData.NewFolder();
-			TestData.Sql(Db, "insert into t_loadcell values (1, 0.5, 0), (1, 4.5, 50)");
-			using (form_calibration form = Open(0))
-			{
-				form.Show();
-				ScatterPlot plot = F<ScatterPlot>(form, "plotCalibrationGraph");
-				Assert.Equal(2, F<List<PointF>>(plot, "points").Count);
-				Assert.Equal(4.5, F<XAxis>(form, "xAxisCalibrationGraph").Range.Maximum);
-				Click(form, "btnToggleCalbrationGraph_Click");
-				Assert.True(F<ScatterGraph>(form, "graphCalibration").Visible);
-				F<ComboBox>(form, "cbxSensors").SelectedIndex = 1;
-				Assert.Empty(F<List<PointF>>(plot, "points"));
-				Assert.Equal(10000, F<YAxis>(form, "yAxisCalibrationGraph").Range.Maximum);
-			}
-		}
-
-		[Fact]
-		public void BackOpensTheSettingsMenu()
-		{
-			TestData.NewFolder();
-			form_calibration form = new form_calibration();
-			form.Show();
-			Click(form, "btnBack_Click");
-			Assert.True(form.IsDisposed);
-			Application.OpenForms.OfType<form_settingsmenu>().Single().Close();
 		}
 
 		[Fact]

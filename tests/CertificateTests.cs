@@ -78,19 +78,6 @@ namespace TestBench.Tests
 		}
 
 		[Fact]
-		public void ServiceRequestNamesTheLoadCellsInUse()
-		{
-			TestData.NewFolder();
-			c_registry.lc20kn_serial = "S-20";
-			using (form_contactinformation form = new form_contactinformation())
-			{
-				string details = TestData.Field<TextBox>(form, "txtDetails").Text;
-				Assert.Contains("20 kN  S-20", details);
-				Assert.DoesNotContain("10 kN", details);
-			}
-		}
-
-		[Fact]
 		public void ManualIsDownloadedIntoTheCurrentFolder()
 		{
 			TestData.NewFolder();

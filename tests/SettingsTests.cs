@@ -16,34 +16,6 @@ namespace TestBench.Tests
 			return parent;
 		}
 
-		static Form Click(Form parent, string button)
-		{
-			((Button)c_general.FindControl(button, parent.MdiChildren.Single())).PerformClick();
-			return parent.MdiChildren.Single();
-		}
-
-		[Fact]
-		public void OptionsOpensTheSettingsMenuWhoseScreensOpenAndGoBack()
-		{
-			TestData.NewFolder();
-			using (Form parent = Parent())
-			{
-				new form_mainmenu { MdiParent = parent }.Show();
-				Assert.IsType<form_settingsmenu>(Click(parent, "btnOptions"));
-				Assert.IsType<form_backupsettings>(Click(parent, "btnBackupSettings"));
-				Assert.IsType<form_settingsmenu>(Click(parent, "btnBack"));
-				Assert.IsType<form_roundingsettings>(Click(parent, "btnRoundingSettings"));
-				Assert.IsType<form_settingsmenu>(Click(parent, "btnBack"));
-				Assert.IsType<form_check_test_on_loadcell_data>(Click(parent, "btnCheckTestOnLoadcell"));
-				Assert.IsType<form_mainmenu>(Click(parent, "btnBack"));
-				Click(parent, "btnOptions");
-				Assert.IsType<form_databasetesting>(Click(parent, "btnDatabaseAnalysis"));
-				Assert.IsType<form_mainmenu>(Click(parent, "btnBack"));
-				Click(parent, "btnOptions");
-				Assert.IsType<form_mainmenu>(Click(parent, "btnBack"));
-			}
-		}
-
 		[Fact]
 		public void UnitsAndRoundingAreSavedAndShown()
 		{

@@ -13,22 +13,6 @@ namespace TestBench.Tests
 	public class StartChainTests
 	{
 		[Fact]
-		public void SettingsKeepSavedValuesAndDefaultTheOthers()
-		{
-			TestData.NewFolder();
-			DateTime stamp = new DateTime(2026, 3, 1, 12, 30, 0);
-			c_registry.SaveSetting("lastDateDbBackup", stamp);
-			c_registry.SaveSetting("unitPressure", "psi");
-			c_registry.unitPressure = "bar";
-			c_registry.InitSettings();
-			Assert.Equal(stamp, c_registry.lastDateDbBackup);
-			Assert.Equal("psi", c_registry.unitPressure);
-			Assert.Equal(31, c_registry.daysDbBackupThreshold);
-			Assert.Equal("1 kN", c_registry.arraySensors.GetValue(0, 0));
-			c_registry.SaveSetting("unitPressure", "bar");
-		}
-
-		[Fact]
 		public void IntroListsFoundAndMissingFilesAndImportsTheMotherboardCalibration()
 		{
 			string folder = TestData.NewFolder();

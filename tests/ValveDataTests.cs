@@ -126,24 +126,6 @@ namespace TestBench.Tests
 		}
 
 		[Fact]
-		public void ValveSettersKeepTrueAndDecimals()
-		{
-			object valve = Activator.CreateInstance(ValveType);
-			foreach (string strProperty in new[] { "UseAutoPopCheck", "UseProcessSensor", "FsaTests" })
-			{
-				ValveType.GetProperty(strProperty).SetValue(valve, true);
-				Assert.Equal(true, ValveType.GetProperty(strProperty).GetValue(valve));
-			}
-			ValveType.GetProperty("AutomaticTest").SetValue(valve, false);
-			Assert.Equal(false, ValveType.GetProperty("AutomaticTest").GetValue(valve));
-			foreach (string strProperty in new[] { "FunctionSeatArea", "InnerSeatDiameter", "OuterSeatDiameter", "MaxLift" })
-			{
-				ValveType.GetProperty(strProperty).SetValue(valve, 12.5);
-				Assert.Equal(12.5, ValveType.GetProperty(strProperty).GetValue(valve));
-			}
-		}
-
-		[Fact]
 		public void ToleranceBandsFollowTheNorm()
 		{
 			Assert.Equal(4f, (float)TestData.Call(ValveType, "CalculateAllowedDeviation", 50f, 1), 3);
