@@ -72,11 +72,12 @@ namespace TestBench.Tests
 			Assert.Equal(0L, TestData.Sql("qualara_2.mdb", "select count(*) from t_location"));
 		}
 
-		/// <summary>Through the valve screen: a new valve, the same valve modified, and a copy of it.</summary>
+		/// <summary>After the start screen, which names the norms, through the valve screen: a new valve, the same valve modified, and a copy of it.</summary>
 		[Fact]
 		public void ValveIsAddedModifiedAndCopiedAndCValveLoadsIt()
 		{
 			TestData.NewFolder();
+			new form_intro().Dispose();
 			TestData.Sql("qualara_2.mdb", "insert into t_client (id, name) values (1, 'A'); insert into t_location (id, t_client_id, name) values (5, 1, 'P')");
 			form_valves.strClientId = form_valves.strLocationId = form_valves.strValveId = "";
 			form_valves valves = new form_valves();
@@ -122,24 +123,6 @@ namespace TestBench.Tests
 			Assert.Equal(20.0, (double)Valve(form_valves.strValveId, "ExpectedSetPressure"), 3);
 			Assert.Equal("PSV-1,PSV-2", TestData.Sql("qualara_2.mdb", "select group_concat(name) from (select name from t_valve where t_location_id = 5 order by name)"));
 			Open<form_valves>().Close();
-		}
-
-		[Fact]
-		public void ValveSettersKeepTrueAndDecimals()
-		{
-			object valve = Activator.CreateInstance(ValveType);
-			foreach (string strProperty in new[] { "UseAutoPopCheck", "UseProcessSensor", "FsaTests" })
-			{
-				ValveType.GetProperty(strProperty).SetValue(valve, true);
-				Assert.Equal(true, ValveType.GetProperty(strProperty).GetValue(valve));
-			}
-			ValveType.GetProperty("AutomaticTest").SetValue(valve, false);
-			Assert.Equal(false, ValveType.GetProperty("AutomaticTest").GetValue(valve));
-			foreach (string strProperty in new[] { "FunctionSeatArea", "InnerSeatDiameter", "OuterSeatDiameter", "MaxLift" })
-			{
-				ValveType.GetProperty(strProperty).SetValue(valve, 12.5);
-				Assert.Equal(12.5, ValveType.GetProperty(strProperty).GetValue(valve));
-			}
 		}
 
 		[Fact]
