@@ -854,7 +854,8 @@ namespace AlvaTor {
         private void form_calibratesensor_KeyDown(object sender, KeyEventArgs e) {
             if (e.KeyCode == Keys.Escape) {
                 this.Back();
-            } else if (e.KeyCode == Keys.Space) {
+            } else if (e.KeyCode == Keys.Space && this.CurrentSensor != null) {
+                // The screen asks for the space bar once a sensor is chosen.
                 e.SuppressKeyPress = true;
                 this.NextStep();
             }

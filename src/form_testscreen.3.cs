@@ -396,12 +396,12 @@ namespace AlvaTor
             lblSetPressureResult.Text = pop[2] >= Convert.ToSingle(lblSetPressureMin1.Tag) && pop[2] <= Convert.ToSingle(lblSetPressureMax1.Tag) ? c_general.strPassed : c_general.strFailed;
             setPressureCursor.XPosition = pop[0];
             setPressureCursor.YPosition = c_general.ConvertFromBar(c_registry.unitPressure, pop[2]);
-            // The reseat point mirrors the pop: on the ramp-down the valve has closed again where the force starts to
+            // The reseat point mirrors the pop: after the pop the valve has closed again where the force starts to
             // follow the falling output, that is the last reading before the force falls, for half a second, faster
             // than a tenth of the ramp's mean slope.
             float slope = 0.1f * c_test.floatMaxForceNoDeviation / valve.TimeToTestPressure;
             int start = -1;
-            for (int i = Math.Max(c_test.intMetingNrLine1, measurements.FindIndex(m => m[0] * 1000f >= floatBeginDecreasePressureMs)); i >= 0 && i + 1 < measurements.Count; i++)
+            for (int i = c_test.intMetingNrLine1; i + 1 < measurements.Count; i++)
             {
                 if ((measurements[i][1] - measurements[i + 1][1]) / (measurements[i + 1][0] - measurements[i][0]) <= slope)
                     start = -1;
