@@ -166,8 +166,9 @@ namespace AlvaTor
 
         private void CheckATEXready()
         {
-            // The hazardous-area supply (hazardous voltage) must be present when the bench runs in an ATEX area.
-            lblATEXwarning.Visible = c_general.blnATEXcheck && !c_general.blnDemoVersion && c_test.floatTestValue7 < 1f;
+            // The hazardous-area supply (hazardous voltage) must be present when the bench runs in an ATEX area; it is
+            // read with the test's readings, from step 2 on.
+            lblATEXwarning.Visible = c_general.blnATEXcheck && !c_general.blnDemoVersion && intProcessStep > 1 && c_test.floatTestValue7 < 1f;
         }
 
         private void SetFingerPrintTestProcessPressure()
