@@ -2,10 +2,11 @@
 CREATE TABLE t_client (id INTEGER PRIMARY KEY, name TEXT);
 CREATE TABLE t_location (id INTEGER PRIMARY KEY, t_client_id INTEGER, name TEXT);
 CREATE TABLE t_valve (id INTEGER PRIMARY KEY, t_location_id INTEGER, name TEXT);
-CREATE TABLE t_certificate (id INTEGER PRIMARY KEY, testdate DATETIME);
+-- t_layout_id: the layout a certificate is shown and printed with.
+CREATE TABLE t_certificate (id INTEGER PRIMARY KEY, testdate DATETIME, t_layout_id INTEGER DEFAULT 1);
 CREATE TABLE t_test (id INTEGER PRIMARY KEY, t_valve_id INTEGER, t_certificate_id INTEGER);
 CREATE TABLE t_graph (id INTEGER PRIMARY KEY);
-CREATE TABLE t_resultattribute (id INTEGER PRIMARY KEY, applicationproperty TEXT);
+CREATE TABLE t_resultattribute (id INTEGER PRIMARY KEY, applicationproperty TEXT, name1 TEXT, t_object_id TEXT);
 CREATE TABLE t_join_test_resultattribute (t_test_id INTEGER, t_resultattribute_id INTEGER, value TEXT);
 CREATE TABLE t_valveattribute (id INTEGER PRIMARY KEY, applicationproperty TEXT, name1 TEXT, t_object_id TEXT);
 CREATE TABLE t_join_valve_valveattribute (t_valve_id INTEGER, t_valveattribute_id INTEGER, value TEXT);
@@ -31,13 +32,9 @@ INSERT INTO t_object (id, t_object_id, type)
 -- images are there hidden, to be added.
 INSERT INTO t_join_layout_object (t_object_id, t_layout_id, visible) SELECT o.id, l.id, o.type IN (1, 2, 4)
 	FROM t_object o, (SELECT 1 AS id UNION SELECT 2) l WHERE o.type <= 5;
-ALTER TABLE t_resultattribute ADD COLUMN name1 TEXT;
-ALTER TABLE t_resultattribute ADD COLUMN t_object_id TEXT;
 UPDATE t_valveattribute SET name1 = 'Location', t_object_id = 'c83' WHERE id = 38;
 -- Results the test screen stores (its result labels carry these names).
 INSERT INTO t_resultattribute (id, applicationproperty) VALUES (5, 'p_confirmedsetpressure'), (6, 'p_confirmedreseatpressure'), (7, 'p_confirmedprocesspressure'), (8, 'p_expectedsetpressure'), (9, 'o_functionalseatarea'), (10, 's_confirmedacoustics');
--- The layout a certificate is shown and printed with.
-ALTER TABLE t_certificate ADD COLUMN t_layout_id INTEGER DEFAULT 1;
 -- Results on the certificate: result attribute n is named (name1) in text field c(2n-1) and shown in value field c(2n).
 UPDATE t_resultattribute SET t_object_id = 'c' || (2 * id - 1), name1 = CASE id WHEN 1 THEN 'Confirmed force' WHEN 2 THEN 'Confirmed force A'
 	WHEN 3 THEN 'Confirmed force B' WHEN 4 THEN 'Load cell serial' WHEN 5 THEN 'Set pressure' WHEN 6 THEN 'Reseat pressure'
