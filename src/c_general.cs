@@ -25,7 +25,7 @@ namespace AlvaTor
 		public static string strNonDSN1, strNonDSN2, strNonDSN3, strCalibrationDB;
 		public static string strQUALARA01, strQUALARA02, strQUALARA03, strQUALARA04, strQUALARA05;
 		public static string strPassed, strFailed, strNorm0, strNorm1, strNorm2, strNorm99;
-		/// <summary>Display unit and rounding of each value prefix (f_ force, a_ distance, p_ pressure).</summary>
+		/// <summary>Display unit and rounding of each value prefix (f_ force, a_ distance, p_ pressure, o_ area, s_ acoustics).</summary>
 		public static DataTable dtUnits;
 
 		static readonly Color colorButton = Color.WhiteSmoke;
@@ -49,10 +49,12 @@ namespace AlvaTor
 			dtUnits.Rows.Add("f_", c_registry.unitForce, c_registry.rounding1);
 			dtUnits.Rows.Add("a_", c_registry.unitDistance, c_registry.rounding2);
 			dtUnits.Rows.Add("p_", c_registry.unitPressure, c_registry.rounding3);
+			dtUnits.Rows.Add("o_", c_registry.unitArea, c_registry.rounding4);
+			dtUnits.Rows.Add("s_", c_registry.unitAcoustics, c_registry.rounding5);
 		}
 
 		/// <summary>
-		/// Shows a stored value (N, mm or bar by its prefix) in the display unit with its rounding.
+		/// Shows a stored value (N, mm, bar or mm² by its prefix; acoustics as stored) in the display unit with its rounding.
 		/// </summary>
 		public static string GetDisplayValue(string strPrefix, string strValue)
 		{
@@ -65,7 +67,9 @@ namespace AlvaTor
 				value = ConvertFromNewton(unit, value);
 			else if (strPrefix == "a_")
 				value = ConvertFromMm(unit, value);
-			else
+			else if (strPrefix == "o_")
+				value = ConvertFromMm2(unit, value);
+			else if (strPrefix == "p_")
 				value = ConvertFromBar(unit, value);
 			return value.ToString(rows[0]["rounding"].ToString()) + " " + unit;
 		}
@@ -153,6 +157,13 @@ namespace AlvaTor
 		static float MmPer(string strUnit)
 		{
 			return strUnit == "inch" ? 25.4f : strUnit == "mil" ? 0.0254f : 1f;
+		}
+
+		/// <summary>An area in mm² in the area unit (mm², inch², mil² or cm²).</summary>
+		public static float ConvertFromMm2(string strUnit, float value)
+		{
+			float mm = strUnit == "cm²" ? 10f : MmPer(strUnit.TrimEnd('²'));
+			return value / (mm * mm);
 		}
 
 		public static float ConvertToNewton(string strUnit, float value)

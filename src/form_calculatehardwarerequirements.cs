@@ -89,9 +89,7 @@ namespace AlvaTor
 			lblForce.Text = lblLoadCellName.Text = "-";
 			if (!c_general.IsNumberValue(txtSetPressure.Text) || !c_general.IsNumberValue(txtProcessPressure.Text) || !c_general.IsNumberValue(txtSeatArea.Text))
 				return;
-			string strLength = c_registry.unitArea.TrimEnd('²');
-			float seatArea = Convert.ToSingle(txtSeatArea.Text);
-			seatArea = strLength == "cm" ? seatArea * 100f : c_general.ConvertToMm(strLength, c_general.ConvertToMm(strLength, seatArea));
+			float seatArea = Convert.ToSingle(txtSeatArea.Text) / c_general.ConvertFromMm2(c_registry.unitArea, 1f);
 			float force = c_test.RequiredForce(c_general.ConvertToBar(c_registry.unitPressure, Convert.ToSingle(txtSetPressure.Text)),
 				c_general.ConvertToBar(c_registry.unitPressure, Convert.ToSingle(txtProcessPressure.Text)), seatArea);
 			lblForce.Text = c_general.ConvertFromNewton(c_registry.unitForce, force).ToString(c_registry.rounding1) + " " + c_registry.unitForce;

@@ -249,7 +249,7 @@ btnNextTest panelGraphAnalysis 272 0 128 48 Next test
             ShowValue(lblSetPressureMin1, "p_", min);
             ShowValue(lblSetPressureMax1, "p_", max);
             ShowValue(p_expectedsetpressure, "p_", expected);
-            o_functionalseatarea.Text = c_test.o_functionalseatarea.ToString(c_registry.rounding2) + " " + c_registry.unitArea;
+            o_functionalseatarea.Text = c_general.GetDisplayValue("o_", c_test.o_functionalseatarea.ToString());
             o_functionalseatarea.Tag = c_test.o_functionalseatarea.ToString();
             ShowTestData();
             yAxis1.Range = new NationalInstruments.UI.Range(0, c_general.ConvertFromBar(c_registry.unitPressure, 1.25f * expected));
@@ -468,7 +468,7 @@ btnNextTest panelGraphAnalysis 272 0 128 48 Next test
             lblLift.Text = c_general.GetDisplayValue("a_", c_test.floatTestValue2.ToString());
             lblProcessPressure.Text = c_general.GetDisplayValue("p_", c_test.floatTestValue3.ToString());
             lblHydraulicPressure.Text = c_general.GetDisplayValue("p_", floatHydraulicPressure.ToString());
-            lblAcoustics.Text = c_test.floatTestValue5.ToString(c_registry.rounding1) + " " + c_registry.unitAcoustics;
+            lblAcoustics.Text = c_general.GetDisplayValue("s_", c_test.floatTestValue5.ToString());
             lblProcessSensorConnected.Text = c_test.b_readprocesspressure ? c_registry.arraySensors.GetValue(c_test.s_processsensor, 0).ToString() : "-";
             lblHydraulicPressureSet.Text = floatHydraulicOutput.ToString("0.000") + " V";
             if (!blnStartTest)
@@ -503,7 +503,7 @@ btnNextTest panelGraphAnalysis 272 0 128 48 Next test
             float expected = (float)valve.ExpectedSetPressure;
             ShowValue(p_confirmedsetpressure, "p_", pop[2]);
             ShowValue(p_confirmedprocesspressure, "p_", c_test.floatTestValue3);
-            s_confirmedacoustics.Text = measurements.Max(m => m[4]).ToString(c_registry.rounding1) + " " + c_registry.unitAcoustics;
+            s_confirmedacoustics.Text = c_general.GetDisplayValue("s_", measurements.Max(m => m[4]).ToString());
             s_confirmedacoustics.Tag = measurements.Max(m => m[4]).ToString();
             lblSetPressureDeviation.Text = ((pop[2] - expected) / expected * 100f).ToString("0.00") + " %";
             lblSetPressureResult.Text = pop[2] >= Convert.ToSingle(lblSetPressureMin1.Tag) && pop[2] <= Convert.ToSingle(lblSetPressureMax1.Tag) ? c_general.strPassed : c_general.strFailed;

@@ -54,11 +54,15 @@ namespace TestBench.Tests
 				form_roundingsettings form = new form_roundingsettings { MdiParent = parent };
 				TestData.Field<ComboBox>(form, "unitForce").Text = "lbf";
 				TestData.Field<ComboBox>(form, "rounding1").Text = "0.00";
+				TestData.Field<ComboBox>(form, "unitArea").Text = "inch²";
+				TestData.Field<ComboBox>(form, "rounding5").Text = "0.0";
 				TestData.Call(form, "SaveSettings");
 			}
 			c_registry.InitSettings();
 			Assert.Equal("lbf", c_registry.unitForce);
 			Assert.Equal(1f.ToString("0.00") + " lbf", c_general.GetDisplayValue("f_", 4.448222f.ToString()));
+			Assert.Equal(3.1f.ToString("0.00") + " inch²", c_general.GetDisplayValue("o_", "2000"));
+			Assert.Equal(42.5f.ToString("0.0") + " dB", c_general.GetDisplayValue("s_", 42.46f.ToString()));
 			using (form_roundingsettings form = new form_roundingsettings())
 				Assert.Equal("0.00", TestData.Field<ComboBox>(form, "rounding1").Text);
 		}
