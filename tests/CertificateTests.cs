@@ -2,6 +2,7 @@ using System;
 using System.Drawing;
 using System.Drawing.Printing;
 using System.IO;
+using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Threading;
@@ -25,9 +26,16 @@ namespace TestBench.Tests
 			TestData.Sql(db, "insert into t_join_test_resultattribute values (5, 5, '12.5')");
 			TestData.Sql(db, "update t_join_layout_object set x = 200, y = 300, fontname = 'Arial', fontsize = 14, fontstyle = 1, fontunit = 2 where t_object_id = 'c9' and t_layout_id = 1");
 			TestData.Sql(db, "update t_join_layout_object set text = 'other layout' where t_object_id = 'c9' and t_layout_id = 2");
+			TestData.Sql(db, "insert into t_join_valve_valveattribute values (7, 1, 'SN 1'), (7, 3, 'Acme')");
 			using (form_reportgenerator editor = new form_reportgenerator())
 			using (form_certificatemanagement form = new form_certificatemanagement())
 			{
+				// Layout 1 with the first three valve properties added.
+				editor.Show();
+				TestData.Call(editor, "btnLayout1_Click", editor, EventArgs.Empty);
+				for (int i = 0; i < 3; i++)
+					TestData.Call(editor, "btnAddValveProperty_Click", editor, EventArgs.Empty);
+				TestData.Call(editor, "DbUpdateLayout");
 				form.Show();
 				ListView list = TestData.Field<ListView>(form, "lvCertificates");
 				Assert.Equal(new[] { "3", "2026-01-02", "PSV-1" }, new[] { list.Items[0].SubItems[0].Text, list.Items[0].SubItems[1].Text, list.Items[0].SubItems[2].Text });
@@ -40,6 +48,7 @@ namespace TestBench.Tests
 				Assert.Equal("12.500 bar", panel.Controls["c10"].Text);
 				Assert.Equal(value, panel.Controls["c10"].Location);
 				Assert.Null(panel.Controls["c226"]);
+				Assert.Equal(new[] { "Serial number", "SN 1", "Manufacturer", "Acme" }, new[] { "c61", "c62", "c65", "c66" }.Select(c => panel.Controls[c].Text));
 				using (Bitmap page = new Bitmap(827, 1169))
 				{
 					using (Graphics g = Graphics.FromImage(page))

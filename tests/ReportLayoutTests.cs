@@ -47,10 +47,12 @@ namespace TestBench.Tests
 				Assert.Equal("2", TestData.Field<string>(form, "strTestTypeResultTypeId"));
 				Assert.False(Get(form, "panelSelectLayout").Visible);
 				Assert.True(Get(form, "groupBoxToolbox").Visible && Get(form, "c1").Visible && Get(form, "g1").Visible);
-				Assert.False(Get(form, "c226").Visible || Get(form, "i1").Visible || Get(form, "c83").Visible);
+				Assert.False(Get(form, "c226").Visible || Get(form, "i1").Visible || Get(form, "c61").Visible);
 				Assert.Equal(7, TestData.Field<string[]>(form, "strArrayCustomObjects").Length);
 				Assert.Equal(10, TestData.Field<string[]>(form, "strArrayImageObjects").Length);
-				Assert.Equal(new[] { "38;Location;c83;c84" }, TestData.Field<string[]>(form, "strArrayValveObjects"));
+				string[] valveObjects = TestData.Field<string[]>(form, "strArrayValveObjects");
+				Assert.Equal(44, valveObjects.Length);
+				Assert.Equal(new[] { "1;Serial number;c61;c62", "38;Location;c135;c136" }, new[] { valveObjects[0], valveObjects[37] });
 				Assert.True(Get(form, "btnAddValveProperty").Visible);
 			}
 		}
@@ -129,9 +131,9 @@ namespace TestBench.Tests
 				Assert.Equal("custom1", Get(form, "c226").Tag);
 				Assert.Equal("Custom text", Get(form, "c226").Text);
 				Assert.True(Get(form, "i1").Visible && !Get(form, "i2").Visible);
-				Assert.Equal("v38", Get(form, "c83").Tag);
-				Assert.Equal("s", Get(form, "c84").Tag);
-				Assert.True(Get(form, "c83").Visible && Get(form, "c84").Visible);
+				Assert.Equal("v1", Get(form, "c61").Tag);
+				Assert.Equal("s", Get(form, "c62").Tag);
+				Assert.True(Get(form, "c61").Visible && Get(form, "c62").Visible && !Get(form, "c63").Visible);
 			}
 		}
 
@@ -181,7 +183,7 @@ namespace TestBench.Tests
 				Click(form, "btnAddImage");
 				Get(form, "i1").Tag = picture;
 				Click(form, "btnAddValveProperty");
-				Get(form, "c83").Text = "Site";
+				Get(form, "c61").Text = "Site";
 				Get(form, "c5").Text = "Set force";
 				// SaveSettings' order, after its question.
 				TestData.Call(form, "DbUpdateLayout");
@@ -196,17 +198,17 @@ namespace TestBench.Tests
 				Assert.Equal("Inspected by", Get(form, "c226").Text);
 				Assert.Equal("custom1", Get(form, "c226").Tag);
 				Assert.NotNull(((PictureBox)Get(form, "i1")).Image);
-				Assert.True(Get(form, "c83").Visible && Get(form, "c84").Visible);
-				Assert.Equal("Site", Get(form, "c83").Text);
+				Assert.True(Get(form, "c61").Visible && Get(form, "c62").Visible);
+				Assert.Equal("Site", Get(form, "c61").Text);
 				Assert.True(((Label)Get(form, "c1")).AutoSize);
 			}
-			Assert.Equal("Site", TestData.Sql("qualara_2.mdb", "select name1 from t_valveattribute where id = 38"));
+			Assert.Equal("Site", TestData.Sql("qualara_2.mdb", "select name1 from t_valveattribute where id = 1"));
 			Assert.Equal("Set force", TestData.Sql("qualara_2.mdb", "select name1 from t_resultattribute where id = 1"));
 			Assert.Equal(DBNull.Value, TestData.Sql("qualara_2.mdb", "select width from t_join_layout_object where t_object_id = 'c1'"));
 			using (form_reportgenerator form = Open("btnLayout1_Click"))
 			{
 				Assert.Equal(start, Get(form, "c1").Location);
-				Assert.False(Get(form, "c226").Visible || Get(form, "c83").Visible);
+				Assert.False(Get(form, "c226").Visible || Get(form, "c61").Visible);
 			}
 		}
 
