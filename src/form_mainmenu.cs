@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.IO;
@@ -1315,6 +1316,22 @@ namespace AlvaTor
 		{
 			string str = "";
 			c_general.blnRestrictConstruction = true;
+			// The screens that can be built without their settings, each with its containers, keyed as
+			// c_language.SetLanguageTexts keys them ("form.control" and "form.container.control").
+			foreach (Form form in new Form[] { this, new form_intro(), new form_testscreen(), new form_valvemanagement(false), new form_reportgenerator(),
+				new form_roundingsettings(), new form_backupsettings(), new form_check_test_on_loadcell_data(), new form_databasetesting() })
+			{
+				List<Control> containers = new List<Control> { form };
+				for (int i = 0; i < containers.Count; i++)
+				{
+					str += GetObjectsNamesTexts(i == 0 ? form.Name : form.Name + "." + containers[i].Name, containers[i]);
+					foreach (Control control in containers[i].Controls)
+						if (control.Controls.Count > 0)
+							containers.Add(control);
+				}
+				if (form != this)
+					form.Dispose();
+			}
 			txtObjects.Text = str;
 			c_general.blnRestrictConstruction = false;
 		}

@@ -124,6 +124,20 @@ namespace TestBench.Tests
 		}
 
 		[Fact]
+		public void MainMenuListsTheScreensObjectNamesAndTexts()
+		{
+			TestData.NewFolder();
+			using (form_mainmenu menu = new form_mainmenu())
+			{
+				TestData.Call(menu, "btnRetrieveObjectNames_Click", menu, EventArgs.Empty);
+				string[] lines = TestData.Field<TextBox>(menu, "txtObjects").Text.Split(new[] { "\r\n" }, StringSplitOptions.None);
+				Assert.Contains("form_mainmenu.panelBackGround1.btnOptions;Options", lines);
+				Assert.Contains("form_valvemanagement.panel1.rbTestMediumGas;Gas", lines);
+				Assert.False(c_general.blnRestrictConstruction);
+			}
+		}
+
+		[Fact]
 		public void LoadcellsDueForCalibrationAreListed()
 		{
 			TestData.NewFolder();
