@@ -50,8 +50,8 @@ namespace AlvaTor
 			this.lbClients = new System.Windows.Forms.ListBox() { Name = "lbClients", Location = new System.Drawing.Point(56, 96), Size = new System.Drawing.Size(240, 520) };
 			this.lbLocations = new System.Windows.Forms.ListBox() { Name = "lbLocations", Location = new System.Drawing.Point(316, 96), Size = new System.Drawing.Size(240, 520) };
 			this.lbValves = new System.Windows.Forms.ListBox() { Name = "lbValves", Location = new System.Drawing.Point(576, 96), Size = new System.Drawing.Size(240, 520) };
-			this.lbClients.SelectedIndexChanged += (s, e) => form_clients.Fill(lbLocations, null, "select id, name from t_location where t_client_id = ? order by name", Id(lbClients) ?? "");
-			this.lbLocations.SelectedIndexChanged += (s, e) => form_clients.Fill(lbValves, null, "select id, name from t_valve where t_location_id = ? order by name", Id(lbLocations) ?? "");
+			this.lbClients.SelectedIndexChanged += (s, e) => form_clients.Fill(lbLocations, null, "select id, name from t_location where t_client_id = ? order by name", form_valves.Id(lbClients));
+			this.lbLocations.SelectedIndexChanged += (s, e) => form_clients.Fill(lbValves, null, "select id, name from t_valve where t_location_id = ? order by name", form_valves.Id(lbLocations));
 			this.lbValves.DoubleClick += new System.EventHandler(this.btnStartTest_Click);
 			this.BackColor = System.Drawing.Color.WhiteSmoke;
 			this.ClientSize = new System.Drawing.Size(1020, 764);
@@ -72,11 +72,6 @@ namespace AlvaTor
 				StartTest();
 		}
 
-		private static string Id(ListBox list)
-		{
-			return list.SelectedIndex < 0 ? null : list.SelectedValue.ToString();
-		}
-
 		private void btnStartTest_Click(object sender, EventArgs e)
 		{
 			StartTest();
@@ -84,15 +79,15 @@ namespace AlvaTor
 
 		private void StartTest()
 		{
-			if (Id(lbValves) == null)
+			if (form_valves.Id(lbValves) == "")
 				return;
 			new form_testscreen
 			{
 				MdiParent = MdiParent,
-				strValve = Id(lbValves),
+				strValve = form_valves.Id(lbValves),
 				strLocation = lbLocations.Text,
 				strClient = lbClients.Text,
-				strClId = Id(lbClients),
+				strClId = form_valves.Id(lbClients),
 				intSection = intSection
 			}.Show();
 			Close();

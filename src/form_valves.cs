@@ -59,9 +59,10 @@ namespace AlvaTor
 			KeyDown += (s, e) => { if (e.KeyCode == Keys.Escape) Back(); };
 		}
 
-		private static string Id(ComboBox cb)
+		/// <summary>The id of the list's selected row; "" when none is selected.</summary>
+		internal static string Id(ListControl list)
 		{
-			return cb.SelectedIndex < 0 ? "" : cb.SelectedValue.ToString();
+			return list.SelectedIndex < 0 ? "" : list.SelectedValue.ToString();
 		}
 
 		/// <summary>Opens the valve editor when a valve (or for a new one a plant) and a name are given.</summary>
