@@ -50,8 +50,14 @@ namespace AlvaTor
 			this.lbClients = new System.Windows.Forms.ListBox() { Name = "lbClients", Location = new System.Drawing.Point(56, 96), Size = new System.Drawing.Size(240, 520) };
 			this.lbLocations = new System.Windows.Forms.ListBox() { Name = "lbLocations", Location = new System.Drawing.Point(316, 96), Size = new System.Drawing.Size(240, 520) };
 			this.lbValves = new System.Windows.Forms.ListBox() { Name = "lbValves", Location = new System.Drawing.Point(576, 96), Size = new System.Drawing.Size(240, 520) };
-			this.lbClients.SelectedIndexChanged += (s, e) => form_clients.Fill(lbLocations, null, "select id, name from t_location where t_client_id = ? order by name", form_valves.Id(lbClients));
-			this.lbLocations.SelectedIndexChanged += (s, e) => form_clients.Fill(lbValves, null, "select id, name from t_valve where t_location_id = ? order by name", form_valves.Id(lbLocations));
+			// Mono raises no SelectedIndexChanged when a list is emptied: the valves follow each filled plant list.
+			System.EventHandler fillValves = (s, e) => form_clients.Fill(lbValves, null, "select id, name from t_valve where t_location_id = ? order by name", form_valves.Id(lbLocations));
+			this.lbClients.SelectedIndexChanged += (s, e) =>
+			{
+				form_clients.Fill(lbLocations, null, "select id, name from t_location where t_client_id = ? order by name", form_valves.Id(lbClients));
+				fillValves(s, e);
+			};
+			this.lbLocations.SelectedIndexChanged += fillValves;
 			this.lbValves.DoubleClick += new System.EventHandler(this.btnStartTest_Click);
 			this.BackColor = System.Drawing.Color.WhiteSmoke;
 			this.ClientSize = new System.Drawing.Size(1020, 764);

@@ -49,8 +49,18 @@ namespace AlvaTor
 			btnCopy = form_clients.Add(this, new Button(), "btnCopy", "Copy valve", 528, 208, 112, 48);
 			btnNew = form_clients.Add(this, new Button(), "btnNew", "New valve", 656, 208, 112, 48);
 			btnBack = form_clients.Add(this, new Button(), "btnBack", "Back [Esc]", 56, 640, 112, 48);
-			cbClient.SelectedIndexChanged += (s, e) => form_clients.Fill(cbLocation, strLocation, "select id, name from t_location where t_client_id = ? order by name", strClientId = Id(cbClient));
-			cbLocation.SelectedIndexChanged += (s, e) => form_clients.Fill(listValves, strValve, "select id, name from t_valve where t_location_id = ? order by name", strLocationId = Id(cbLocation));
+			// Mono raises no SelectedIndexChanged when a list is emptied: the valves and ids follow each filled plant list.
+			EventHandler fillValves = (s, e) =>
+			{
+				form_clients.Fill(listValves, strValve, "select id, name from t_valve where t_location_id = ? order by name", strLocationId = Id(cbLocation));
+				strValveId = form_clients.Select(listValves, txtName);
+			};
+			cbClient.SelectedIndexChanged += (s, e) =>
+			{
+				form_clients.Fill(cbLocation, strLocation, "select id, name from t_location where t_client_id = ? order by name", strClientId = Id(cbClient));
+				fillValves(s, e);
+			};
+			cbLocation.SelectedIndexChanged += fillValves;
 			listValves.SelectedIndexChanged += (s, e) => strValveId = form_clients.Select(listValves, txtName);
 			btnModify.Click += (s, e) => OpenValve(strValveId != "", strValveId, false);
 			btnCopy.Click += (s, e) => OpenValve(strValveId != "", strValveId, true);

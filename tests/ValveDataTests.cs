@@ -125,6 +125,30 @@ namespace TestBench.Tests
 		}
 
 		[Fact]
+		public void ACustomerWithoutPlantsLeavesNoPlantOrValveOfTheOther()
+		{
+			TestData.NewFolder();
+			TestData.Sql("qualara_2.mdb", "insert into t_client (id, name) values (1, 'A'), (2, 'B'); insert into t_location (id, t_client_id, name) values (5, 1, 'P');"
+				+ " insert into t_valve (id, t_location_id, name) values (9, 5, 'V')");
+			form_valves.strClientId = form_valves.strLocationId = form_valves.strValveId = "";
+			using (form_valves valves = new form_valves())
+			{
+				TestData.Field<ListBox>(valves, "listValves").SelectedIndex = 0;
+				Assert.Equal("9", form_valves.strValveId);
+				TestData.Field<ComboBox>(valves, "cbClient").SelectedIndex = 1;
+				Assert.Equal(new[] { "2", "", "" }, new[] { form_valves.strClientId, form_valves.strLocationId, form_valves.strValveId });
+				Assert.Equal(0, TestData.Field<ListBox>(valves, "listValves").Items.Count);
+			}
+			using (form_selectCLV select = new form_selectCLV())
+			{
+				TestData.Field<ListBox>(select, "lbClients").SelectedIndex = 0;
+				TestData.Field<ListBox>(select, "lbLocations").SelectedIndex = 0;
+				TestData.Field<ListBox>(select, "lbClients").SelectedIndex = 1;
+				Assert.Equal(0, TestData.Field<ListBox>(select, "lbValves").Items.Count);
+			}
+		}
+
+		[Fact]
 		public void ValveSettersKeepTrueAndDecimals()
 		{
 			object valve = Activator.CreateInstance(ValveType);
