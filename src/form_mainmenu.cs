@@ -1084,7 +1084,9 @@ namespace AlvaTor
 			if (e.KeyCode == Keys.F7)
 			{
 				// F7 toggles the hidden panel holding the object-name and text tools.
+				// In front, as the transparent background panel would otherwise cover it.
 				panel1.Visible = !panel1.Visible;
+				panel1.BringToFront();
 			}
 			if (e.KeyCode == Keys.F11)
 			{
