@@ -642,50 +642,48 @@ namespace AlvaTor
 
         private void RegelingHydrauliek()
         {
+            if (blnManualTest)
+                // A manual test follows the scroll bar; from the neutral position, or once a limit is reached, it drives nothing.
+                floatHydraulicOutput = blnManualNeutralPosition || !blnHydraulicForceUp ? 0f : hScrollBarHydraulicPressureSet.Value / (10f * c_registry.ratioReducer);
+            else if (blnHydraulicForceUp)
             {
-                if (blnManualTest)
-                    // A manual test follows the scroll bar; from the neutral position, or once a limit is reached, it drives nothing.
-                    floatHydraulicOutput = blnManualNeutralPosition || !blnHydraulicForceUp ? 0f : hScrollBarHydraulicPressureSet.Value / (10f * c_registry.ratioReducer);
-                else if (blnHydraulicForceUp)
+                // The first 2 seconds hold the output at zero. After that the output rises
+                // linearly, for example 5000 ms × 0.001 V/ms = 5 V.
+                if (tSpan.TotalSeconds >= 2d)
                 {
-                    // The first 2 seconds hold the output at zero. After that the output rises
-                    // linearly, for example 5000 ms × 0.001 V/ms = 5 V.
-                    if (tSpan.TotalSeconds >= 2d)
+                    floatHydraulicOutput = (float)tSpan.TotalMilliseconds * floatRcVoltPerMs;
+                    if (!blnStartCheckHydraulicPressure && floatHydraulicPressure >= 9f)
                     {
-                        floatHydraulicOutput = (float)tSpan.TotalMilliseconds * floatRcVoltPerMs;
-                        if (!blnStartCheckHydraulicPressure && floatHydraulicPressure >= 9f)
-                        {
-                            blnStartCheckHydraulicPressure = true;
-                        }
+                        blnStartCheckHydraulicPressure = true;
                     }
                 }
-                else if (!blnHydraulicForceUp & floatHydraulicOutput >= 0.002f)
+            }
+            else if (!blnHydraulicForceUp & floatHydraulicOutput >= 0.002f)
+            {
+                // The decrease runs at the ramp rate multiplied by the decrease factor,
+                // starting from the voltage recorded at the moment of reversal. It stops below
+                // 2 mV.
+                floatHydraulicOutput = floatBeginDecreasePressureHydraulicOutput - ((float)tSpan.TotalMilliseconds - floatBeginDecreasePressureMs) * floatRcVoltPerMs * c_registry.decreasePressureFactor;
+            }
+            if (floatHydraulicOutput > 10f)
+            {
+                floatHydraulicOutput = 10f;
+            }
+            else if (floatHydraulicOutput < 0f)
+            {
+                floatHydraulicOutput = 0f;
+            }
+            if (!c_general.blnDemoVersion)
+            {
+                if (c_registry.ApiType == 0)
+                    axCWAOPoint1.SingleWrite(floatHydraulicOutput, true);
+                else if (c_registry.ApiType == 1 && !c_general.blnLightVersion)
                 {
-                    // The decrease runs at the ramp rate multiplied by the decrease factor,
-                    // starting from the voltage recorded at the moment of reversal. It stops below
-                    // 2 mV.
-                    floatHydraulicOutput = floatBeginDecreasePressureHydraulicOutput - ((float)tSpan.TotalMilliseconds - floatBeginDecreasePressureMs) * floatRcVoltPerMs * c_registry.decreasePressureFactor;
-                }
-                if (floatHydraulicOutput > 10f)
-                {
-                    floatHydraulicOutput = 10f;
-                }
-                else if (floatHydraulicOutput < 0f)
-                {
-                    floatHydraulicOutput = 0f;
-                }
-                if (!c_general.blnDemoVersion)
-                {
-                    if (c_registry.ApiType == 0)
-                        axCWAOPoint1.SingleWrite(floatHydraulicOutput, true);
-                    else if (c_registry.ApiType == 1 && !c_general.blnLightVersion)
-                    {
-                        // A latched emergency stop forces 0 V whatever the computed output is.
-                        if (blnCheckEmergencyStop)
-                            AOwriter.WriteSingleSample(true, 0.0);
-                        else
-                            AOwriter.WriteSingleSample(true, (double)floatHydraulicOutput);
-                    }
+                    // A latched emergency stop forces 0 V whatever the computed output is.
+                    if (blnCheckEmergencyStop)
+                        AOwriter.WriteSingleSample(true, 0.0);
+                    else
+                        AOwriter.WriteSingleSample(true, (double)floatHydraulicOutput);
                 }
             }
         }
