@@ -341,9 +341,11 @@ namespace AlvaTor
                 // The unit's own pairs (volts of ai0 as the calibration screen measures them, newtons) give the force;
                 // without them the linear range does, on the volts that the board's pairs (volts, % of 10 V) correct.
                 floatTestValue1NC = Calibrated(calibration, (float)mean[0]);
-                float boardVolts = Calibrated(calibrationMotherboard, (float)mean[0]) / 10f;
                 if (float.IsNaN(floatTestValue1NC))
+                {
+                    float boardVolts = Calibrated(calibrationMotherboard, (float)mean[0]) / 10f;
                     floatTestValue1NC = c_general.ConvertToNewton(unit, Scale(row, float.IsNaN(boardVolts) ? mean[0] : boardVolts));
+                }
                 c_test.floatTestValue2 = c_registry.useLiftSensor ? (float)mean[1] : 0f;
                 c_test.floatTestValue5 = c_registry.useAcousticsSensor ? 10f * (float)mean[3] : 0f;
                 floatHydraulicPressure = c_test.floatTestValue6 = 10f * (float)mean[4];
