@@ -146,6 +146,7 @@ namespace AlvaTor
                     c.Tag = null;
                 }
             c_test.intMetingNrLine1 = 0;
+            setPressureCursor.XPosition = setPressureCursor.YPosition = reseatPressureCursor.XPosition = reseatPressureCursor.YPosition = 0;
             c_test.floatTestValue1 = c_test.floatTestValue2 = c_test.floatTestValue4 = c_test.floatTestValue5 = 0f;
             forceRicoBelowThresholdTimeTotal = floatForceMinus1 = floatTimeMinus1 = 0f;
             groupBoxTestResults.Visible = panelGraphAnalysis.Visible = false;
@@ -158,6 +159,7 @@ namespace AlvaTor
             blnStartPreTest = blnExecuteTest = blnStartPostTest = blnStartTest = blnHydraulicForceUp = false;
             blnManualStopDecreasingPressure = blnPopCheckLineDrawn = blnConditionFirstForceNotice = blnStartCheckHydraulicPressure = blnDemonstrationIdle = false;
             btnGetProcessPressure.Visible = false;
+            StopHydraulicControl();
             ResetAsFoundResults();
             intProcessStep = 2;
             // The clicked button gives up the focus, so that releasing the space bar does not click it again.
@@ -459,14 +461,17 @@ namespace AlvaTor
 
         /// <summary>
         /// Two tests of one valve at one set pressure: F = (p_set - p) * 0.1 * A, so the functional seat area (mm²) is
-        /// A = (F_A - F_B) / (0.1 * (p_B - p_A)), and the set pressure p_A + F_A / (0.1 * A).
+        /// A = (F_A - F_B) / (0.1 * (p_B - p_A)). On that area each reading of test B is p_B + F / (0.1 * A), which
+        /// gives the results: the set pressure p_B + F_B / (0.1 * A) = p_A + F_A / (0.1 * A), and the reseat.
         /// </summary>
         private void btnSaveFsa_Click(object sender, EventArgs e)
         {
             float floatFsaForceB = measurements[c_test.intMetingNrLine1][1];
             float area = (floatFsaForceA - floatFsaForceB) / (0.1f * (c_test.floatTestValue3 - floatFsaProcessPressureA));
             ShowValue(o_functionalseatarea, "o_", area);
-            ShowValue(p_confirmedsetpressure, "p_", floatFsaProcessPressureA + floatFsaForceA / (0.1f * area));
+            foreach (float[] m in measurements)
+                m[2] = c_test.floatTestValue3 + m[1] / (0.1f * area);
+            SetResults();
             Save(floatFsaForceA.ToString(), floatFsaForceB.ToString());
             btnSaveFsa.Enabled = false;
         }

@@ -117,8 +117,10 @@ namespace TestBench.Tests
 			Assert.Equal("20.200 bar", TestData.Field<Label>(screen, "p_confirmedsetpressure").Text);
 			Assert.Contains(StandInDevice.Writes, w => w.Channel == "Dev1/ao0" && w.Value > 0);
 			Assert.Equal(0, StandInDevice.LastWritten["Dev1/ao0"]);
-			Assert.InRange(Convert.ToSingle(TestData.Field<Label>(screen, "p_confirmedreseatpressure").Tag), 20.02f, 20.08f);
-			Assert.StartsWith("-0.7", TestData.Field<Label>(screen, "lblReseatDiff").Text);
+			float reseat = Convert.ToSingle(TestData.Field<Label>(screen, "p_confirmedreseatpressure").Tag);
+			Assert.InRange(reseat, 20.02f, 20.08f);
+			// Its difference from the 20.2 bar set pressure, in %.
+			Assert.InRange(Convert.ToSingle(TestData.Field<Label>(screen, "lblReseatDiff").Text.Replace(" %", "")), (reseat - 20.2f) / 0.202f - 0.01f, (reseat - 20.2f) / 0.202f + 0.01f);
 			Assert.InRange(TestData.Field<NationalInstruments.UI.XYCursor>(screen, "reseatPressureCursor").XPosition, 9.5, 10.5);
 			TestData.Call(screen, "btnSave_Click", null, EventArgs.Empty);
 			Assert.InRange(Convert.ToSingle(TestData.Sql("qualara_2.mdb", "select value from t_join_test_resultattribute where t_resultattribute_id = 6")), 20.02f, 20.08f);
@@ -241,12 +243,14 @@ namespace TestBench.Tests
 		[Fact]
 		public void TwoFsaTestsGiveTheForcesAndTheSeatAreaThatAreSaved()
 		{
-			// Test A at 8 bar opens at 2400 N, test B at 12 bar at 1600 N: A = 800 N / (0.1 * 4 bar) = 2000 mm², and the
-			// set pressure 8 bar + 2400 N / 200 = 20 bar.
+			// Test A at 5 bar opens at 2880 N, test B at 10 bar at 1980 N: A = 900 N / (0.1 * 5 bar) = 1800 mm², and the
+			// set pressure 10 bar + 1980 N / 180 = 21 bar, 5 % above the 20 bar expected. Test B closes where it opened.
 			form_testscreen screen = Open(Line(0, 0), before: () => TestData.Sql("qualara_2.mdb", "insert into t_join_valve_valveattribute values (1, 34, '1')"));
 			screen.Show();
-			float[] forces = { 2.4f, 1.6f };
-			Queue<string> pressures = new Queue<string>(new[] { "8", "12" });
+			c_general.strPassed = "Passed";
+			c_general.strFailed = "Failed";
+			float[] forces = { 2.88f, 1.98f };
+			Queue<string> pressures = new Queue<string>(new[] { "5", "10" });
 			Answering<form_fingerprintprocess>(() =>
 			{
 				for (int i = 0; i < 2; i++)
@@ -272,10 +276,13 @@ namespace TestBench.Tests
 			});
 			TestData.Call(screen, "btnSaveFsa_Click", null, EventArgs.Empty);
 			Func<int, float> stored = id => Convert.ToSingle(TestData.Sql("qualara_2.mdb", "select value from t_join_test_resultattribute where t_resultattribute_id = ?", id));
-			Assert.Equal(2400, stored(2), 0);
-			Assert.Equal(1600, stored(3), 0);
-			Assert.Equal(2000, stored(9), 0);
-			Assert.Equal(20, stored(5), 2);
+			Assert.Equal("5.00 %", TestData.Field<Label>(screen, "lblSetPressureDeviation").Text);
+			Assert.Equal("Failed", TestData.Field<Label>(screen, "lblSetPressureResult").Text);
+			Assert.Equal(2880, stored(2), 0);
+			Assert.Equal(1980, stored(3), 0);
+			Assert.Equal(1800, stored(9), 0);
+			Assert.Equal(21, stored(5), 1);
+			Assert.Equal(21, stored(6), 1);
 			Close(screen);
 		}
 
@@ -360,19 +367,24 @@ namespace TestBench.Tests
 		}
 
 		[Fact]
-		public void NextTestLeavesTheSpaceBarToTheScreen()
+		public void StartingOverDuringTheRampStopsTheOutputAndLeavesTheSpaceBarToTheScreen()
 		{
 			form_testscreen screen = Open(Line(0, 0));
 			screen.Show();
-			TestData.Field<System.Windows.Forms.Timer>(screen, "timer1").Stop();
-			screen.intProcessStep = 4;
-			Tick(screen);
-			Button next = TestData.Field<Button>(screen, "btnNextTest");
-			next.Focus();
-			Assert.True(next.Focused);
-			next.PerformClick();
-			Assert.False(next.Focused);
+			screen.intProcessStep = 3;
+			Set(screen, "blnHydraulicForceUp", true);
+			Set(screen, "tSpan", TimeSpan.FromSeconds(6));
+			TestData.Call(screen, "SwitchPullUp");
+			TestData.Call(screen, "RegelingHydrauliek");
+			Assert.Equal(4.0, StandInDevice.LastWritten["Dev1/ao0"], 3);
+			Button startOver = TestData.Field<Button>(screen, "btnStartOverTest");
+			startOver.Focus();
+			Assert.True(startOver.Focused);
+			startOver.PerformClick();
+			Assert.False(startOver.Focused);
 			Assert.Equal(2, screen.intProcessStep);
+			Assert.Equal(0, StandInDevice.LastWritten["Dev1/ao0"]);
+			Assert.Equal(0, StandInDevice.LastWritten["Dev1/port1/line3"]);
 			Close(screen);
 		}
 
