@@ -262,7 +262,9 @@ namespace TestBench.Tests
 							TestData.Call(screen, "form_testscreen_KeyDown", screen, new KeyEventArgs(Keys.Space));
 					}
 					double t = StandInDevice.Seconds;
-					File.WriteAllText(Environment.GetEnvironmentVariable("DAQ_INPUT_FILE"), Line(0, 0) + Line(t + 0.5, 0) + Line(t + 1.5, forces[i]) + Line(t + 2.5, forces[i]) + Line(t + 4, 0));
+					for (int tries = 0; ; tries++)
+						try { File.WriteAllText(Environment.GetEnvironmentVariable("DAQ_INPUT_FILE"), Line(0, 0) + Line(t + 0.5, 0) + Line(t + 1.5, forces[i]) + Line(t + 2.5, forces[i]) + Line(t + 4, 0)); break; }
+						catch (IOException) when (tries < 100) { Thread.Sleep(10); } // the device is reading the file
 					for (DateTime end = DateTime.Now.AddSeconds(10); screen.intProcessStep < 4 && DateTime.Now < end; Thread.Sleep(10))
 						Application.DoEvents();
 					Assert.Equal(4, screen.intProcessStep);
