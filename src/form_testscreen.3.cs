@@ -147,6 +147,7 @@ namespace AlvaTor
                 }
             c_test.intMetingNrLine1 = 0;
             setPressureCursor.XPosition = setPressureCursor.YPosition = reseatPressureCursor.XPosition = reseatPressureCursor.YPosition = 0;
+            ShowValue(o_functionalseatarea, "o_", c_test.o_functionalseatarea);
             c_test.floatTestValue1 = c_test.floatTestValue2 = c_test.floatTestValue4 = c_test.floatTestValue5 = 0f;
             forceRicoBelowThresholdTimeTotal = floatForceMinus1 = floatTimeMinus1 = 0f;
             groupBoxTestResults.Visible = panelGraphAnalysis.Visible = false;

@@ -285,6 +285,8 @@ namespace TestBench.Tests
 			Assert.Equal(1800, stored(9), 0);
 			Assert.Equal(21, stored(5), 1);
 			Assert.Equal(21, stored(6), 1);
+			TestData.Call(screen, "btnNextTest_Click", null, EventArgs.Empty);
+			Assert.Equal("2000", TestData.Field<Label>(screen, "o_functionalseatarea").Tag);
 			Close(screen);
 		}
 
