@@ -113,8 +113,7 @@ namespace AlvaTor
             ShowValue(lblSetPressureMin1, "p_", min);
             ShowValue(lblSetPressureMax1, "p_", max);
             ShowValue(p_expectedsetpressure, "p_", expected);
-            o_functionalseatarea.Text = c_general.GetDisplayValue("o_", c_test.o_functionalseatarea.ToString());
-            o_functionalseatarea.Tag = c_test.o_functionalseatarea.ToString();
+            ShowValue(o_functionalseatarea, "o_", c_test.o_functionalseatarea);
             ShowTestData();
             yAxis1.Range = new NationalInstruments.UI.Range(0, c_general.ConvertFromBar(c_registry.unitPressure, 1.25f * expected));
             setPressurePlot.PlotXY(new double[] { 0, 3600 }, new double[] { c_general.ConvertFromBar(c_registry.unitPressure, expected), c_general.ConvertFromBar(c_registry.unitPressure, expected) });
