@@ -241,6 +241,30 @@ namespace TestBench.Tests
 		}
 
 		[Fact]
+		public void ThePopIsFoundWhenTheForceStopsRisingAboveHalfTheSetForce()
+		{
+			// Set force 2400 N over 15 s: the slope must stay under 16 N/s for half a second.
+			form_testscreen screen = Open("");
+			Func<float, float, bool> reading = (seconds, force) =>
+			{
+				Set(screen, "tSpan", TimeSpan.FromSeconds(seconds));
+				c_test.floatTestValue1 = force;
+				return (bool)TestData.Call(screen, "CalculateBoolFirstForceNotice");
+			};
+			Assert.False(reading(1f, 1000f));
+			Assert.False(reading(1.3f, 1001f));
+			Assert.False(reading(1.6f, 1002f));
+			Assert.False(reading(1.9f, 1003f));
+			Assert.False(reading(2.2f, 2000f));
+			Assert.False(reading(2.5f, 2100f));
+			Assert.False(reading(2.8f, 2102f));
+			Assert.True(reading(3.1f, 2103f));
+			Set(screen, "blnAllowAutoPopCheck", false);
+			Assert.False(reading(3.4f, 2103f));
+			Close(screen);
+		}
+
+		[Fact]
 		public void TwoFsaTestsGiveTheForcesAndTheSeatAreaThatAreSaved()
 		{
 			// Test A at 5 bar opens at 2880 N, test B at 10 bar at 1980 N: A = 900 N / (0.1 * 5 bar) = 1800 mm², and the
