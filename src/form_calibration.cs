@@ -1127,13 +1127,17 @@ namespace AlvaTor {
         }
 
         /// <summary>
-        /// Stored pairs fill rows 1..n in stored order. Displayed values are converted back from
-        /// newton into the display unit, shown with two decimals and drawn in the graph. When nothing is stored, all 11
-        /// rows (Measured1..11 and Displayed1..11) are blanked.
+        /// All 11 rows (Measured1..11 and Displayed1..11) are blanked, so that no row keeps the previous
+        /// sensor's values; stored pairs then fill rows 1..n in stored order. Displayed values are converted
+        /// back from newton into the display unit, shown with two decimals and drawn in the graph.
         /// </summary>
         private void SetCurrentCalibrationData() {
             Array arraySensors = c_registry.arraySensors;
             ArrayList settings = c_calibration.GetCalibration(this.CurrentSensor.Calibration.SensorId).Settings;
+            for (int j = 0; j <= 10; j++) {
+                c_general.FindControl("Measured" + (j + 1), this.panel1).Text = "";
+                c_general.FindControl("Displayed" + (j + 1), this.panel1).Text = "";
+            }
             if (settings.Count != 0) {
                 double[] x = new double[settings.Count], y = new double[settings.Count];
                 for (int i = 0; i <= (settings.Count - 1); i++) {
@@ -1147,10 +1151,6 @@ namespace AlvaTor {
                 this.yAxisCalibrationGraph.Range = new Range(y.Min(), y.Max());
                 this.plotCalibrationGraph.PlotXY(x, y);
             } else {
-                for (int j = 0; j <= 10; j++) {
-                    c_general.FindControl("Measured" + (j + 1), this.panel1).Text = "";
-                    c_general.FindControl("Displayed" + (j + 1), this.panel1).Text = "";
-                }
                 int id = this.CurrentSensor.Channel.Id;
                 for (int k = 0; k <= arraySensors.GetUpperBound(0); k++) {
                     // A sensor row matches when its column 4 equals the channel id and column 0 is

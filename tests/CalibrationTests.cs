@@ -44,7 +44,7 @@ namespace TestBench.Tests
 		{
 			TestData.NewFolder();
 			c_registry.arraySensors.SetValue("-", 2, 0);
-			TestData.Sql(Db, "insert into t_loadcell values (2, 1.5, 10), (2, 4.5, 50)");
+			TestData.Sql(Db, "insert into t_loadcell values (2, 1.5, 10), (2, 4.5, 50), (4, 2.5, 20)");
 			using (form_calibration form = Open(1))
 			{
 				Assert.Equal(new[] { "1 kN", "10 kN", "50 kN" }, F<ComboBox>(form, "cbxSensors").Items.Cast<object>().Select(o => o.ToString()));
@@ -62,6 +62,10 @@ namespace TestBench.Tests
 					graph.DrawToBitmap(shot, new Rectangle(Point.Empty, graph.Size));
 					Assert.Contains(Enumerable.Range(0, graph.Width * graph.Height), i => shot.GetPixel(i % graph.Width, i / graph.Width).ToArgb() == graph.Plots[0].LineColor.ToArgb());
 				}
+				// A sensor with fewer pairs leaves no row of the one before.
+				F<ComboBox>(form, "cbxSensors").SelectedIndex = 2;
+				Assert.Equal(2.5.ToString("0.00"), F<TextBox>(form, "Measured1").Text);
+				Assert.Equal("", F<TextBox>(form, "Measured2").Text);
 			}
 		}
 
