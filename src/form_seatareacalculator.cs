@@ -1,6 +1,7 @@
 using System;
 using System.ComponentModel;
 using System.Drawing;
+using System.Globalization;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
 
@@ -308,27 +309,35 @@ namespace AlvaTor
 
 		private void btnOK_Click(object sender, EventArgs e)
 		{
-			if (intCalculationType == 1)
+			try
 			{
-				// A comma is turned into a dot before parsing. Empty or non-numeric text makes
-				// Convert.ToSingle throw.
-				float seatdiameter = c_general.ConvertToMm(c_registry.unitDistance,Convert.ToSingle(Regex.Replace(txtDiameter.Text,",",".")));
-				// The diameter is already in millimetres, so the area comes out in mm².
-				floatFunctionalSeatArea = 
-					Convert.ToSingle(Math.Pow(Convert.ToDouble(seatdiameter),2) / 4 * Math.PI);
-			}
-			else
-			{
-				if (intCalculationType == 2)
+				if (intCalculationType == 1)
 				{
-					// Inner and outer are averaged in the entered unit, and only the mean is
-					// converted to millimetres. For example, inner 10 mm and outer 20 mm give a
-					// mean of 15, so the area is 15² / 4 · π ≈ 176.7 mm².
-					float tmpDiameter = c_general.ConvertToMm(c_registry.unitDistance,(Convert.ToSingle(Regex.Replace(txtInnerDiameter.Text,",",".")) + 
-						Convert.ToSingle(Regex.Replace(txtOuterDiameter.Text,",",".")))/ 2);
+					// A comma is turned into a dot, and the text is read with the dot as the decimal
+					// separator in every culture. Empty or non-numeric text is refused below.
+					float seatdiameter = c_general.ConvertToMm(c_registry.unitDistance,Convert.ToSingle(Regex.Replace(txtDiameter.Text,",","."), CultureInfo.InvariantCulture));
+					// The diameter is already in millimetres, so the area comes out in mm².
 					floatFunctionalSeatArea = 
-						Convert.ToSingle(Math.Pow(Convert.ToDouble(tmpDiameter),2) / 4 * Math.PI);
+						Convert.ToSingle(Math.Pow(Convert.ToDouble(seatdiameter),2) / 4 * Math.PI);
 				}
+				else
+				{
+					if (intCalculationType == 2)
+					{
+						// Inner and outer are averaged in the entered unit, and only the mean is
+						// converted to millimetres. For example, inner 10 mm and outer 20 mm give a
+						// mean of 15, so the area is 15² / 4 · π ≈ 176.7 mm².
+						float tmpDiameter = c_general.ConvertToMm(c_registry.unitDistance,(Convert.ToSingle(Regex.Replace(txtInnerDiameter.Text,",","."), CultureInfo.InvariantCulture) + 
+							Convert.ToSingle(Regex.Replace(txtOuterDiameter.Text,",","."), CultureInfo.InvariantCulture))/ 2);
+						floatFunctionalSeatArea = 
+							Convert.ToSingle(Math.Pow(Convert.ToDouble(tmpDiameter),2) / 4 * Math.PI);
+					}
+				}
+			}
+			catch (FormatException)
+			{
+				// The dialog stays open until every diameter is a number.
+				return;
 			}
 			DialogResult = DialogResult.OK;
 		}

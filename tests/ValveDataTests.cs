@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Linq;
 using System.Windows.Forms;
 using AlvaTor;
@@ -174,8 +175,16 @@ namespace TestBench.Tests
 				c_registry.unitDistance = "inch";
 				calculator.intCalculationType = 1;
 				TestData.Field<TextBox>(calculator, "txtDiameter").Text = "1,0";
-				TestData.Call(calculator, "btnOK_Click", null, null);
+				CultureInfo culture = CultureInfo.CurrentCulture;
+				CultureInfo.CurrentCulture = new CultureInfo("de-DE");
+				try { TestData.Call(calculator, "btnOK_Click", null, null); }
+				finally { CultureInfo.CurrentCulture = culture; }
 				Assert.Equal(506.707f, calculator.floatFunctionalSeatArea, 2);
+				// An empty diameter keeps the dialog open.
+				calculator.DialogResult = DialogResult.None;
+				TestData.Field<TextBox>(calculator, "txtDiameter").Text = "";
+				TestData.Call(calculator, "btnOK_Click", null, null);
+				Assert.Equal(DialogResult.None, calculator.DialogResult);
 			}
 		}
 	}
