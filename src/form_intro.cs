@@ -811,12 +811,15 @@ namespace AlvaTor
         /// </summary>
         private bool LoadNewMotherboardCalibrationData()
         {
+            StreamReader sw = null;
+            OleDbConnection conCal = null;
             try
             {
-                StreamReader sw = File.OpenText(c_registry.dbPath + "\\" + "PVT-motherboard.txt");
+                sw = File.OpenText(c_registry.dbPath + "\\" + "PVT-motherboard.txt");
                 sw.ReadLine();
                 // If the file has fewer than 12 lines, ReadLine returns null and Regex.Replace
-                // throws. The catch then returns false before the table is touched.
+                // throws. The catch then returns false before the table is touched, and the file
+                // is closed in finally.
                 string[] arrVolt = new string[11];
                 for (int i = 0; i <= 10; i++)
                 {
@@ -825,24 +828,27 @@ namespace AlvaTor
                 }
                 sw.Close();
 
-                OleDbConnection conCal = new OleDbConnection(c_general.strCalibrationDB);
+                conCal = new OleDbConnection(c_general.strCalibrationDB);
                 conCal.Open();
                 // All existing rows are removed first, so the table holds only the 11 rows from
-                // this file.
-                OleDbCommand cmd = new OleDbCommand(@"DELETE * from t_motherboard", conCal);
+                // this file. The delete and the inserts share one transaction: when one of them
+                // fails, closing the connection in finally rolls back and the old rows stay.
+                OleDbTransaction t = conCal.BeginTransaction();
+                OleDbCommand cmd = new OleDbCommand(@"DELETE * from t_motherboard", conCal, t);
                 cmd.ExecuteNonQuery();
                 for (int i=0; i<=10; i++)
                 {
                     cmd = new OleDbCommand(
                         @"INSERT into t_motherboard (voltValue, percentage)" +
                         @" VALUES" +
-                        @"(?, ?)", conCal);
+                        @"(?, ?)", conCal, t);
                     cmd.Parameters.AddWithValue("@voltValue", arrVolt[i]);
                     // Row i gets the percentage i*10. For example, the third voltage line (i = 2)
                     // is stored with "20".
                     cmd.Parameters.AddWithValue("@percentage", (i*10).ToString());
                     cmd.ExecuteNonQuery();
                 }
+                t.Commit();
                 conCal.Close();
                 // The file is deleted only after every row has been written. If any earlier step
                 // throws, the file stays in place and is detected again at the next start-up.
@@ -852,6 +858,13 @@ namespace AlvaTor
             catch
             {
                 return (false);
+            }
+            finally
+            {
+                if (sw != null)
+                    sw.Close();
+                if (conCal != null)
+                    conCal.Close();
             }
         }
         
