@@ -89,14 +89,16 @@ namespace AlvaTor{
 
             // Rows arrive ordered by attribute id. If an attribute id appears more than once, the
             // last row read wins. A valve with no rows keeps the field defaults.
-            while(rdrSQL.Read()){
-                SetProperty(Convert.ToInt32(rdrSQL["t_valveattribute_id"].ToString()),
-                            rdrSQL["value"].ToString());
+            try{
+                while(rdrSQL.Read()){
+                    SetProperty(Convert.ToInt32(rdrSQL["t_valveattribute_id"].ToString()),
+                                rdrSQL["value"].ToString());
+                }
             }
-
-            // The reader is closed only after the loop. An exception raised by SetProperty leaves
-            // it open.
-            rdrSQL.Close();
+            finally{
+                // The reader, and with it the connection, is closed also when SetProperty throws.
+                rdrSQL.Close();
+            }
         }
 
         public int Id {
