@@ -1115,8 +1115,10 @@ namespace AlvaTor {
                     }
                     MessageBox.Show(this._AllCalibrationSettingsRemoved.Text);
                     // The screen is rebuilt and the first sensor is reselected, which reloads its
-                    // now-empty data.
-                    this.restartCalibrationProcess();
+                    // now-empty data. With no load cell named there is none to reselect.
+                    if (this.cbxSensors.Items.Count != 0) {
+                        this.restartCalibrationProcess();
+                    }
                 } catch (Exception exception) {
                     MessageBox.Show(this._ErrorRemovingSettingsContactWeltedex.Text + exception.ToString());
                 }
