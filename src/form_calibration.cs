@@ -959,7 +959,7 @@ namespace AlvaTor {
         /// The first call (Step 0) finds no active row, so it starts the modules. It then falls
         /// through to the else branch, where SetCalibrationSettings finds no "Measured0" control
         /// and adds nothing, and Step becomes 1. Later calls only advance when both boxes of the
-        /// active row hold text. After the last row the pairs are saved and the sensor is shown again.
+        /// active row hold a number. After the last row the pairs are saved and the sensor is shown again.
         /// </summary>
         private void NextStep() {
             TextBox currentMeasureInputBox = this.GetCurrentMeasureInputBox();
@@ -967,7 +967,8 @@ namespace AlvaTor {
             if (currentMeasureInputBox == null) {
                 this.StartAndInitModules();
             }
-            if (((currentMeasureInputBox != null) && (currentMeasureInputBox.Text == string.Empty)) || ((currentDisplayInputBox != null) && (currentDisplayInputBox.Text == string.Empty))) {
+            decimal value;
+            if (((currentMeasureInputBox != null) && !decimal.TryParse(currentMeasureInputBox.Text, out value)) || ((currentDisplayInputBox != null) && !decimal.TryParse(currentDisplayInputBox.Text, out value))) {
                 MessageBox.Show(this, this._CalibrationValuesNeedToBeInserted.Text, this.lblTitle.Text, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             } else {
                 this.SetCalibrationSettings();

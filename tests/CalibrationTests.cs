@@ -124,7 +124,7 @@ namespace TestBench.Tests
 		}
 
 		[Fact]
-		public void AnEmptyEntryKeepsTheStep()
+		public void AnEmptyOrNonNumericEntryKeepsTheStep()
 		{
 			TestData.NewFolder();
 			using (form_calibration form = Open(0))
@@ -132,6 +132,9 @@ namespace TestBench.Tests
 				TestData.Call(form, "NextStep");
 				F<TextBox>(form, "Measured1").Text = "1";
 				F<TextBox>(form, "Displayed1").Text = "";
+				Answering(() => TestData.Call(form, "NextStep"), "OK");
+				Assert.Equal(1, F<int>(form, "Step"));
+				F<TextBox>(form, "Displayed1").Text = "1 kN";
 				Answering(() => TestData.Call(form, "NextStep"), "OK");
 				Assert.Equal(1, F<int>(form, "Step"));
 				Assert.Empty(F<c_sensor>(form, "CurrentSensor").Calibration.Settings);
