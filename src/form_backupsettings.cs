@@ -628,8 +628,9 @@ namespace AlvaTor
 			pnlDbRecovery.Visible = true;
 			pnlDbRecovery.BringToFront();
 			// Each subdirectory of the backup location is listed by its full path, and that path
-			// is used as the source folder of a recovery.
-			lbDatabaseRecovery.Items.AddRange(Directory.GetDirectories(c_registry.dbBackupLocation));
+			// is used as the source folder of a recovery. An empty or missing location lists none.
+			if (Directory.Exists(c_registry.dbBackupLocation))
+				lbDatabaseRecovery.Items.AddRange(Directory.GetDirectories(c_registry.dbBackupLocation));
 		}
 		
 		/// <summary>
@@ -665,6 +666,10 @@ namespace AlvaTor
 			catch (FileNotFoundException Ex)
 			{
 				MessageBox.Show("BAK files not found (qualara_1.BAK enz.)\nCan not proceed with undo.", Ex.ToString());
+			}
+			catch (IOException Ex)
+			{
+				MessageBox.Show("Database files could not be replaced.\nCan not proceed with undo.\n" + Ex.Message, "Error");
 			}
 		}
 

@@ -18,7 +18,7 @@ namespace TestBench.Tests
 		static void Click(object form, string handler) { TestData.Call(form, handler, null, EventArgs.Empty); }
 
 		/// <summary>Runs the action, pressing the named buttons of the message boxes it shows.</summary>
-		static void Answering(Action action, params string[] buttons)
+		internal static void Answering(Action action, params string[] buttons)
 		{
 			using (Timer timer = new Timer { Interval = 50 })
 			{

@@ -76,6 +76,25 @@ namespace TestBench.Tests
 			}
 			Assert.Equal(1L, TestData.Sql("qualara_2.mdb", "select count(*) from t_client"));
 			Assert.Equal(2L, TestData.Sql("qualara_2.BAK", "select count(*) from t_client"));
+
+			// A backup folder without qualara_3.mdb leaves the live files and the .BAK set; a backup
+			// location or data folder that is gone lists no backups and undoes nothing.
+			string partial = Directory.CreateDirectory(Path.Combine(c_registry.dbBackupLocation, "partial")).FullName;
+			foreach (string db in new[] { "qualara_1.mdb", "qualara_2.mdb" })
+				File.Copy(Path.Combine(dated, db), Path.Combine(partial, db));
+			TestData.Sql("qualara_2.mdb", "insert into t_client (id) values (3)");
+			using (form_backupsettings form = new form_backupsettings())
+			{
+				TestData.Call(form, "btnRecoverDb_Click", null, EventArgs.Empty);
+				TestData.Field<ListBox>(form, "lbDatabaseRecovery").SelectedItem = partial;
+				CalibrationTests.Answering(() => TestData.Call(form, "btnRecoverSelectedDb_Click", null, EventArgs.Empty), "OK");
+				Assert.Equal(2L, TestData.Sql("qualara_2.mdb", "select count(*) from t_client"));
+				Assert.Equal(2L, TestData.Sql("qualara_2.BAK", "select count(*) from t_client"));
+				c_registry.dbBackupLocation = c_registry.dbPath = Path.Combine(TestData.Folder, "gone");
+				TestData.Call(form, "btnRecoverDb_Click", null, EventArgs.Empty);
+				Assert.Empty(TestData.Field<ListBox>(form, "lbDatabaseRecovery").Items);
+				CalibrationTests.Answering(() => TestData.Call(form, "btnUndoRecovery_Click", null, EventArgs.Empty), "OK");
+			}
 		}
 
 		[Fact]
