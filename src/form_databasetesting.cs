@@ -443,10 +443,10 @@ namespace AlvaTor
 			try
 			{
 				oleAdapter.Fill(oleDs);
-				// Tables[0] throws an IndexOutOfRangeException when the statement returns no
-				// result set, and only OleDbException is caught here, so that case escapes the
-				// handler.
-				dataGrid1.SetDataBinding(oleDs, oleDs.Tables[0].ToString());
+				// A statement that returns no result set (an update, a delete) fills no table,
+				// and the grid is left as it was.
+				if (oleDs.Tables.Count > 0)
+					dataGrid1.SetDataBinding(oleDs, oleDs.Tables[0].ToString());
 			}
 			catch (OleDbException Exception)
 			{
@@ -561,20 +561,26 @@ namespace AlvaTor
 			
 			// The tables are emptied in this fixed order on one connection with no transaction. If
 			// a later delete fails, the earlier tables stay emptied.
-			OleDbCommand SQL1 = new OleDbCommand("delete * from t_certificate", oleConnection);
-			SQL1.ExecuteNonQuery();
-			OleDbCommand SQL3 = new OleDbCommand("delete * from t_test", oleConnection);
-			SQL3.ExecuteNonQuery();
-			OleDbCommand SQL4 = new OleDbCommand("delete * from t_valve", oleConnection);
-			SQL4.ExecuteNonQuery();
-			OleDbCommand SQL6 = new OleDbCommand("delete * from t_join_valve_valveattribute", oleConnection);
-			SQL6.ExecuteNonQuery();
-			OleDbCommand SQL7 = new OleDbCommand("delete * from t_join_test_resultattribute", oleConnection);
-			SQL7.ExecuteNonQuery();
-			OleDbCommand SQL8 = new OleDbCommand("delete * from t_graph", oleConnection);
-			SQL8.ExecuteNonQuery();
-			oleConnection.Close();
-			Cursor.Current = Cursors.Default;
+			try
+			{
+				OleDbCommand SQL1 = new OleDbCommand("delete * from t_certificate", oleConnection);
+				SQL1.ExecuteNonQuery();
+				OleDbCommand SQL3 = new OleDbCommand("delete * from t_test", oleConnection);
+				SQL3.ExecuteNonQuery();
+				OleDbCommand SQL4 = new OleDbCommand("delete * from t_valve", oleConnection);
+				SQL4.ExecuteNonQuery();
+				OleDbCommand SQL6 = new OleDbCommand("delete * from t_join_valve_valveattribute", oleConnection);
+				SQL6.ExecuteNonQuery();
+				OleDbCommand SQL7 = new OleDbCommand("delete * from t_join_test_resultattribute", oleConnection);
+				SQL7.ExecuteNonQuery();
+				OleDbCommand SQL8 = new OleDbCommand("delete * from t_graph", oleConnection);
+				SQL8.ExecuteNonQuery();
+			}
+			finally
+			{
+				oleConnection.Close();
+				Cursor.Current = Cursors.Default;
+			}
 		}
 
 		private void button1_Click(object sender, System.EventArgs e)

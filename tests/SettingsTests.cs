@@ -134,6 +134,9 @@ namespace TestBench.Tests
 				Assert.Equal("5,a\r\n", TestData.Field<TextBox>(form, "txtQueryOutput").Text);
 				TestData.Call(form, "btnExecuteDataGridQuery_Click", null, EventArgs.Empty);
 				Assert.Equal(1, ((System.Data.DataSet)TestData.Field<DataGrid>(form, "dataGrid1").DataSource).Tables[0].Rows.Count);
+				TestData.Field<TextBox>(form, "txtQueryInput").Text = "update t_client set id = 6";
+				TestData.Call(form, "btnExecuteDataGridQuery_Click", null, EventArgs.Empty);
+				Assert.Equal(6L, TestData.Sql("qualara_2.mdb", "select id from t_client"));
 				TestData.Call(form, "btnEmptyDb_Click", null, EventArgs.Empty);
 			}
 			Assert.Equal(0L, TestData.Sql("qualara_2.mdb", "select count(*) from t_test"));
