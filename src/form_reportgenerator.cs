@@ -182,16 +182,23 @@ namespace AlvaTor
 
 			OleDbConnection appCon = new OleDbConnection(c_general.strNonDSN2);
 			appCon.Open();
-			OleDbCommand selectCommand = new OleDbCommand(strSQL, appCon);
-			selectCommand.Parameters.AddWithValue("?", (object)strObjectName ?? DBNull.Value);
-			OleDbDataReader myReader = selectCommand.ExecuteReader();
+			OleDbDataReader myReader = null;
+			try
+			{
+				OleDbCommand selectCommand = new OleDbCommand(strSQL, appCon);
+				selectCommand.Parameters.AddWithValue("?", (object)strObjectName ?? DBNull.Value);
+				myReader = selectCommand.ExecuteReader();
 
-			// Read's result is not checked; when no row matches the id, reading the column throws.
-			myReader.Read();
-			strReturn = myReader["objname2"].ToString();
-
-			myReader.Close();
-			appCon.Close();
+				// Read's result is not checked; when no row matches the id, reading the column throws.
+				myReader.Read();
+				strReturn = myReader["objname2"].ToString();
+			}
+			finally
+			{
+				if (myReader != null)
+					myReader.Close();
+				appCon.Close();
+			}
 
 			return strReturn;
 		}
@@ -313,14 +320,14 @@ namespace AlvaTor
 
 			while ((blnTemp == false) && (intCounter < strArrayValveObjects.Length))
 			{
-				// Parts are read by position: [0] attribute id, [1] display text, [2] label
-				// control name, [3] value control name.
+				// Parts are read by position: the first is the attribute id, the last two the label
+				// and value control names, and the display text between them may hold a ';'.
 				strA = strArrayValveObjects[intCounter].Split(new char[1] {';'});
 				
 				strTemp1 = strA[0];
-				strTemp2 = strA[1];
-				strTemp3 = strA[2];
-				strTemp4 = strA[3];
+				strTemp2 = String.Join(";", strA, 1, strA.Length - 3);
+				strTemp3 = strA[strA.Length - 2];
+				strTemp4 = strA[strA.Length - 1];
 
 				if (c_general.FindControl(strTemp3, panelCertificateLayout).Visible == false)
 				{
@@ -461,8 +468,8 @@ namespace AlvaTor
 
 			myReader.Read();
 			// The count only filters on t_object_id, while the fill query also joins t_object;
-			// rows without a matching object leave trailing null entries, which the add loop then
-			// fails to split.
+			// rows without a matching object are not filled, and the array is cut to the filled
+			// rows below.
 			strArrayValveObjects = new string[Convert.ToInt32(myReader["aantalValveObjects"])];
 
 			myReader.Close();
@@ -478,11 +485,12 @@ namespace AlvaTor
 			while (myReader.Read())
 			{
 				// Each entry is "id;name;labelControl;valueControl"; btnAddValveProperty_Click
-				// splits on ';' and reads four parts, so a name containing ';' shifts the control
-				// names and the lookup then fails.
+				// splits on ';' and takes the id from the front and the control names from the
+				// end, so a name may contain ';'.
 				strArrayValveObjects[intCounter] = myReader["vaid"].ToString() + ";" + myReader["objtext"].ToString() + ";" + myReader["objname1"].ToString() + ";" + myReader["objname2"].ToString();
 				intCounter = intCounter + 1;
 			}
+			Array.Resize(ref strArrayValveObjects, intCounter);
 
 			myReader.Close();
 			appCon.Close();

@@ -42,6 +42,8 @@ namespace TestBench.Tests
 		public void LayoutButtonOpensItsLayoutWithItsPools()
 		{
 			TestData.NewFolder();
+			// An attribute whose field is not in t_object is not offered.
+			TestData.Sql("qualara_2.mdb", "insert into t_valveattribute (id, name1, t_object_id) values (45, 'Extra', 'c400')");
 			using (form_reportgenerator form = Open("btnLayout5_Click"))
 			{
 				Assert.Equal("2", TestData.Field<string>(form, "strTestTypeResultTypeId"));
@@ -54,6 +56,9 @@ namespace TestBench.Tests
 				Assert.Equal(44, valveObjects.Length);
 				Assert.Equal(new[] { "1;Serial number;c61;c62", "38;Location;c135;c136" }, new[] { valveObjects[0], valveObjects[37] });
 				Assert.True(Get(form, "btnAddValveProperty").Visible);
+				for (int i = 0; i < 45; i++)
+					Click(form, "btnAddValveProperty");
+				Assert.True(Get(form, "c147").Visible && Get(form, "c148").Visible);
 			}
 		}
 
@@ -183,7 +188,7 @@ namespace TestBench.Tests
 				Click(form, "btnAddImage");
 				Get(form, "i1").Tag = picture;
 				Click(form, "btnAddValveProperty");
-				Get(form, "c61").Text = "Site";
+				Get(form, "c61").Text = "Site; plant";
 				Get(form, "c5").Text = "Set force";
 				// SaveSettings' order, after its question.
 				TestData.Call(form, "DbUpdateLayout");
@@ -199,10 +204,12 @@ namespace TestBench.Tests
 				Assert.Equal("custom1", Get(form, "c226").Tag);
 				Assert.NotNull(((PictureBox)Get(form, "i1")).Image);
 				Assert.True(Get(form, "c61").Visible && Get(form, "c62").Visible);
-				Assert.Equal("Site", Get(form, "c61").Text);
+				Assert.Equal("Site; plant", Get(form, "c61").Text);
 				Assert.True(((Label)Get(form, "c1")).AutoSize);
+				Click(form, "btnAddValveProperty");
+				Assert.True(Get(form, "c63").Visible);
 			}
-			Assert.Equal("Site", TestData.Sql("qualara_2.mdb", "select name1 from t_valveattribute where id = 1"));
+			Assert.Equal("Site; plant", TestData.Sql("qualara_2.mdb", "select name1 from t_valveattribute where id = 1"));
 			Assert.Equal("Set force", TestData.Sql("qualara_2.mdb", "select name1 from t_resultattribute where id = 1"));
 			Assert.Equal(DBNull.Value, TestData.Sql("qualara_2.mdb", "select width from t_join_layout_object where t_object_id = 'c1'"));
 			using (form_reportgenerator form = Open("btnLayout1_Click"))
