@@ -456,7 +456,7 @@ namespace AlvaTor
 
 			// Verify dates entered.
 			// Allow only dates ahead of the other!
-			if (dtDateFrom.Value > dtDateTo.Value)
+			if (dtDateFrom.Value.Date > dtDateTo.Value.Date)
 			{
 				lblDateRange.BackColor = Color.Red;
 				blnAllEnteredValuesAreValid = false;
@@ -507,113 +507,118 @@ namespace AlvaTor
 				OleDbConnection SqlCon = new OleDbConnection(c_general.strNonDSN2);
 				// Open database.
 				SqlCon.Open();
-				// Create command for SQLCon.
-				OleDbCommand SqlQuery = new OleDbCommand(strSQL, SqlCon);
-				// OLE DB binds parameters by position, not by name, so this must stay the only "?"
-				// in the query text.
-				SqlQuery.Parameters.AddWithValue("?", cbLoadcellSerials.Text);
-				// Execute query.
-				OleDbDataReader SqlRec = SqlQuery.ExecuteReader();
-	
-				int intTeller = 0;
-
-				// Clear listview.
-				lvStep1.Items.Clear();
-
-				// The force values are kept from one row to the next; a stale value is only
-				// ignored because its flag is false for that row.
-				bool blnForce1;
-				bool blnForce2;
-				bool blnForce3;
-				float forceNewton1 = 0;
-				float forceNewton2 = 0;
-				float forceNewton3 = 0;
-
-
-				// The date and force filters run here in code on every row the query returns, not
-				// in the SQL, so the query size grows with all tests of this load cell.
-				while (SqlRec.Read())
+				OleDbDataReader SqlRec = null;
+				try
 				{
-					// Retrieve the date a test has taken place.
-					DateTime datTestDate = DateTime.Parse(SqlRec["cert_date"].ToString());
-					
-					// Determine forcevalue for each entity.
-					blnForce1 = (SqlRec["force1"].ToString().Equals("-")) ? false : true;
-					// A stored "-" marks a force that was not measured; that cell shows "-" and
-					// does not count toward the range match.
-					blnForce2 = (SqlRec["force2"].ToString().Equals("-")) ? false : true;
-					blnForce3 = (SqlRec["force3"].ToString().Equals("-")) ? false : true;
+					// Create command for SQLCon.
+					OleDbCommand SqlQuery = new OleDbCommand(strSQL, SqlCon);
+					// OLE DB binds parameters by position, not by name, so this must stay the only "?"
+					// in the query text.
+					SqlQuery.Parameters.AddWithValue("?", cbLoadcellSerials.Text);
+					// Execute query.
+					SqlRec = SqlQuery.ExecuteReader();
+	
+					int intTeller = 0;
 
-					// Convert the values retrieved from database.
-					if (blnForce1)
-						forceNewton1 = c_general.ConvertFromNewton(c_registry.unitForce, System.Convert.ToSingle(SqlRec["force1"].ToString()));
-					if (blnForce2)
-						forceNewton2 = c_general.ConvertFromNewton(c_registry.unitForce, System.Convert.ToSingle(SqlRec["force2"].ToString()));
-					if (blnForce3)
-						forceNewton3 = c_general.ConvertFromNewton(c_registry.unitForce, System.Convert.ToSingle(SqlRec["force3"].ToString()));
+					// Clear listview.
+					lvStep1.Items.Clear();
 
-					// Verify the values.
-					if (dateAndForcesInRange(datTestDate, blnForce1, forceNewton1, blnForce2, forceNewton2, blnForce3, forceNewton3))
+					// The force values are kept from one row to the next; a stale value is only
+					// ignored because its flag is false for that row.
+					bool blnForce1;
+					bool blnForce2;
+					bool blnForce3;
+					float forceNewton1 = 0;
+					float forceNewton2 = 0;
+					float forceNewton3 = 0;
+
+
+					// The date and force filters run here in code on every row the query returns, not
+					// in the SQL, so the query size grows with all tests of this load cell.
+					while (SqlRec.Read())
 					{
-						// Increase counter.
-						intTeller ++;
+						// Retrieve the date a test has taken place.
+						DateTime datTestDate = DateTime.Parse(SqlRec["cert_date"].ToString());
+					
+						// Determine forcevalue for each entity.
+						blnForce1 = (SqlRec["force1"].ToString().Equals("-")) ? false : true;
+						// A stored "-" marks a force that was not measured; that cell shows "-" and
+						// does not count toward the range match.
+						blnForce2 = (SqlRec["force2"].ToString().Equals("-")) ? false : true;
+						blnForce3 = (SqlRec["force3"].ToString().Equals("-")) ? false : true;
 
-						// Store some values in the list.
-						ListViewItem ListItem;
-
-						// Valvename
-						ListItem = new ListViewItem(SqlRec["valvename"].ToString());
-                        // Valve Location
-                        ListItem.SubItems.Add(SqlRec["location"].ToString());
-						// Valve DateTest?
-						ListItem.SubItems.Add(DateTime.Parse(SqlRec["cert_date"].ToString()).ToString(c_registry.shortDateString));
-						// These are the forces anticipated on.
-
+						// Convert the values retrieved from database.
 						if (blnForce1)
-						{
-							// The stored text is converted from Newton into the user's unit for
-							// display, as the filter does before comparing it with the user's bounds.
-							ListItem.SubItems.Add(c_general.ConvertFromNewton(c_registry.unitForce, System.Convert.ToSingle(SqlRec["force1"].ToString())).ToString(c_registry.rounding1) + " " + c_registry.unitForce);
-						}
-						else
-						{
-							ListItem.SubItems.Add("-");
-						}
-
+							forceNewton1 = c_general.ConvertFromNewton(c_registry.unitForce, System.Convert.ToSingle(SqlRec["force1"].ToString()));
 						if (blnForce2)
-						{
-							ListItem.SubItems.Add(c_general.ConvertFromNewton(c_registry.unitForce, System.Convert.ToSingle(SqlRec["force2"].ToString())).ToString(c_registry.rounding1) + " " + c_registry.unitForce);
-						}
-						else
-						{
-							ListItem.SubItems.Add("-");
-						}
-
+							forceNewton2 = c_general.ConvertFromNewton(c_registry.unitForce, System.Convert.ToSingle(SqlRec["force2"].ToString()));
 						if (blnForce3)
-						{
-							ListItem.SubItems.Add(c_general.ConvertFromNewton(c_registry.unitForce, System.Convert.ToSingle(SqlRec["force3"].ToString())).ToString(c_registry.rounding1) + " " + c_registry.unitForce);
-						}
-						else
-						{
-							ListItem.SubItems.Add("-");
-						}
+							forceNewton3 = c_general.ConvertFromNewton(c_registry.unitForce, System.Convert.ToSingle(SqlRec["force3"].ToString()));
 
-						// The counter only counts rows that passed the filter, so the grey and
-						// white stripes stay alternating among the shown rows.
-						if ((intTeller % 2 == 0))
-							ListItem.BackColor = Color.LightGray;
-						else
-							ListItem.BackColor = Color.White;
+						// Verify the values.
+						if (dateAndForcesInRange(datTestDate, blnForce1, forceNewton1, blnForce2, forceNewton2, blnForce3, forceNewton3))
+						{
+							// Increase counter.
+							intTeller ++;
 
-						lvStep1.Items.Add(ListItem);
+							// Store some values in the list.
+							ListViewItem ListItem;
+
+							// Valvename
+							ListItem = new ListViewItem(SqlRec["valvename"].ToString());
+	                        // Valve Location
+	                        ListItem.SubItems.Add(SqlRec["location"].ToString());
+							// Valve DateTest?
+							ListItem.SubItems.Add(DateTime.Parse(SqlRec["cert_date"].ToString()).ToString(c_registry.shortDateString));
+							// These are the forces anticipated on.
+
+							if (blnForce1)
+							{
+								// The stored text is converted from Newton into the user's unit for
+								// display, as the filter does before comparing it with the user's bounds.
+								ListItem.SubItems.Add(c_general.ConvertFromNewton(c_registry.unitForce, System.Convert.ToSingle(SqlRec["force1"].ToString())).ToString(c_registry.rounding1) + " " + c_registry.unitForce);
+							}
+							else
+							{
+								ListItem.SubItems.Add("-");
+							}
+
+							if (blnForce2)
+							{
+								ListItem.SubItems.Add(c_general.ConvertFromNewton(c_registry.unitForce, System.Convert.ToSingle(SqlRec["force2"].ToString())).ToString(c_registry.rounding1) + " " + c_registry.unitForce);
+							}
+							else
+							{
+								ListItem.SubItems.Add("-");
+							}
+
+							if (blnForce3)
+							{
+								ListItem.SubItems.Add(c_general.ConvertFromNewton(c_registry.unitForce, System.Convert.ToSingle(SqlRec["force3"].ToString())).ToString(c_registry.rounding1) + " " + c_registry.unitForce);
+							}
+							else
+							{
+								ListItem.SubItems.Add("-");
+							}
+
+							// The counter only counts rows that passed the filter, so the grey and
+							// white stripes stay alternating among the shown rows.
+							if ((intTeller % 2 == 0))
+								ListItem.BackColor = Color.LightGray;
+							else
+								ListItem.BackColor = Color.White;
+
+							lvStep1.Items.Add(ListItem);
+						}
 					}
 				}
-
-				// Make sure the DB is closed.
-				SqlRec.Close();
-				// Reader and connection are closed only on this path; an exception in parsing or
-				// converting a row leaves them open.
-				SqlCon.Close();
+				finally
+				{
+					// Make sure the DB is closed, also when a row cannot be read.
+					if (SqlRec != null)
+						SqlRec.Close();
+					SqlCon.Close();
+				}
 			}
 		}
 
@@ -629,9 +634,8 @@ namespace AlvaTor
 			bool blnForce2InRange;
 			bool blnForce3InRange;
 
-			// The pickers carry the time of day they were set with, so a test stored at midnight
-			// on the start day can fall outside the range when the start value has a later time.
-			if (dbDate >= dtDateFrom.Value && dbDate <= dtDateTo.Value)
+			// The pickers carry the time of day they were set with, so only the days are compared.
+			if (dbDate.Date >= dtDateFrom.Value.Date && dbDate.Date <= dtDateTo.Value.Date)
 				blnDateInRange = true;
 			else
 				blnDateInRange = false;
