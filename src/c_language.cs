@@ -227,64 +227,71 @@ namespace AlvaTor
                               + Directory.GetCurrentDirectory() + "\\" + filename;
             OleDbConnection conn = new OleDbConnection(strConn);
             conn.Open();
-
-            string strSql = "select t_class, t_item, t_reference, t_english, t_dutch, t_spanish, t_deutsch, t_russian, t_finnish, t_french, t_danish" +
-                                         " from t_language";
-
-            OleDbCommand cmd = new OleDbCommand(strSql, conn);
-            OleDbDataReader rd = cmd.ExecuteReader();
-
-            while (rd.Read())
+            OleDbDataReader rd = null;
+            try
             {
+                string strSql = "select t_class, t_item, t_reference, t_english, t_dutch, t_spanish, t_deutsch, t_russian, t_finnish, t_french, t_danish" +
+                                             " from t_language";
 
-                string strTemp;
-                string strSQLClass = rd["t_class"].ToString();
-                string strSQLItem = rd["t_item"].ToString();
-                strTemp = strSQLClass + "." + strSQLItem;
-                arrayGUItext.SetValue(strTemp, intArrayTeller, 0);
+                OleDbCommand cmd = new OleDbCommand(strSql, conn);
+                rd = cmd.ExecuteReader();
 
-                // reference
-                strTemp = rd["t_reference"].ToString();
-                // Each language lands in the column given by its enum value, so the enum values
-                // decide the layout and must fit below intMaxColumns + 1.
-                arrayGUItext.SetValue(strTemp, intArrayTeller, (int)c_enum.Language.t_reference);
+                while (rd.Read())
+                {
 
-                // english
-                strTemp = rd["t_english"].ToString();
-                arrayGUItext.SetValue(strTemp, intArrayTeller, (int)c_enum.Language.t_english);
+                    string strTemp;
+                    string strSQLClass = rd["t_class"].ToString();
+                    string strSQLItem = rd["t_item"].ToString();
+                    strTemp = strSQLClass + "." + strSQLItem;
+                    arrayGUItext.SetValue(strTemp, intArrayTeller, 0);
 
-                // dutch
-                strTemp = rd["t_dutch"].ToString();
-                arrayGUItext.SetValue(strTemp, intArrayTeller, (int)c_enum.Language.t_dutch);
+                    // reference
+                    strTemp = rd["t_reference"].ToString();
+                    // Each language lands in the column given by its enum value, so the enum values
+                    // decide the layout and must fit below intMaxColumns + 1.
+                    arrayGUItext.SetValue(strTemp, intArrayTeller, (int)c_enum.Language.t_reference);
 
-                // spanish
-                strTemp = rd["t_spanish"].ToString();
-                arrayGUItext.SetValue(strTemp, intArrayTeller, (int)c_enum.Language.t_spanish);
+                    // english
+                    strTemp = rd["t_english"].ToString();
+                    arrayGUItext.SetValue(strTemp, intArrayTeller, (int)c_enum.Language.t_english);
 
-                // deutsch
-                strTemp = rd["t_deutsch"].ToString();
-                arrayGUItext.SetValue(strTemp, intArrayTeller, (int)c_enum.Language.t_deutsch); 
+                    // dutch
+                    strTemp = rd["t_dutch"].ToString();
+                    arrayGUItext.SetValue(strTemp, intArrayTeller, (int)c_enum.Language.t_dutch);
 
-                // russian
-                strTemp = rd["t_russian"].ToString();
-                arrayGUItext.SetValue(strTemp, intArrayTeller, (int)c_enum.Language.t_russian);
+                    // spanish
+                    strTemp = rd["t_spanish"].ToString();
+                    arrayGUItext.SetValue(strTemp, intArrayTeller, (int)c_enum.Language.t_spanish);
 
-                // finnish
-                strTemp = rd["t_finnish"].ToString();
-                arrayGUItext.SetValue(strTemp, intArrayTeller, (int)c_enum.Language.t_finnish);
+                    // deutsch
+                    strTemp = rd["t_deutsch"].ToString();
+                    arrayGUItext.SetValue(strTemp, intArrayTeller, (int)c_enum.Language.t_deutsch); 
 
-                // french
-                strTemp = rd["t_french"].ToString();
-                arrayGUItext.SetValue(strTemp, intArrayTeller, (int)c_enum.Language.t_french);
+                    // russian
+                    strTemp = rd["t_russian"].ToString();
+                    arrayGUItext.SetValue(strTemp, intArrayTeller, (int)c_enum.Language.t_russian);
 
-                // danish
-                strTemp = rd["t_danish"].ToString();
-                arrayGUItext.SetValue(strTemp, intArrayTeller, (int)c_enum.Language.t_danish); 
+                    // finnish
+                    strTemp = rd["t_finnish"].ToString();
+                    arrayGUItext.SetValue(strTemp, intArrayTeller, (int)c_enum.Language.t_finnish);
 
-                intArrayTeller++;
+                    // french
+                    strTemp = rd["t_french"].ToString();
+                    arrayGUItext.SetValue(strTemp, intArrayTeller, (int)c_enum.Language.t_french);
+
+                    // danish
+                    strTemp = rd["t_danish"].ToString();
+                    arrayGUItext.SetValue(strTemp, intArrayTeller, (int)c_enum.Language.t_danish); 
+
+                    intArrayTeller++;
+                }
             }
-            rd.Close();
-            conn.Close();
+            finally
+            {
+                if (rd != null)
+                    rd.Close();
+                conn.Close();
+            }
         } //fillLanguageArrayFromExcelFile, which is called by InitSettings()
 
         public static

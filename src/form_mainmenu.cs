@@ -1126,25 +1126,31 @@ namespace AlvaTor
 			//Disable certificate management button when there are no customers
 			OleDbConnection oleDbConnection1 = new OleDbConnection(c_general.strNonDSN2);
 			oleDbConnection1.Open();
-            
-			// Only the existence of at least one customer row is tested; the first Read tells
-			// whether t_client is empty.
-			OleDbCommand oleDbCommand = new OleDbCommand("select id" +
-				" from t_client", oleDbConnection1);
-            
-			OleDbDataReader oleDbDataReader = oleDbCommand.ExecuteReader();
-
-			if (oleDbDataReader.Read())
+			OleDbDataReader oleDbDataReader = null;
+			try
 			{
-				btnCertificateManagement.Enabled = true;
-			}
-			else
-			{
-				btnCertificateManagement.Enabled = false;
-			}
+				// Only the existence of at least one customer row is tested; the first Read tells
+				// whether t_client is empty.
+				OleDbCommand oleDbCommand = new OleDbCommand("select id" +
+					" from t_client", oleDbConnection1);
+            
+				oleDbDataReader = oleDbCommand.ExecuteReader();
 
-			oleDbDataReader.Close();
-			oleDbConnection1.Close();
+				if (oleDbDataReader.Read())
+				{
+					btnCertificateManagement.Enabled = true;
+				}
+				else
+				{
+					btnCertificateManagement.Enabled = false;
+				}
+			}
+			finally
+			{
+				if (oleDbDataReader != null)
+					oleDbDataReader.Close();
+				oleDbConnection1.Close();
+			}
 			lblDemoVersion.Visible = c_general.blnDemoVersion;
 
 			//Create a periodic backup of the database
