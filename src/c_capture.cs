@@ -52,17 +52,17 @@ namespace AlvaTor
 			{
 				// Create the audio device
 				Filter videoDevice = null;
-				Filter audioDevice = null;
+				// The first audio input is taken before the capture is taken apart, so that
+				// without one the capture from above stays as it is.
+				Filter audioDevice = filters.AudioInputDevices[0];
 				// The capture is rebuilt to add the first audio input while keeping the video
 				// device from above. If video failed, the result is audio only.
 				if (capture != null)
 				{
 					videoDevice = capture.VideoDevice;
-					audioDevice = capture.AudioDevice;
 					capture.Dispose();
 					capture = null;
 				}
-				audioDevice = filters.AudioInputDevices[0];
 				if (videoDevice != null || audioDevice != null)
 				{
 
