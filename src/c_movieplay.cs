@@ -97,6 +97,9 @@ namespace AlvaTor
         void Init(System.Windows.Forms.Panel panel1)
         {
             panelVideo = panel1;
+            // A repeated Init disposes the earlier container, and with it the earlier timer.
+            if (components != null)
+                components.Dispose();
             components = new System.ComponentModel.Container();
             timer1 = new System.Windows.Forms.Timer(components);
             // Checks for the end of playback every 10 ms.
@@ -177,7 +180,11 @@ namespace AlvaTor
             if (m_objBasicAudio != null)
                 m_objBasicAudio = null;
             if (m_objFilterGraph != null)
+            {
+                // Releases the graph, and with it the video file, now rather than at a later collection.
+                Marshal.ReleaseComObject(m_objFilterGraph);
                 m_objFilterGraph = null;
+            }
         }
 
         public static
@@ -206,10 +213,10 @@ namespace AlvaTor
         private
         static void timer1_Tick(object sender, EventArgs e)
         {
-            // Compares two doubles for exact equality, so playback is only treated as finished
-            // when the position reaches exactly the duration; it then stops and rewinds the same
+            // Playback is treated as finished once the position is within one tick (10 ms) of the
+            // duration, as the two doubles seldom match exactly; it then stops and rewinds the same
             // way Stop does.
-            if (m_objMediaPosition != null && m_objMediaPosition.Duration == m_objMediaPosition.CurrentPosition)
+            if (m_objMediaPosition != null && m_objMediaPosition.CurrentPosition >= m_objMediaPosition.Duration - 0.01)
             {
                 m_objMediaControl.Stop();
                 m_objMediaPosition.CurrentPosition = 0;
