@@ -496,7 +496,7 @@ namespace AlvaTor
 			this.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
 			this.Name = "form_backupsettings";
 			this.Text = "QUALARA.net";
-			this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.form_testpressure_KeyDown);
+			this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.form_backupsettings_KeyDown);
 			this.panelButtonBack.ResumeLayout(false);
 			this.pnlDbRecovery.ResumeLayout(false);
 			this.pnlMain.ResumeLayout(false);
@@ -507,7 +507,7 @@ namespace AlvaTor
 		}
 		#endregion
 
-		private void form_testpressure_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
+		private void form_backupsettings_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
 		{
 			if (e.KeyCode == Keys.Escape)
 			{
