@@ -604,8 +604,8 @@ namespace AlvaTor
 		/// </summary>
 		private void SaveSettings()
 		{
-			c_registry.SaveSetting("daysDbBackupThreshold", tbDaysDbBackupThreshold.Text.ToString());
-            c_registry.SaveSetting("dbBackupLocation", tbDatabaseBackupLocation.Text.ToString());
+			c_registry.SaveSetting("daysDbBackupThreshold", tbDaysDbBackupThreshold.Text);
+            c_registry.SaveSetting("dbBackupLocation", tbDatabaseBackupLocation.Text);
 			c_registry.InitSettings();
 			Back();
 		}

@@ -929,28 +929,28 @@ namespace AlvaTor
             if (c_registry.lc1kn_serial != this.lc1knSerial)
                 c_registry.SaveSetting("lc1kn_serial", this.lc1knSerial);
             if (c_registry.lc1kn_calibrationdate != this.lc1knDate)
-                c_registry.SaveSetting("lc1kn_calibrationdate", (object)this.lc1knDate);
+                c_registry.SaveSetting("lc1kn_calibrationdate", this.lc1knDate);
 
             
             
             if (c_registry.lc10kn_serial != this.lc10knSerial)
                 c_registry.SaveSetting("lc10kn_serial", this.lc10knSerial);
             if (c_registry.lc10kn_calibrationdate != this.lc10knDate)
-                c_registry.SaveSetting("lc10kn_calibrationdate", (object)this.lc10knDate);
+                c_registry.SaveSetting("lc10kn_calibrationdate", this.lc10knDate);
 
             
             
             if (c_registry.lc20kn_serial != this.lc20knSerial)
                 c_registry.SaveSetting("lc20kn_serial", this.lc20knSerial);
             if (c_registry.lc20kn_calibrationdate != this.lc20knDate)
-                c_registry.SaveSetting("lc20kn_calibrationdate", (object)this.lc20knDate);
+                c_registry.SaveSetting("lc20kn_calibrationdate", this.lc20knDate);
 
             
 
             if (c_registry.lc50kn_serial != this.lc50knSerial)
                 c_registry.SaveSetting("lc50kn_serial", this.lc50knSerial);
             if (c_registry.lc50kn_calibrationdate != this.lc50knDate)
-                c_registry.SaveSetting("lc50kn_calibrationdate", (object)this.lc50knDate);
+                c_registry.SaveSetting("lc50kn_calibrationdate", this.lc50knDate);
         }
         #endregion
     }
