@@ -351,7 +351,7 @@ namespace AlvaTor
 		{
 			// DECLARE VARIABLES
 			string strConnectString  = null;
-			string strConnString     = "";
+			string strOutput         = "";
 			string strSQL            = txtQueryInput.Text;
 			
 			// SELECT datasource
@@ -382,15 +382,15 @@ namespace AlvaTor
 						{
 
 							// ADD RESULTS TO THE MULTILINE TEXTBOX 
-							strConnString += Convert.ToString(oleReader[i]);
+							strOutput += Convert.ToString(oleReader[i]);
 
 							// FORMAT VALUES, LAST ELEMENT MUST NOT BE FOLLOWED BY A COMMA
 							if( i != (oleReader.FieldCount -1) )
-								strConnString += ",";
+								strOutput += ",";
 						}
 
 						// CREATE ANOTHER LINE
-						strConnString += "\r\n";
+						strOutput += "\r\n";
 					}
 
 					// CLOSE READER
@@ -401,12 +401,12 @@ namespace AlvaTor
 			{
 				// On a failed statement the partial rows already gathered are dropped and only the
 				// provider message is shown.
-				strConnString = Exception.Message;
+				strOutput = Exception.Message;
 			}
 			finally
 			{
 				// PASS STRING TO TEXTBOX
-				txtQueryOutput.Text = strConnString;
+				txtQueryOutput.Text = strOutput;
 
 				// CLOSE THE OPENED CONNECTION
 				oleConnection.Close();
