@@ -528,9 +528,9 @@ namespace AlvaTor
 					bool blnForce1;
 					bool blnForce2;
 					bool blnForce3;
-					float forceNewton1 = 0;
-					float forceNewton2 = 0;
-					float forceNewton3 = 0;
+					float force1 = 0;
+					float force2 = 0;
+					float force3 = 0;
 
 
 					// The date and force filters run here in code on every row the query returns, not
@@ -549,14 +549,14 @@ namespace AlvaTor
 
 						// Convert the values retrieved from database.
 						if (blnForce1)
-							forceNewton1 = c_general.ConvertFromNewton(c_registry.unitForce, System.Convert.ToSingle(SqlRec["force1"].ToString()));
+							force1 = c_general.ConvertFromNewton(c_registry.unitForce, System.Convert.ToSingle(SqlRec["force1"].ToString()));
 						if (blnForce2)
-							forceNewton2 = c_general.ConvertFromNewton(c_registry.unitForce, System.Convert.ToSingle(SqlRec["force2"].ToString()));
+							force2 = c_general.ConvertFromNewton(c_registry.unitForce, System.Convert.ToSingle(SqlRec["force2"].ToString()));
 						if (blnForce3)
-							forceNewton3 = c_general.ConvertFromNewton(c_registry.unitForce, System.Convert.ToSingle(SqlRec["force3"].ToString()));
+							force3 = c_general.ConvertFromNewton(c_registry.unitForce, System.Convert.ToSingle(SqlRec["force3"].ToString()));
 
 						// Verify the values.
-						if (dateAndForcesInRange(datTestDate, blnForce1, forceNewton1, blnForce2, forceNewton2, blnForce3, forceNewton3))
+						if (dateAndForcesInRange(datTestDate, blnForce1, force1, blnForce2, force2, blnForce3, force3))
 						{
 							// Increase counter.
 							intTeller ++;
