@@ -31,7 +31,7 @@ namespace AlvaTor
         {
             // Reloads the whole table, so calling this again after a save discards the old array
             // and row count.
-            fillLanguageArrayFromExcelFile("all_languages.mdb");
+            fillLanguageArrayFromDatabase("all_languages.mdb");
              }
 
         //changing the GUI-text language
@@ -144,13 +144,13 @@ namespace AlvaTor
             string strSqlItem = "";
             string text = "";
 
-            //to open the excel file
+            //to open the language database
             string strConn = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source="
                               + Directory.GetCurrentDirectory() + "\\" + filename;
             OleDbConnection conn = new OleDbConnection(strConn);
             conn.Open();
 
-            bool successfulSaveToExcel = true;
+            bool successfulSave = true;
             try
             {
 
@@ -195,7 +195,7 @@ namespace AlvaTor
                     // Any failing row undoes all earlier updates, so the file is never left
                     // half-saved.
                     DBTrans.Rollback();
-                    successfulSaveToExcel = false;
+                    successfulSave = false;
                     MessageBox.Show("Error saving languages, your changes have been undone", "Save error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     MessageBox.Show(e.Message);
                 }
@@ -204,7 +204,7 @@ namespace AlvaTor
             }
             finally { conn.Close(); }
 
-            if (successfulSaveToExcel == true)
+            if (successfulSave == true)
             {
                 // Reload so the in-memory array reflects what was just written.
                 InitSettings();
@@ -214,7 +214,7 @@ namespace AlvaTor
         }
 
         private static
-        void fillLanguageArrayFromExcelFile(string filename)  //Array is declared globally, accessible from all functions
+        void fillLanguageArrayFromDatabase(string filename)  //Array is declared globally, accessible from all functions
         {
             // Columns span the enum count plus one extra column for the "class.item" key.
             int intMaxColumns = Enum.GetValues(typeof(c_enum.Language)).Length; //language count + column for code
@@ -292,7 +292,7 @@ namespace AlvaTor
                     rd.Close();
                 conn.Close();
             }
-        } //fillLanguageArrayFromExcelFile, which is called by InitSettings()
+        } //fillLanguageArrayFromDatabase, which is called by InitSettings()
 
         public static
         void UpdateSecondLanguage(Control control1, string _secondLanguage)
