@@ -40,7 +40,7 @@ namespace AlvaTor
         {
             string strTempName;
             // Language "1" leaves the designer texts untouched; any other value must parse as an
-            // int and be a valid column index, or line 44 throws.
+            // int and be a valid column index, or the column lookup below throws.
             if (c_registry.language != "1") //english, which is the default
             {
                 foreach (Control ctl in CContainer.Controls)
