@@ -75,7 +75,7 @@ namespace AlvaTor
 			this.txtProcessPressure.TabIndex = 0;
 			this.txtProcessPressure.Text = "0";
 			this.txtProcessPressure.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
-			this.txtProcessPressure.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.va2_KeyPress);
+			this.txtProcessPressure.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtProcessPressure_KeyPress);
 			this.txtProcessPressure.Leave += new System.EventHandler(this.txt_Leave);
 			this.txtProcessPressure.Enter += new System.EventHandler(this.txt_Enter);
 			// 
@@ -157,7 +157,7 @@ namespace AlvaTor
 			this.Name = "form_adjustprocesspressure";
 			this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
 			this.Text = "Process pressure";
-			this.Load += new System.EventHandler(this.form_preventest_seatareacalculator_Load);
+			this.Load += new System.EventHandler(this.form_adjustprocesspressure_Load);
 			this.ResumeLayout(false);
 		}
 		#endregion
@@ -165,7 +165,7 @@ namespace AlvaTor
 		/// Enter in the text box confirms the dialog just like the button; the key is marked
 		/// handled so it is not passed on.
 		/// </summary>
-		private void va2_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
+		private void txtProcessPressure_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
 		{
 			if(e.KeyChar == 13)
 			{
@@ -173,7 +173,7 @@ namespace AlvaTor
 				SelectDiameter();
 			}
 		}
-		private void form_preventest_seatareacalculator_Load(object sender, System.EventArgs e)
+		private void form_adjustprocesspressure_Load(object sender, System.EventArgs e)
 		{
 			InitSettings();
 		}

@@ -134,15 +134,15 @@ namespace AlvaTor
 			this.Name = "form_adjustprocesspressurewarning";
 			this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
 			this.Text = "Process pressure warning";
-			this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.form_preventest_seatareacalculator_KeyDown);
-			this.Load += new System.EventHandler(this.form_preventest_seatareacalculator_Load);
+			this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.form_adjustprocesspressurewarning_KeyDown);
+			this.Load += new System.EventHandler(this.form_adjustprocesspressurewarning_Load);
 			this.ResumeLayout(false);
 		}
 		#endregion
-		private void form_preventest_seatareacalculator_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
+		private void form_adjustprocesspressurewarning_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
 		{
 		}
-		private void form_preventest_seatareacalculator_Load(object sender, System.EventArgs e)
+		private void form_adjustprocesspressurewarning_Load(object sender, System.EventArgs e)
 		{
 			InitSettings();
 		}

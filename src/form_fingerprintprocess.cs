@@ -141,13 +141,13 @@ namespace AlvaTor
             this.Name = "form_fingerprintprocess";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Finger print test - process pressure";
-            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.form_preventest_seatareacalculator_KeyDown);
-            this.Load += new System.EventHandler(this.form_preventest_seatareacalculator_Load);
+            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.form_fingerprintprocess_KeyDown);
+            this.Load += new System.EventHandler(this.form_fingerprintprocess_Load);
             this.ResumeLayout(false);
         }
         #endregion
 
-        private void form_preventest_seatareacalculator_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
+        private void form_fingerprintprocess_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
         {
             // IF ENTER THEN SELECT DIAMETER VALUE
             if (e.KeyCode == System.Windows.Forms.Keys.Return)
@@ -163,7 +163,7 @@ namespace AlvaTor
             }
         }
 
-        private void form_preventest_seatareacalculator_Load(object sender, System.EventArgs e)
+        private void form_fingerprintprocess_Load(object sender, System.EventArgs e)
         {
             InitSettings();
         }
