@@ -170,7 +170,7 @@ namespace AlvaTor
 			if(e.KeyChar == 13)
 			{
 				e.Handled = true;
-				SelectDiameter();
+				ConfirmProcessPressure();
 			}
 		}
 		private void form_adjustprocesspressure_Load(object sender, System.EventArgs e)
@@ -191,9 +191,9 @@ namespace AlvaTor
 		}
 		private void btnSelectValve_Click(object sender, System.EventArgs e)
 		{
-			SelectDiameter();
+			ConfirmProcessPressure();
 		}
-		private void SelectDiameter()
+		private void ConfirmProcessPressure()
 		{
 			// The trimmed text is written back so that the same value is both validated and
 			// converted.

@@ -149,10 +149,10 @@ namespace AlvaTor
 
         private void form_fingerprintprocess_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
         {
-            // IF ENTER THEN SELECT DIAMETER VALUE
+            // IF ENTER THEN CONFIRM THE PROCESS PRESSURE
             if (e.KeyCode == System.Windows.Forms.Keys.Return)
             {
-                SelectDiameter();
+                ConfirmProcessPressure();
             }
             // IF ESC THEN CANCEL
             if (e.KeyCode == System.Windows.Forms.Keys.Escape)
@@ -186,10 +186,10 @@ namespace AlvaTor
         }
         private void btnSelectValve_Click(object sender, System.EventArgs e)
         {
-            SelectDiameter();
+            ConfirmProcessPressure();
         }
 
-        private void SelectDiameter()
+        private void ConfirmProcessPressure()
         {
             // IS NUMBER?
             if (c_general.IsNumberValue(txtProcessPressure.Text))
