@@ -187,7 +187,7 @@ namespace AlvaTor
                                 // Channel index 2 of the single read holds the process sensor. If
                                 // the cast or the index fails, the exception is swallowed and the
                                 // previous process pressure stays in place.
-                                c_test.p_processpressure1 = floatPS3 * System.Convert.ToSingle(((float[])objectArrayProcessSensorArray)[2]) + floatPS4 - floatPS5;
+                                c_test.p_processpressure1 = floatPS3 * ((float[])objectArrayProcessSensorArray)[2] + floatPS4 - floatPS5;
                             }
                             catch
                             {
@@ -397,7 +397,7 @@ namespace AlvaTor
                 this.lblDebug.Text += "Watchdog interval : " + timerWatchDog.Interval + " ms" + "\n";
                 this.lblDebug.Text += "Watchdog activated : " + timerWatchDog.Enabled + "\n";
                 this.lblDebug.Text += "Rc hydraulics : " + floatRcVoltPerMs + " V/ms" + "\n";
-                this.lblDebug.Text += "Manual hydraulic output voltage : " + ((float)(hScrollBarHydraulicPressureSet.Value) / (10f * c_registry.ratioReducer)).ToString("0.000") + " V" + "\n";
+                this.lblDebug.Text += "Manual hydraulic output voltage : " + (hScrollBarHydraulicPressureSet.Value / (10f * c_registry.ratioReducer)).ToString("0.000") + " V" + "\n";
                 this.lblDebug.Text += "Hydraulic force up : " + blnHydraulicForceUp + "\n";
                 this.lblDebug.Text += "Meting nr line 1 : " + c_test.intMetingNrLine1 + "\n";
                 // This shows 4% of the load cell's configured value from column 1.
@@ -683,7 +683,7 @@ namespace AlvaTor
                     if (blnCheckEmergencyStop)
                         AOwriter.WriteSingleSample(true, 0.0);
                     else
-                        AOwriter.WriteSingleSample(true, (double)floatHydraulicOutput);
+                        AOwriter.WriteSingleSample(true, floatHydraulicOutput);
                 }
             }
         }
