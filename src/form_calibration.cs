@@ -993,11 +993,11 @@ namespace AlvaTor {
         /// sensor's display unit to newtons. The row then turns green to show it has been captured.
         /// </summary>
         private void SetCalibrationSettings() {
-            object calibrationValue = this.GetCalibrationValue("Measured" + this.Step);
-            object obj3 = this.GetCalibrationValue("Displayed" + this.Step);
-            if ((calibrationValue != null) && (obj3 != null)) {
-                float displayedValue = c_general.ConvertToNewton(this.CurrentSensor.Channel.DisplayUnit, Convert.ToSingle(obj3));
-                c_calibration.Setting value = new c_calibration.Setting((decimal) calibrationValue, Convert.ToDecimal(displayedValue));
+            object measured = this.GetCalibrationValue("Measured" + this.Step);
+            object displayed = this.GetCalibrationValue("Displayed" + this.Step);
+            if ((measured != null) && (displayed != null)) {
+                float displayedValue = c_general.ConvertToNewton(this.CurrentSensor.Channel.DisplayUnit, Convert.ToSingle(displayed));
+                c_calibration.Setting value = new c_calibration.Setting((decimal) measured, Convert.ToDecimal(displayedValue));
                 this.CurrentSensor.Calibration.Settings.Add(value);
                 TextBox currentMeasureInputBox = this.GetCurrentMeasureInputBox();
                 TextBox currentDisplayInputBox = this.GetCurrentDisplayInputBox();
@@ -1110,8 +1110,8 @@ namespace AlvaTor {
                     // earlier sensors stay done.
                     for (int i = 0; i <= arraySensors.GetUpperBound(0); i++) {
                         if (arraySensors.GetValue(i, 0).ToString() != "-") {
-                            int num2 = Convert.ToInt32(arraySensors.GetValue(i, 4));
-                            new OleDbCommand("delete from t_loadcell where loadcell_id = ?", connection) { Parameters = { new OleDbParameter("", num2) } }.ExecuteNonQuery();
+                            int sensorId = Convert.ToInt32(arraySensors.GetValue(i, 4));
+                            new OleDbCommand("delete from t_loadcell where loadcell_id = ?", connection) { Parameters = { new OleDbParameter("", sensorId) } }.ExecuteNonQuery();
                         }
                     }
                     MessageBox.Show(this._AllCalibrationSettingsRemoved.Text);
@@ -1203,36 +1203,36 @@ namespace AlvaTor {
         /// byte 2^(10−8) = 4, formatted as "04". The other two bytes stay 0, formatted as "00".
         /// </summary>
         private void StartAndInitModules() {
-            int num = 0;
-            int num2 = 0;
-            int num3 = 0;
+            int firstByte = 0;
+            int secondByte = 0;
+            int thirdByte = 0;
             int id = this.CurrentSensor.Channel.Id;
             if (id < 8) {
-                num = Convert.ToInt32(Math.Pow(2.0, (double) id));
+                firstByte = Convert.ToInt32(Math.Pow(2.0, (double) id));
             } else if (id < 0x10) {
-                num2 = Convert.ToInt32(Math.Pow(2.0, (double) (id - 8)));
+                secondByte = Convert.ToInt32(Math.Pow(2.0, (double) (id - 8)));
             } else {
-                num3 = Convert.ToInt32(Math.Pow(2.0, (double) (id - 0x10)));
+                thirdByte = Convert.ToInt32(Math.Pow(2.0, (double) (id - 0x10)));
             }
             // X2 always gives at least two hex digits, for example 1 becomes "01" and 128 becomes
             // "80".
-            string str = string.Format("{0:X2}", num);
-            string str2 = string.Format("{0:X2}", num2);
-            string str3 = string.Format("{0:X2}", num3);
-            if (str.ToString().Length == 1) {
-                string s = "$0350" + str.ToString();
+            string firstHex = string.Format("{0:X2}", firstByte);
+            string secondHex = string.Format("{0:X2}", secondByte);
+            string thirdHex = string.Format("{0:X2}", thirdByte);
+            if (firstHex.ToString().Length == 1) {
+                string command = "$0350" + firstHex.ToString();
             } else {
-                string text1 = "$035" + str.ToString();
+                string command = "$035" + firstHex.ToString();
             }
-            if (str2.ToString().Length == 1) {
-                string text2 = "$0450" + str2.ToString();
+            if (secondHex.ToString().Length == 1) {
+                string command = "$0450" + secondHex.ToString();
             } else {
-                string text3 = "$045" + str2.ToString();
+                string command = "$045" + secondHex.ToString();
             }
-            if (str3.ToString().Length == 1) {
-                string text4 = "$1050" + str3.ToString();
+            if (thirdHex.ToString().Length == 1) {
+                string command = "$1050" + thirdHex.ToString();
             } else {
-                string text5 = "$105" + str3.ToString();
+                string command = "$105" + thirdHex.ToString();
             }
             if (this.AItask != null) {
                 this.AItask.Dispose();
