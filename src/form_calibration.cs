@@ -1208,31 +1208,31 @@ namespace AlvaTor {
             int thirdByte = 0;
             int id = this.CurrentSensor.Channel.Id;
             if (id < 8) {
-                firstByte = Convert.ToInt32(Math.Pow(2.0, (double) id));
+                firstByte = Convert.ToInt32(Math.Pow(2.0, id));
             } else if (id < 0x10) {
-                secondByte = Convert.ToInt32(Math.Pow(2.0, (double) (id - 8)));
+                secondByte = Convert.ToInt32(Math.Pow(2.0, id - 8));
             } else {
-                thirdByte = Convert.ToInt32(Math.Pow(2.0, (double) (id - 0x10)));
+                thirdByte = Convert.ToInt32(Math.Pow(2.0, id - 0x10));
             }
             // X2 always gives at least two hex digits, for example 1 becomes "01" and 128 becomes
             // "80".
             string firstHex = string.Format("{0:X2}", firstByte);
             string secondHex = string.Format("{0:X2}", secondByte);
             string thirdHex = string.Format("{0:X2}", thirdByte);
-            if (firstHex.ToString().Length == 1) {
-                string command = "$0350" + firstHex.ToString();
+            if (firstHex.Length == 1) {
+                string command = "$0350" + firstHex;
             } else {
-                string command = "$035" + firstHex.ToString();
+                string command = "$035" + firstHex;
             }
-            if (secondHex.ToString().Length == 1) {
-                string command = "$0450" + secondHex.ToString();
+            if (secondHex.Length == 1) {
+                string command = "$0450" + secondHex;
             } else {
-                string command = "$045" + secondHex.ToString();
+                string command = "$045" + secondHex;
             }
-            if (thirdHex.ToString().Length == 1) {
-                string command = "$1050" + thirdHex.ToString();
+            if (thirdHex.Length == 1) {
+                string command = "$1050" + thirdHex;
             } else {
-                string command = "$105" + thirdHex.ToString();
+                string command = "$105" + thirdHex;
             }
             if (this.AItask != null) {
                 this.AItask.Dispose();
