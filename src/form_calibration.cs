@@ -941,8 +941,8 @@ namespace AlvaTor {
         }
 
         private void SetMeasureAndDisplayUnit() {
-            this.lblMeasuredValue.Text = string.Format("Measured value ({0})", this.CurrentSensor.Channel.MeasureUnit);
-            this.lblDisplayedValue.Text = string.Format("Displayed value ({0})", this.CurrentSensor.Channel.DisplayUnit);
+            this.lblMeasuredValue.Text = string.Format(MeasureUnitText, this.CurrentSensor.Channel.MeasureUnit);
+            this.lblDisplayedValue.Text = string.Format(DisplayUnitText, this.CurrentSensor.Channel.DisplayUnit);
         }
 
         /// <summary>
