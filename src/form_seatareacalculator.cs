@@ -302,9 +302,9 @@ namespace AlvaTor
 					txtOuterDiameter.Text = strInitOuterDiameter;
 				}
 			}
-			lblDistanceUnit1.Text = "[" + (c_registry.unitDistance) + "]";
-			lblDistanceUnit2.Text = "[" + (c_registry.unitDistance) + "]";
-			lblDistanceUnit3.Text = "[" + (c_registry.unitDistance) + "]";
+			lblDistanceUnit1.Text = "[" + c_registry.unitDistance + "]";
+			lblDistanceUnit2.Text = "[" + c_registry.unitDistance + "]";
+			lblDistanceUnit3.Text = "[" + c_registry.unitDistance + "]";
 		}
 
 		private void btnOK_Click(object sender, EventArgs e)
@@ -318,7 +318,7 @@ namespace AlvaTor
 					float seatdiameter = c_general.ConvertToMm(c_registry.unitDistance,Convert.ToSingle(Regex.Replace(txtDiameter.Text,",","."), CultureInfo.InvariantCulture));
 					// The diameter is already in millimetres, so the area comes out in mm².
 					floatFunctionalSeatArea = 
-						Convert.ToSingle(Math.Pow(Convert.ToDouble(seatdiameter),2) / 4 * Math.PI);
+						Convert.ToSingle(Math.Pow(seatdiameter,2) / 4 * Math.PI);
 				}
 				else
 				{
@@ -330,7 +330,7 @@ namespace AlvaTor
 						float tmpDiameter = c_general.ConvertToMm(c_registry.unitDistance,(Convert.ToSingle(Regex.Replace(txtInnerDiameter.Text,",","."), CultureInfo.InvariantCulture) + 
 							Convert.ToSingle(Regex.Replace(txtOuterDiameter.Text,",","."), CultureInfo.InvariantCulture))/ 2);
 						floatFunctionalSeatArea = 
-							Convert.ToSingle(Math.Pow(Convert.ToDouble(tmpDiameter),2) / 4 * Math.PI);
+							Convert.ToSingle(Math.Pow(tmpDiameter,2) / 4 * Math.PI);
 					}
 				}
 			}
@@ -344,7 +344,7 @@ namespace AlvaTor
 
 		private void btn_Enter2(object sender, EventArgs e)
 		{
-			c_general.btnEnter(sender, (Int32) 2);
+			c_general.btnEnter(sender, 2);
 		}
 
 		private void btn_Leave(object sender, EventArgs e)
