@@ -327,10 +327,10 @@ namespace AlvaTor
 						// Inner and outer are averaged in the entered unit, and only the mean is
 						// converted to millimetres. For example, inner 10 mm and outer 20 mm give a
 						// mean of 15, so the area is 15² / 4 · π ≈ 176.7 mm².
-						float tmpDiameter = c_general.ConvertToMm(c_registry.unitDistance,(Convert.ToSingle(Regex.Replace(txtInnerDiameter.Text,",","."), CultureInfo.InvariantCulture) + 
+						float meanDiameter = c_general.ConvertToMm(c_registry.unitDistance,(Convert.ToSingle(Regex.Replace(txtInnerDiameter.Text,",","."), CultureInfo.InvariantCulture) + 
 							Convert.ToSingle(Regex.Replace(txtOuterDiameter.Text,",","."), CultureInfo.InvariantCulture))/ 2);
 						floatFunctionalSeatArea = 
-							Convert.ToSingle(Math.Pow(tmpDiameter,2) / 4 * Math.PI);
+							Convert.ToSingle(Math.Pow(meanDiameter,2) / 4 * Math.PI);
 					}
 				}
 			}
