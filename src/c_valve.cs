@@ -488,7 +488,7 @@ namespace AlvaTor{
             set {
                // Orifice is stored without the empty-string default to " " and without quote
                // doubling.
-               _Orifice = SetValue(value.ToString(), " ");
+               _Orifice = SetValue(value, " ");
             }
         }
 
