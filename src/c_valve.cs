@@ -486,8 +486,6 @@ namespace AlvaTor{
                return _Orifice;
             }
             set {
-               // Orifice is stored without the empty-string default to " " and without quote
-               // doubling.
                _Orifice = SetValue(value, " ");
             }
         }
