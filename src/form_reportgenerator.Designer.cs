@@ -8,8 +8,6 @@ namespace AlvaTor
     using System.Resources;
     using System.Drawing.Imaging;
 
-    using AlvaTor;
-
     public partial class form_reportgenerator : BaseForm
     {
         private void InitializeComponent()
