@@ -95,11 +95,7 @@ namespace AlvaTor
 			txtFooley.Focus();
 			panelCertificateLayout.ScrollControlIntoView(txtFooley2);
 
-			string MsgBoxText = this.lblInvisible1.Text;
-			string MsgBoxTitle = this.lblInvisible2.Text;
-			MessageBoxButtons MsgBoxButtons = MessageBoxButtons.OKCancel;
-
-			if (MessageBox.Show(MsgBoxText, MsgBoxTitle, MsgBoxButtons) == DialogResult.OK)
+			if (MessageBox.Show(this.lblInvisible1.Text, this.lblInvisible2.Text, MessageBoxButtons.OKCancel) == DialogResult.OK)
 			{
 				// The three updates run in this order and only after OK; Cancel leaves the
 				// database and the screen as they were.
@@ -117,11 +113,7 @@ namespace AlvaTor
 			// because unsaved changes would be lost.
 			if (panelSelectLayout.Visible == false)
 			{
-				string MsgBoxText = this.lblInvisible3.Text;
-				string MsgBoxTitle = this.lblInvisible4.Text;
-				MessageBoxButtons MsgBoxButtons = MessageBoxButtons.OKCancel;
-
-				if (MessageBox.Show(MsgBoxText, MsgBoxTitle, MsgBoxButtons) == DialogResult.OK)
+				if (MessageBox.Show(this.lblInvisible3.Text, this.lblInvisible4.Text, MessageBoxButtons.OKCancel) == DialogResult.OK)
 				{
 					BackToMainMenu();
 				}
