@@ -256,13 +256,13 @@ namespace AlvaTor
 
 		private void btnAddCustom_Click(object sender, System.EventArgs e)
 		{
-			bool blnTemp = false;
+			bool blnAdded = false;
 			int intCounter = 0;
 
 			// Takes the first hidden control of the pool; once all are visible the loop ends
 			// without adding anything. The tag "custom1" is what btnRemove_Click checks to treat
 			// the field as removable text.
-			while ((blnTemp == false) && (intCounter < strArrayCustomObjects.Length))
+			while ((blnAdded == false) && (intCounter < strArrayCustomObjects.Length))
 			{
 				if (c_general.FindControl(strArrayCustomObjects[intCounter], panelCertificateLayout).Visible == false)
 				{
@@ -271,7 +271,7 @@ namespace AlvaTor
 
 					c_general.FindControl(strArrayCustomObjects[intCounter], panelCertificateLayout).Location = new Point(10,10);
 					c_general.FindControl(strArrayCustomObjects[intCounter], panelCertificateLayout).Visible = true;
-					blnTemp = true;
+					blnAdded = true;
 				}
 				else
 				{
@@ -282,16 +282,16 @@ namespace AlvaTor
 
 		private void btnAddImage_Click(object sender, System.EventArgs e)
 		{
-			bool blnTemp = false;
+			bool blnAdded = false;
 			int intCounter = 0;
 
-			while ((blnTemp == false) && (intCounter < strArrayImageObjects.Length))
+			while ((blnAdded == false) && (intCounter < strArrayImageObjects.Length))
 			{
 				if (c_general.FindControl(strArrayImageObjects[intCounter], panelCertificateLayout).Visible == false)
 				{
 					c_general.FindControl(strArrayImageObjects[intCounter], panelCertificateLayout).Location = new Point(10,10);
 					c_general.FindControl(strArrayImageObjects[intCounter], panelCertificateLayout).Visible = true;
-					blnTemp = true;
+					blnAdded = true;
 				}
 				else
 				{
@@ -302,53 +302,53 @@ namespace AlvaTor
 		
 		private void btnAddValveProperty_Click(object sender, System.EventArgs e)
 		{
-			bool blnTemp = false;
+			bool blnAdded = false;
 			int intCounter = 0;
-			string strTemp1;
-			string strTemp2;
-			string strTemp3;
-			string strTemp4;
-			string[] strA;
+			string strAttributeId;
+			string strName;
+			string strLabelField;
+			string strValueField;
+			string[] strParts;
 
-			while ((blnTemp == false) && (intCounter < strArrayValveObjects.Length))
+			while ((blnAdded == false) && (intCounter < strArrayValveObjects.Length))
 			{
 				// Parts are read by position: the first is the attribute id, the last two the label
 				// and value control names, and the display text between them may hold a ';'.
-				strA = strArrayValveObjects[intCounter].Split(new char[1] {';'});
+				strParts = strArrayValveObjects[intCounter].Split(new char[1] {';'});
 				
-				strTemp1 = strA[0];
-				strTemp2 = String.Join(";", strA, 1, strA.Length - 3);
-				strTemp3 = strA[strA.Length - 2];
-				strTemp4 = strA[strA.Length - 1];
+				strAttributeId = strParts[0];
+				strName = String.Join(";", strParts, 1, strParts.Length - 3);
+				strLabelField = strParts[strParts.Length - 2];
+				strValueField = strParts[strParts.Length - 1];
 
-				if (c_general.FindControl(strTemp3, panelCertificateLayout).Visible == false)
+				if (c_general.FindControl(strLabelField, panelCertificateLayout).Visible == false)
 				{
 					// A tag of "@" is kept as an "i" suffix on the new "v" tag, so that property's
 					// marker survives into the saved tag.
-					if (c_general.FindControl(strTemp3, panelCertificateLayout).Tag.ToString() == "@")
+					if (c_general.FindControl(strLabelField, panelCertificateLayout).Tag.ToString() == "@")
 					{
-						c_general.FindControl(strTemp3, panelCertificateLayout).Tag = "v" + strTemp1 + "i";
+						c_general.FindControl(strLabelField, panelCertificateLayout).Tag = "v" + strAttributeId + "i";
 					}
 					else
 					{
-						c_general.FindControl(strTemp3, panelCertificateLayout).Tag = "v" + strTemp1;
+						c_general.FindControl(strLabelField, panelCertificateLayout).Tag = "v" + strAttributeId;
 					}
 					
-					c_general.FindControl(strTemp3, panelCertificateLayout).Text = strTemp2.ToString();
+					c_general.FindControl(strLabelField, panelCertificateLayout).Text = strName;
 
-					c_general.FindControl(strTemp3, panelCertificateLayout).Location = new Point(10,10);
-					c_general.FindControl(strTemp3, panelCertificateLayout).Visible = true;
+					c_general.FindControl(strLabelField, panelCertificateLayout).Location = new Point(10,10);
+					c_general.FindControl(strLabelField, panelCertificateLayout).Visible = true;
 
 					// The paired value control is tagged "s" and shows the property name in
 					// brackets as a placeholder for the value printed later.
-					c_general.FindControl(strTemp4, panelCertificateLayout).Tag = "s";
+					c_general.FindControl(strValueField, panelCertificateLayout).Tag = "s";
 
-					c_general.FindControl(strTemp4, panelCertificateLayout).Text = "[" + strTemp2.ToString() + "]";
+					c_general.FindControl(strValueField, panelCertificateLayout).Text = "[" + strName + "]";
 
-					c_general.FindControl(strTemp4, panelCertificateLayout).Location = new Point(10,10);
-					c_general.FindControl(strTemp4, panelCertificateLayout).Visible = true;
+					c_general.FindControl(strValueField, panelCertificateLayout).Location = new Point(10,10);
+					c_general.FindControl(strValueField, panelCertificateLayout).Visible = true;
 
-					blnTemp = true;
+					blnAdded = true;
 				}
 				else
 				{
