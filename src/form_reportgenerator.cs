@@ -41,18 +41,18 @@ namespace AlvaTor
 		{
 			// blnLockComboBoxEvents suppresses this handler while the combos are filled
 			// programmatically, so selecting a control does not overwrite its font.
-			if ((control1 != null) && (blnLockComboBoxEvents == false))
+			if ((selectedControl != null) && (blnLockComboBoxEvents == false))
 			{
 				if (txtEdit.Visible == true)
 				{
 					// While the inline editor is shown the font change goes to it, not to
-					// control1; the size and style still come from control1, and the unit is
+					// selectedControl; the size and style still come from selectedControl, and the unit is
 					// pixels so sizes match the layout panel.
-					txtEdit.Font = new Font(cbFonts.SelectedValue.ToString(), control1.Font.Size, control1.Font.Style, GraphicsUnit.Pixel);
+					txtEdit.Font = new Font(cbFonts.SelectedValue.ToString(), selectedControl.Font.Size, selectedControl.Font.Style, GraphicsUnit.Pixel);
 				}
 				else
 				{
-					control1.Font = new Font(cbFonts.SelectedValue.ToString(), control1.Font.Size, control1.Font.Style, GraphicsUnit.Pixel);
+					selectedControl.Font = new Font(cbFonts.SelectedValue.ToString(), selectedControl.Font.Size, selectedControl.Font.Style, GraphicsUnit.Pixel);
 				}
 
 				if (txtEdit.Visible == true)
@@ -64,16 +64,16 @@ namespace AlvaTor
 
 		private void cbFontSize_SelectedIndexChanged(object sender, EventArgs e)
 		{
-			if ((control1 != null) && (blnLockComboBoxEvents == false))
+			if ((selectedControl != null) && (blnLockComboBoxEvents == false))
 			{
 				if (txtEdit.Visible == true)
 				{
 					// Convert.ToSingle throws if the size text is not a number.
-					txtEdit.Font = new Font(control1.Font.FontFamily.Name, Convert.ToSingle(cbFontSize.Text), control1.Font.Style, GraphicsUnit.Pixel);
+					txtEdit.Font = new Font(selectedControl.Font.FontFamily.Name, Convert.ToSingle(cbFontSize.Text), selectedControl.Font.Style, GraphicsUnit.Pixel);
 				}
 				else
 				{
-					control1.Font = new Font(control1.Font.FontFamily.Name, Convert.ToSingle(cbFontSize.Text), control1.Font.Style, GraphicsUnit.Pixel);
+					selectedControl.Font = new Font(selectedControl.Font.FontFamily.Name, Convert.ToSingle(cbFontSize.Text), selectedControl.Font.Style, GraphicsUnit.Pixel);
 				}
 
 				if (txtEdit.Visible == true)
@@ -141,25 +141,25 @@ namespace AlvaTor
 	
 		private void btnRemove_Click(object sender, EventArgs e)
 		{
-			// control1 must be set here; the button is disabled whenever control1 is cleared.
+			// selectedControl must be set here; the button is disabled whenever selectedControl is cleared.
 			// Custom text fields are hidden and blanked to a single space, and image controls are
 			// recognised by a name starting with "i" and have their tag blanked instead.
-			if (control1.Tag.ToString() == "custom1")
+			if (selectedControl.Tag.ToString() == "custom1")
 			{
-				control1.Visible = false;
-				control1.Text = " ";
+				selectedControl.Visible = false;
+				selectedControl.Text = " ";
 				btnRemove.Enabled = false;
 				// Clearing the selection makes the font combo handlers skip their work until
 				// another control is picked.
-				control1 = null;
+				selectedControl = null;
 				txtEdit.Visible = false;
 			}
-			else if (control1.Name.Substring(0, 1) == "i")
+			else if (selectedControl.Name.Substring(0, 1) == "i")
 			{
-				control1.Visible = false;
-				control1.Tag = " ";
+				selectedControl.Visible = false;
+				selectedControl.Tag = " ";
 				btnRemove.Enabled = false;
-				control1 = null;
+				selectedControl = null;
 			}
 		}
 
@@ -488,7 +488,7 @@ namespace AlvaTor
 			appCon.Close();
 		}
 
-		private Control control1;
+		private Control selectedControl;
 		private bool blnLockComboBoxEvents = false;
 		private bool blnMoving = false;
 		private Point pointMouseDown;
@@ -707,21 +707,21 @@ namespace AlvaTor
 		/// </summary>
 		private void cLabel_MouseDown(object sender, MouseEventArgs e)
 		{
-			control1 = (Control)sender;
+			selectedControl = (Control)sender;
 			pointMouseDown = e.Location;
 			blnMoving = (e.Button == MouseButtons.Left);
 			txtEdit.Visible = false;
 
 			blnLockComboBoxEvents = true;
-			cbFonts.SelectedValue = control1.Font.Name;
-			cbFontSize.SelectedIndex = cbFontSize.Items.IndexOf(control1.Font.Size.ToString());
+			cbFonts.SelectedValue = selectedControl.Font.Name;
+			cbFontSize.SelectedIndex = cbFontSize.Items.IndexOf(selectedControl.Font.Size.ToString());
 			blnLockComboBoxEvents = false;
 
-			txtWidth.Text = control1.Width.ToString();
-			txtHeight.Text = control1.Height.ToString();
+			txtWidth.Text = selectedControl.Width.ToString();
+			txtHeight.Text = selectedControl.Height.ToString();
 			cbFonts.Enabled = cbFontSize.Enabled = btnBold.Enabled = btnItalic.Enabled = btnUnderline.Enabled = txtWidth.Enabled = txtHeight.Enabled = true;
 			// The fields btnRemove_Click removes: custom text fields and images.
-			btnRemove.Enabled = (control1.Tag.ToString() == "custom1") || (control1.Name.Substring(0, 1) == "i");
+			btnRemove.Enabled = (selectedControl.Tag.ToString() == "custom1") || (selectedControl.Name.Substring(0, 1) == "i");
 
 			if (e.Clicks == 2)
 			{
@@ -732,9 +732,9 @@ namespace AlvaTor
 
 		private void cLabel_MouseMove(object sender, MouseEventArgs e)
 		{
-			if (blnMoving && (sender == control1))
+			if (blnMoving && (sender == selectedControl))
 			{
-				control1.Location = new Point(control1.Left + e.X - pointMouseDown.X, control1.Top + e.Y - pointMouseDown.Y);
+				selectedControl.Location = new Point(selectedControl.Left + e.X - pointMouseDown.X, selectedControl.Top + e.Y - pointMouseDown.Y);
 			}
 		}
 
@@ -745,23 +745,23 @@ namespace AlvaTor
 
 		private void EditControl()
 		{
-			if (control1 is PictureBox)
+			if (selectedControl is PictureBox)
 			{
 				OpenFileDialog dialog = new OpenFileDialog();
 				dialog.Filter = lblInvisible7.Text;
 
 				if (dialog.ShowDialog() == DialogResult.OK)
 				{
-					control1.Tag = dialog.FileName;
-					((PictureBox)control1).Image = Image.FromFile(dialog.FileName);
+					selectedControl.Tag = dialog.FileName;
+					((PictureBox)selectedControl).Image = Image.FromFile(dialog.FileName);
 				}
 			}
 			else
 			{
-				txtEdit.Font = control1.Font;
-				txtEdit.Text = control1.Text;
-				txtEdit.Location = control1.Location;
-				txtEdit.Size = new Size(Math.Max(control1.Width, 96), control1.Height);
+				txtEdit.Font = selectedControl.Font;
+				txtEdit.Text = selectedControl.Text;
+				txtEdit.Location = selectedControl.Location;
+				txtEdit.Size = new Size(Math.Max(selectedControl.Width, 96), selectedControl.Height);
 				txtEdit.Visible = true;
 				txtEdit.BringToFront();
 				txtEdit.Focus();
@@ -774,8 +774,8 @@ namespace AlvaTor
 			if (e.KeyChar == (char)13)
 			{
 				e.Handled = true;
-				control1.Text = txtEdit.Text;
-				control1.Font = txtEdit.Font;
+				selectedControl.Text = txtEdit.Text;
+				selectedControl.Font = txtEdit.Font;
 				txtEdit.Visible = false;
 			}
 		}
@@ -801,9 +801,9 @@ namespace AlvaTor
 		/// </summary>
 		private void SwitchFontStyle(FontStyle style)
 		{
-			if (control1 != null)
+			if (selectedControl != null)
 			{
-				Control control = txtEdit.Visible ? (Control)txtEdit : control1;
+				Control control = txtEdit.Visible ? (Control)txtEdit : selectedControl;
 				control.Font = new Font(control.Font, control.Font.Style ^ style);
 
 				if (txtEdit.Visible == true)
@@ -831,17 +831,17 @@ namespace AlvaTor
 		/// </summary>
 		private void txtSize_Leave(object sender, EventArgs e)
 		{
-			if ((control1 != null) && (txtWidth.Text != "") && (txtHeight.Text != ""))
+			if ((selectedControl != null) && (txtWidth.Text != "") && (txtHeight.Text != ""))
 			{
 				Size size = new Size(Convert.ToInt32(txtWidth.Text), Convert.ToInt32(txtHeight.Text));
 
-				if (size != control1.Size)
+				if (size != selectedControl.Size)
 				{
-					if (control1 is Label)
+					if (selectedControl is Label)
 					{
-						((Label)control1).AutoSize = false;
+						((Label)selectedControl).AutoSize = false;
 					}
-					control1.Size = size;
+					selectedControl.Size = size;
 				}
 			}
 		}

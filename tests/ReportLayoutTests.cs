@@ -72,7 +72,7 @@ namespace TestBench.Tests
 				Press(form, "c1");
 				TestData.Call(form, "cLabel_MouseMove", c1, new MouseEventArgs(MouseButtons.Left, 0, 25, 15, 0));
 				Assert.Equal(new Point(start.X + 20, start.Y + 10), c1.Location);
-				Assert.Same(c1, TestData.Field<Control>(form, "control1"));
+				Assert.Same(c1, TestData.Field<Control>(form, "selectedControl"));
 				TestData.Call(form, "cLabel_MouseUp", c1, new MouseEventArgs(MouseButtons.Left, 0, 25, 15, 0));
 				TestData.Call(form, "cLabel_MouseMove", c1, new MouseEventArgs(MouseButtons.None, 0, 60, 60, 0));
 				Assert.Equal(new Point(start.X + 20, start.Y + 10), c1.Location);
@@ -160,7 +160,7 @@ namespace TestBench.Tests
 				Click(form, "btnRemove");
 				Assert.False(Get(form, "c226").Visible);
 				Assert.Equal(" ", Get(form, "c226").Text);
-				Assert.Null(TestData.Field<Control>(form, "control1"));
+				Assert.Null(TestData.Field<Control>(form, "selectedControl"));
 				Press(form, "i1");
 				Assert.True(btnRemove.Enabled);
 				Click(form, "btnRemove");
