@@ -256,11 +256,11 @@ namespace AlvaTor
             this.i3 = new System.Windows.Forms.PictureBox();
             this.i2 = new System.Windows.Forms.PictureBox();
             this.i1 = new System.Windows.Forms.PictureBox();
-            this.txtFooley2 = new System.Windows.Forms.TextBox();
+            this.txtPanelTop = new System.Windows.Forms.TextBox();
             this.lblBalk3 = new System.Windows.Forms.Label();
             this.lblTitle = new System.Windows.Forms.Label();
             this.lblBalk4 = new System.Windows.Forms.Label();
-            this.txtFooley = new System.Windows.Forms.TextBox();
+            this.txtFocusSink = new System.Windows.Forms.TextBox();
             this.label14 = new System.Windows.Forms.Label();
             this.btnSaveSettings = new System.Windows.Forms.Button();
             this.panelSelectLayout = new System.Windows.Forms.Panel();

@@ -20,7 +20,7 @@ namespace AlvaTor
             lblBalk3, lblTitle, lblBalk4, label14, label1, lblInvisible2, lblInvisible1, lblInvisible4, lblInvisible3,
             lblInvisible5, label2, lblInvisible6, lblInvisible7;
         private System.Windows.Forms.PictureBox i10, i9, i8, i7, i6, i5, i4, i3, i2, i1;
-        private System.Windows.Forms.TextBox txtHeight, txtWidth, txtEdit, txtFooley2, txtFooley;
+        private System.Windows.Forms.TextBox txtHeight, txtWidth, txtEdit, txtPanelTop, txtFocusSink;
         private System.Windows.Forms.ComboBox cbFontSize, cbFonts;
         private System.Windows.Forms.Button btnRemove, btnAddCustom, btnBold, btnItalic, btnUnderline, btnAddImage,
             btnAddValveProperty, btnSaveSettings, btnLayout5a, btnLayout1a, btnBack;
@@ -466,12 +466,12 @@ namespace AlvaTor
             this.lblBottomPrint.Size = new Size(680, 16);
             this.lblBottomPrint.Text = "Bottom of the printed page";
             this.lblBottomPrint.TextAlign = ContentAlignment.BottomCenter;
-            this.txtFooley2.BackColor = Color.White;
-            this.txtFooley2.BorderStyle = BorderStyle.None;
-            this.txtFooley2.Location = new Point(0, 0);
-            this.txtFooley2.Name = "txtFooley2";
-            this.txtFooley2.Size = new Size(8, 15);
-            this.txtFooley2.TabStop = false;
+            this.txtPanelTop.BackColor = Color.White;
+            this.txtPanelTop.BorderStyle = BorderStyle.None;
+            this.txtPanelTop.Location = new Point(0, 0);
+            this.txtPanelTop.Name = "txtPanelTop";
+            this.txtPanelTop.Size = new Size(8, 15);
+            this.txtPanelTop.TabStop = false;
             this.lblBalk3.BorderStyle = BorderStyle.Fixed3D;
             this.lblBalk3.Location = new Point(80, 48);
             this.lblBalk3.Name = "lblBalk3";
@@ -494,10 +494,10 @@ namespace AlvaTor
             this.label2.Name = "label2";
             this.label2.Size = new Size(128, 64);
             this.label2.Text = "Double-click an image to choose its picture.";
-            this.txtFooley.Location = new Point(8, 8);
-            this.txtFooley.Name = "txtFooley";
-            this.txtFooley.Size = new Size(16, 20);
-            this.txtFooley.TabStop = false;
+            this.txtFocusSink.Location = new Point(8, 8);
+            this.txtFocusSink.Name = "txtFocusSink";
+            this.txtFocusSink.Size = new Size(16, 20);
+            this.txtFocusSink.TabStop = false;
             this.groupBoxToolbox.Visible = false;
             this.btnSaveSettings.FlatStyle = FlatStyle.Popup;
             this.btnSaveSettings.Location = new Point(832, 640);
@@ -588,7 +588,7 @@ namespace AlvaTor
             this.Controls.Add(this.lblBalk3);
             this.Controls.Add(this.lblBalk2);
             this.Controls.Add(this.lblBalk1);
-            this.Controls.Add(this.txtFooley);
+            this.Controls.Add(this.txtFocusSink);
             this.Controls.Add(this.lblInvisible1);
             this.Controls.Add(this.lblInvisible2);
             this.Controls.Add(this.lblInvisible3);

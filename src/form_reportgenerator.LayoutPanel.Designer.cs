@@ -882,7 +882,7 @@ namespace AlvaTor
             panelCertificateLayout.Controls.Add(this.i2);
             panelCertificateLayout.Controls.Add(this.g1);
             panelCertificateLayout.Controls.Add(this.i1);
-            panelCertificateLayout.Controls.Add(this.txtFooley2);
+            panelCertificateLayout.Controls.Add(this.txtPanelTop);
             panelCertificateLayout.Controls.Add(this.txtEdit);
             panelCertificateLayout.Controls.Add(this.c49);
             panelCertificateLayout.Controls.Add(this.c51);

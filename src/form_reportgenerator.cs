@@ -92,8 +92,8 @@ namespace AlvaTor
 		{
 			// Moving focus away from the edit box and scrolling the panel back before saving lets
 			// any pending inline edit finish before the layout is written.
-			txtFooley.Focus();
-			panelCertificateLayout.ScrollControlIntoView(txtFooley2);
+			txtFocusSink.Focus();
+			panelCertificateLayout.ScrollControlIntoView(txtPanelTop);
 
 			if (MessageBox.Show(this.lblInvisible1.Text, this.lblInvisible2.Text, MessageBoxButtons.OKCancel) == DialogResult.OK)
 			{
