@@ -3,10 +3,8 @@
 using System;
 using System.Windows.Forms;
 using System.Threading;
-using System.Data.SqlClient;
 using System.Globalization;
 
-using AlvaTor;
 #endregion
 
 namespace AlvaTor {

@@ -4,8 +4,6 @@ using System.Drawing.Imaging;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
 using System.Data;
-using System.Data.SqlClient;
-using AlvaTor;
 
 
 namespace AlvaTor
