@@ -574,9 +574,8 @@ namespace AlvaTor
 
 							if (blnForce1)
 							{
-								// The stored text is converted from Newton into the user's unit for
-								// display, as the filter does before comparing it with the user's bounds.
-								ListItem.SubItems.Add(c_general.ConvertFromNewton(c_registry.unitForce, System.Convert.ToSingle(SqlRec["force1"].ToString())).ToString(c_registry.rounding1) + " " + c_registry.unitForce);
+								// The forces are shown as the filter compared them, in the user's unit.
+								ListItem.SubItems.Add(force1.ToString(c_registry.rounding1) + " " + c_registry.unitForce);
 							}
 							else
 							{
@@ -585,7 +584,7 @@ namespace AlvaTor
 
 							if (blnForce2)
 							{
-								ListItem.SubItems.Add(c_general.ConvertFromNewton(c_registry.unitForce, System.Convert.ToSingle(SqlRec["force2"].ToString())).ToString(c_registry.rounding1) + " " + c_registry.unitForce);
+								ListItem.SubItems.Add(force2.ToString(c_registry.rounding1) + " " + c_registry.unitForce);
 							}
 							else
 							{
@@ -594,7 +593,7 @@ namespace AlvaTor
 
 							if (blnForce3)
 							{
-								ListItem.SubItems.Add(c_general.ConvertFromNewton(c_registry.unitForce, System.Convert.ToSingle(SqlRec["force3"].ToString())).ToString(c_registry.rounding1) + " " + c_registry.unitForce);
+								ListItem.SubItems.Add(force3.ToString(c_registry.rounding1) + " " + c_registry.unitForce);
 							}
 							else
 							{
